@@ -5,8 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using AdvTreeNamespace = DevComponents.AdvTree;
-using DotNetBarNamespace = DevComponents.DotNetBar;
-using Communications = global::Communications;
 using DataFileManager.CommonClasses.DataClasses;
 using DataFileManager.Globals.Communication;
 using DataFileManager.Globals.Constants;

@@ -13,21 +13,15 @@ using System.Windows.Forms;
 using Communications;
 
 using DataFileManager.GUI;
-using DataFileManager.Common;
 using DataFileManager.Globals;
 using DataFileManager.Globals.Enums;
 using DataFileManager.Globals.Communication;
 using DataFileManager.Globals.Functions;
-using DataFileManager.Globals.SettingFiles.Sroctg;
-using DataFileManager.Globals.Log;
 using DataFileManager.Globals.Objects;
 using DataFileManager.Globals.ResourceManagement;
 using DataFileManager.CommonClasses.DataClasses.ErrorLogHandler;
-using DataFileManager.CommonClasses.DataClasses.MessageHandler;
-using DataFileManager.GUI.ConvertDataToMultipleFilesModule;
 using DataFileManager.Properties;
 
-using DevComponents.DotNetBar;
 using DevComponents.AdvTree;
 
 
@@ -180,8 +174,8 @@ namespace DataFileManager
             if (!GlobalFunctions.IsFT1A(GlobalFunctions.PLCType))
                 return false;
             
-            PLCState plcState;
-            ResultCode result = PLCCommunication.GetPLCState(out plcState);
+            PLCState plcState = new PLCState();
+            ResultCode result = PLCCommunication.GetPLCState(ref plcState);
 
             if(result != ResultCode.OK)
             {
@@ -212,8 +206,8 @@ namespace DataFileManager
         /// </summary>
         private bool IsPLCRunning()
         {
-            PLCState plcState;
-            ResultCode result = PLCCommunication.GetPLCState(out plcState);
+            PLCState plcState = new PLCState();
+            ResultCode result = PLCCommunication.GetPLCState(ref plcState);
             if (result != ResultCode.OK)
             {
                 ShowMessageBox(XMLResourceManager.Default.GetMLString("COMMUNICATION_ERROR_OCCURS._0", "Communication error occurs."),
@@ -274,7 +268,7 @@ namespace DataFileManager
             {
                 // The tree is only changed in connected mode. In other modes the method just
                 // reports the card as absent.
-                if(Mode == ActiveMode.Connected)
+                if(Mode == ActiveMode.GUI)
                 {
                     bool foundSDCard = false;
                     MakeNotInsertExternalMemNode(GlobalObjects.MachineType, out foundSDCard);
@@ -290,7 +284,7 @@ namespace DataFileManager
                 }                
                 return false;
             }
-            else if (Mode == ActiveMode.Connected)
+            else if (Mode == ActiveMode.GUI)
             {
                 int nodeCnt = advDirTreeView.Nodes[0].Nodes.Count;
                 for (int i = 0; i < nodeCnt; i++)
@@ -352,7 +346,7 @@ namespace DataFileManager
             if (ret == ResultCode.OK)
             {
                 result = true;
-                if (Mode == ActiveMode.Connected)
+                if (Mode == ActiveMode.GUI)
                 {
                     int nodeCnt = advDirTreeView.Nodes[0].Nodes.Count;
                     for (int i = 0; i < nodeCnt; i++)
@@ -388,7 +382,7 @@ namespace DataFileManager
             }
             else if (ret == ResultCode.NoSDCard)
             {
-                if (Mode == ActiveMode.Connected)
+                if (Mode == ActiveMode.GUI)
                 {
                     bool foundSDCard = false;
                     MakeNotInsertExternalMemNode(GlobalObjects.MachineType, out foundSDCard, PDStorageType.INTERNALMEM);
@@ -435,7 +429,7 @@ namespace DataFileManager
             if (ret == ResultCode.OK)
             {
                 result = true;
-                if (Mode == ActiveMode.Connected)
+                if (Mode == ActiveMode.GUI)
                 {
                     int nodeCnt = advDirTreeView.Nodes[0].Nodes.Count;
                     for (int i = 0; i < nodeCnt; i++)
@@ -462,7 +456,7 @@ namespace DataFileManager
             }
             else if (ret == ResultCode.NoSDCard)
             {
-                if (Mode == ActiveMode.Connected)
+                if (Mode == ActiveMode.GUI)
                 {
                     bool foundSDCard = false;
                     MakeNotInsertExternalMemNode(GlobalObjects.MachineType, out foundSDCard, PDStorageType.USB);
@@ -734,6 +728,18 @@ namespace DataFileManager
             
             return exist;
         }       
+
+        /// <summary>
+        /// Selects the folder of path in the storage of the last address (UseSDCard), or else in
+        /// the other storage. path is relative to the storage, as FolderPath plus Name.
+        /// </summary>
+        private bool SelectFolder(string path)
+        {
+            Node first = this.GetStorageNode(this.UseSDCard);
+            Node second = this.GetStorageNode(!this.UseSDCard);
+            return (first != null && this.SelectFolder(first, path)) ||
+                   (second != null && this.SelectFolder(second, path));
+        }
 
         private void btnPDRefresh_Click(object sender, EventArgs e)
         {

@@ -12,16 +12,8 @@ using System.Net.NetworkInformation;
 using System.Configuration;
 
 using Communications;
-using Communications.HMIDownloader;
 
-using Obfuscator;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls.ReportingControls;
-using DevComponents.DotNetBar.Metro;
-using DevComponents.DotNetBar.Metro.ColorTables;
 
-using DataFileManager.CommonClasses.Configuration;
 using DataFileManager.CommonClasses.DataClasses.ErrorLogHandler;
 using DataFileManager.Globals.ResourceManagement;
 using DataFileManager.Globals.Enums;

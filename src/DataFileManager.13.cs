@@ -5,20 +5,10 @@ using System.IO.Ports;
 using System.IO;
 using System.Diagnostics;
 using System.Threading.Tasks;
-using LocalPlcCommunication;
 
-using Daltelio.KoyoEthernetCommunication;
-using DataFileManager.GUI.RuntimePanelExplorer;
-using DataFileManager.CommonClasses.DataClasses.KoyoEthernetCommunication;
 using System.Security.Cryptography;
-using LogFileManagement;
-using DataFileManager.CommonClasses.DataClasses.PreferencesHandler;
-using DataFileManager.GUI.ProjectDocument;
 
-using DataFileManager.TransferClasses;
 using DataFileManager.CommonClasses;
-using DataFileManager.CommonClasses.DataClasses.RunTimeSysSettingFile;
-using OptimizedDataFileReceiver;
 using DataFileManager.Globals.Objects;
 using DataFileManager.Globals.Constants;
 using DataFileManager.Globals.Functions;

@@ -6,23 +6,16 @@ using System.Threading.Tasks;
 using System.Linq.Expressions;
 
 using DataFileManager.GUI;
-using DictionaryFormat;
 using DataFileManager.Globals.Enums;
-using DataFileManager.CommonClasses.GUIControlWrappers;
 using Communications;
 using DataFileManager.Globals;
 using DataFileManager.Globals.Functions;
 
-using DataFileManager.HelperClasses.Interfaces;
 using DataFileManager.Globals.ResourceManagement;
-using DataFileManager.CommonClasses.GUIControlWrappers.DataGridViewSystem;
 using System.Management;
-using DataFileManager.Controls.XmlTreeView.XmlObjects;
 using DataFileManager.CommonClasses.DataClasses.ErrorLogHandler;
-using DataFileManager.Globals.Structs;
 using System.IO;
 using System.Diagnostics;
-using DataFileManager.Dialogs;
 using Microsoft.VisualBasic.FileIO;
 using SearchOption = Microsoft.VisualBasic.FileIO.SearchOption;
 
@@ -407,7 +400,7 @@ namespace DataFileManager
 
                     // The password prompt gets a running-mode operation code when isRunning is
                     // set. The error message below always uses the plain download operation.
-                    ResultCode result = PasswordWrapper(downloadMemoryFunction, isRunning ? DataFileManagerOperation.PDDownloadFileToMemoryRunningMode : DataFileManagerOperation.PDDownloadFileToMemory);
+                    ResultCode result = PasswordWrapper(downloadMemoryFunction, isRunning ? DataFileManagerOperation.PDDownloadFileToMemoryWhileRunning : DataFileManagerOperation.PDDownloadFileToMemory);
                     if (result == ResultCode.OK)
                     {
                         progressList.Add(XMLResourceManager.Default.GetMLString("DOWNLOAD_0", "Download"), XMLResourceManager.Default.GetMLString("WNV_SUCCEEDED_50", "Succeeded."), -1);
@@ -444,6 +437,11 @@ namespace DataFileManager
         #endregion
 
         #region LogUpload
+        private void btnPDUploadAllLog_Click(object sender, EventArgs e)
+        {
+            this.UploadLog(new PDLogID[] { PDLogID.ALARMLOG, PDLogID.DATALOG, PDLogID.OPERATIONLOG });
+        }
+
         private void btnPDUploadAlarmLog_Click(object sender, EventArgs e)
         {
             this.UploadLog(new PDLogID[] { PDLogID.ALARMLOG });

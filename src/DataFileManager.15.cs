@@ -6,9 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
 using DevComponents.AdvTree;
 using Communications;
 using DataFileManager.CommonClasses;
@@ -72,7 +69,7 @@ namespace DataFileManager
                 }
 
                 // PLC
-                if (GlobalObjects.MachineType == MachineType.PLC1_PLC2)
+                if (GlobalObjects.MachineType == MachineType.PLC)
                 {
                     if (string.Compare(CommandFunction, "\\download", true) == 0)
                     {
@@ -120,7 +117,7 @@ namespace DataFileManager
                 }
 
                 // PD
-                var result = this.PDCommunication.ReadTargetInformation(ref systemInfo, ref userInfo, ref driverVersion, ref cardStatus, null, false);
+                var result = this.PDCommunication.ReadTargetInformation(out systemInfo, out userInfo, out driverVersion, out cardStatus, null, false);
                 if (result != ResultCode.Successful)
                 {
                     ShowPDErrorMessage(result);
@@ -321,7 +318,7 @@ namespace DataFileManager
                     // that owns it, not on the thread running this method.
                     this.Invoke((MethodInvoker)(() => this.Close()));
                 }
-                else if (GlobalObjects.MachineType == MachineType.PLC1_PLC2)
+                else if (GlobalObjects.MachineType == MachineType.PLC)
                 {
                     this.Invoke((MethodInvoker)(() => this.Close()));
                 }
@@ -331,7 +328,7 @@ namespace DataFileManager
                     // The fourth command-line element includes the executable path at index 0, and
                     // its first character is dropped before the check. The length test keeps
                     // shorter argument lists from throwing.
-                    if (outArgs.Length > 3 && this.IsMQTTorServerFunctionTargetCommandOption(outArgs[3].Remove(0, 1)))
+                    if (outArgs.Length > 3 && IsMQTTorServerFunctionTargetCommandOption(outArgs[3].Remove(0, 1)))
                     {
                         this.Invoke((MethodInvoker)(() => this.Close()));
                     }

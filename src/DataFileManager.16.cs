@@ -15,6 +15,13 @@ namespace DataFileManager
 {
     public partial class DataFileManager : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// Folders the file and folder dialogs below open at; null leaves the dialog's own start.
+        /// </summary>
+        private string modified_path;
+        private string save_dir_modified_path;
+        private string save_dir_path;
+
         public void DownloadFilesWithDialog(string downloadPath, DevComponents.AdvTree.Node node)
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = GlobalFunctions.ConvertCurrentCulture(System.Threading.Thread.CurrentThread);
@@ -133,7 +140,7 @@ namespace DataFileManager
 
                     Communications.FileFolderInfo[] infos = null;
                     FileFolderInfo selectedInfo = null;
-                    if (this.Mode == DataFileManagerMode.MaintenanceMode)
+                    if (this.Mode == ActiveMode.GUI)
                     {
                         // In maintenance mode the storage type comes from the node selected in the
                         // tree. Otherwise selectedInfo stays null.

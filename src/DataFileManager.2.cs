@@ -12,18 +12,13 @@ using Microsoft.VisualBasic.ApplicationServices;
 
 using System.Windows.Forms;
 
-using Talrolix.Utilities;
 
-using CommModule.Model.Communicate;
 
 using DataFileManager.Globals.Objects;
 using DataFileManager.Globals.Enums;
 using DataFileManager.Globals.Communication;
 
-using DevComponents.DotNetBar;
-using Untility = DataFileManager.Common.Untility;
-using static DataFileManager.PLCCommunication.SystemPLCCommunicationDialog;
-using DataFileManager.PLCCommunication;
+using DataFileManager.PLCCommunicationDetection;
 
 namespace DataFileManager
 {

@@ -5,24 +5,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Management;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 using System.Threading;
 using System.Xml.Serialization;
 using Communications;
 using DataFileManager.GUI;
-using DataFileManager.GUI.PDDialogs;
 using DataFileManager.Globals.Objects;
 using DataFileManager.Globals.ResourceManagement;
 using DataFileManager.Globals.Enums;
-using DataFileManager.Linux;
 using DataFileManager.Globals.Functions;
 using Microsoft.VisualBasic.FileIO;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
-using Communications.TCP;
-using Communications.Settings;
-using Config = DataFileManager.Globals.Common.Config;
 using System.Xml.Linq;
 using System.Threading.Tasks;
 using System.Drawing.Text;
@@ -149,7 +142,7 @@ namespace DataFileManager
         /// </summary>
         public void ExecuteCommand()
         {
-            Thread task = new Thread(() => AssignAndExecuteCommandTask());
+            Thread task = new Thread(() => MainProcessHander());
             // STA is required because the command path shows message boxes and dialogs, which need
             // a single-threaded apartment.
             task.SetApartmentState(ApartmentState.STA);
@@ -638,6 +631,183 @@ namespace DataFileManager
                 task = FormatMemory(true, false);
             }
             return task;
+        }
+
+        /// <summary>
+        /// A PLC uploads its user program (option P) into the given folder, under the name the
+        /// save dialog suggests. A panel uploads its project data (P, with the recipe, picture and
+        /// sound files of R, C and W) and then its logs (A, L, OP, or ALL for the three). Without a
+        /// folder each upload asks for one. Returns null when nothing was started.
+        /// </summary>
+        private Task CommandUpload()
+        {
+            if (GlobalObjects.MachineType == MachineType.PLC)
+            {
+                if (string.IsNullOrEmpty(this.CommandPath))
+                {
+                    return UploadUserProgram();
+                }
+                if (IsRemoteIOSlave(showMessage: true))
+                {
+                    return null;
+                }
+                return UploadUserProgram(Path.Combine(this.CommandPath, GlobalFunctions.PLCType.ToString() + ".zld"), TransferMode.ProgramAndParam);
+            }
+
+            var options = new List<string>(this.CommandOptions);
+            Func<string, bool> hasOption = name => options.Exists(s => string.Compare(s, name, true) == 0);
+
+            var logIDs = new List<PDLogID>();
+            if (hasOption("A") || hasOption("ALL"))
+            {
+                logIDs.Add(PDLogID.ALARMLOG);
+            }
+            if (hasOption("L") || hasOption("ALL"))
+            {
+                logIDs.Add(PDLogID.DATALOG);
+            }
+            if (hasOption("OP") || hasOption("ALL"))
+            {
+                logIDs.Add(PDLogID.OPERATIONLOG);
+            }
+
+            Task projectTask = null;
+            if (hasOption("P"))
+            {
+                var types = new List<PDFolderType>();
+                if (hasOption("R"))
+                {
+                    types.Add(PDFolderType.FOLDER_SET_FILE);
+                }
+                if (hasOption("C"))
+                {
+                    types.Add(PDFolderType.FOLDER_PICTURE);
+                }
+                if (hasOption("W"))
+                {
+                    types.Add(PDFolderType.FOLDER_ALARM);
+                }
+                projectTask = string.IsNullOrEmpty(this.CommandPath) ? UploadProjectData() : UploadProjectDataVersionCheck(this.CommandPath, types.ToArray());
+            }
+
+            if (logIDs.Count == 0)
+            {
+                return projectTask;
+            }
+
+            // The logs follow the project data, one transfer at a time.
+            return Task.Factory.StartNew(() =>
+            {
+                projectTask?.Wait();
+                Task logTask = string.IsNullOrEmpty(this.CommandPath) ? UploadLog(logIDs.ToArray()) : UploadLog(logIDs.ToArray(), this.CommandPath);
+                logTask?.Wait();
+            });
+        }
+
+        /// <summary>
+        /// Uploads whole data folders of the memory card into the given folder, or into one the
+        /// user picks. PLC: L datalog, R recipe, T trace, LD program, ALL all four; SFDF uploads
+        /// the one system data file of SourcePath. Panel: A, L, OP, R, S, C, W, LD, F, M pick the
+        /// folders of the upload dialog, ALL all of them. Returns null when nothing was started.
+        /// </summary>
+        private Task CommandCFUpload()
+        {
+            var options = new List<string>(this.CommandOptions);
+            Func<string, bool> hasOption = name => options.Exists(s => string.Compare(s, name, true) == 0);
+
+            if (GlobalObjects.MachineType == MachineType.PLC)
+            {
+                if (!CanReadWriteSDCard())
+                {
+                    return null;
+                }
+
+                var plcTypes = new List<PLCFileType>();
+                if (hasOption("L") || hasOption("ALL"))
+                {
+                    plcTypes.Add(PLCFileType.Datalog);
+                }
+                if (hasOption("R") || hasOption("ALL"))
+                {
+                    plcTypes.Add(PLCFileType.Recipe);
+                }
+                if (hasOption("T") || hasOption("ALL"))
+                {
+                    plcTypes.Add(PLCFileType.TraceData);
+                }
+                if (hasOption("LD") || hasOption("ALL"))
+                {
+                    plcTypes.Add(PLCFileType.LADDER);
+                }
+                return string.IsNullOrEmpty(this.CommandPath) ? UploadFileFolder(plcTypes.ToArray()) : UploadFileFolder(this.CommandPath, plcTypes.ToArray());
+            }
+
+            var optionTypes = new Dictionary<string, PDFolderType>
+            {
+                { "A", PDFolderType.AlarmLogData },
+                { "L", PDFolderType.DataLogData },
+                { "OP", PDFolderType.OperationLogData },
+                { "R", PDFolderType.RecipeFilesData },
+                { "S", PDFolderType.SoundData },
+                { "C", PDFolderType.PictureFilesData },
+                { "W", PDFolderType.ScreenHardCopyData },
+                { "LD", PDFolderType.PLCProjectData },
+                { "F", PDFolderType.MediaFileList },
+                { "M", PDFolderType.MovieFileList },
+            };
+            var types = optionTypes.Where(o => hasOption(o.Key) || hasOption("ALL")).Select(o => o.Value).ToArray();
+            if (string.IsNullOrEmpty(this.CommandPath))
+            {
+                // The upload dialog opens with the folders of the options ticked.
+                cfud.SelectedItems.Clear();
+                cfud.SelectedItems.AddRange(types);
+                return UploadFileFromMemory();
+            }
+            return UploadFileFromMemory(this.CommandPath, types);
+        }
+
+        /// <summary>
+        /// Clears whole data folders of the memory card. PLC: L datalog, R recipe, T trace.
+        /// Panel: A alarm log, L data log, OP operation log, R recipe, S sound, ALL all five.
+        /// Returns null when nothing was started.
+        /// </summary>
+        private Task CommandCFInitialize()
+        {
+            var options = new List<string>(this.CommandOptions);
+            Func<string, bool> hasOption = name => options.Exists(s => string.Compare(s, name, true) == 0);
+
+            if (GlobalObjects.MachineType == MachineType.PLC)
+            {
+                if (!CanReadWriteSDCard())
+                {
+                    return null;
+                }
+
+                var plcTypes = new List<PLCFileType>();
+                if (hasOption("L"))
+                {
+                    plcTypes.Add(PLCFileType.Datalog);
+                }
+                if (hasOption("R"))
+                {
+                    plcTypes.Add(PLCFileType.Recipe);
+                }
+                if (hasOption("T"))
+                {
+                    plcTypes.Add(PLCFileType.TraceData);
+                }
+                return DeleteFileFolder(plcTypes.ToArray());
+            }
+
+            var optionTypes = new Dictionary<string, PDFolderType>
+            {
+                { "A", PDFolderType.ALARM_LOG },
+                { "L", PDFolderType.DATA_LOG },
+                { "OP", PDFolderType.OPERATION_LOG },
+                { "R", PDFolderType.RECIPE },
+                { "S", PDFolderType.SOUND },
+            };
+            return ClearMemoryData(optionTypes.Where(o => hasOption(o.Key) || hasOption("ALL")).Select(o => o.Value).ToArray());
         }
 
         /// <summary>

@@ -9,19 +9,15 @@ using System.IO;
 
 using Communications;
 
-using DevComponents.AdvTree;
-using DevComponents.DotNetBar;
 
 using DataFileManager.Globals.Enums;
 using DataFileManager.Globals.Functions;
 using DataFileManager.Globals.Objects;
 
 using DataFileManager.Globals.ResourceManagement;
-using DataFileManager.Globals.ResourceManagerEx;
 
 using DataFileManager.Globals.INIFileHandler;
 using DataFileManager.Globals.Communication;
-using DataFileManager.CommonClasses.ComponentStyleEx;
 using DataFileManager.GUI;
 
 using DataFileManager.Serialization;
@@ -158,7 +154,7 @@ namespace DataFileManager
                 }
 
 				// Check Operation Mode
-                if (Mode != OperateMode.None)
+                if (Mode != ActiveMode.GUI)
                 {
 					// Output command line parameters to the debug log file.
 					if (OutputRunHistory && !string.IsNullOrEmpty(RunHistoryFilePath))

@@ -1,21 +1,13 @@
-using DataFileManager.Commands;
 using DataFileManager.Globals;
 using DataFileManager.Globals.Communication;
 using DataFileManager.Globals.Enums;
 using DataFileManager.Globals.Functions;
 using DataFileManager.Globals.Objects;
 using DataFileManager.Globals.ResourceManagement;
-using DataFileManager.Globals.Service;
 using DataFileManager.GUI;
-using DataFileManager.Helper;
-using DataFileManager.Handler;
-using DataFileManager.ModelFrontPanel;
 using DataFileManager.Serialization;
-using DataFileManager.Utilities.Events;
 using Communications;
 using DevComponents.AdvTree;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 using System;
 using System.Drawing;
 using System.IO.Ports;
@@ -24,8 +16,6 @@ using System.Reflection;
 using System.Resources;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using static DataFileManager.Handler.AppVersionCheckHandler;
-using Obfuscator;
 
 namespace DataFileManager
 {
@@ -64,7 +54,7 @@ namespace DataFileManager
                     this.UpdateLogtextBoxText(string.Empty);
                     this.tabControlInfo.SelectedTabIndex = 1;
                     this.UpdateAddressCombo("/");
-                    if (GlobalObjects.MachineType == DeviceType.PLC)
+                    if (GlobalObjects.MachineType == MachineType.PLC)
                     {
                         //Initilize the PLC Node.
                         this.advDirTreeView.Nodes.Add(MakePLCNode());
@@ -145,7 +135,7 @@ namespace DataFileManager
 
             this.PLCCommunication.TerminateBluetoothCommunication();
 
-            if (GlobalObjects.MachineType == DeviceType.PLC)
+            if (GlobalObjects.MachineType == MachineType.PLC)
             {
                 // If any step fails, the default ResultCode stays in place and is what the error
                 // message reports.
@@ -191,7 +181,7 @@ namespace DataFileManager
                     Communications.PDDriverVersion driverInfo = new Communications.PDDriverVersion();
                     Communications.PDMemoryCardStatus sdCardStatus = new Communications.PDMemoryCardStatus();
 
-                    result = PDCommunication.ReadTargetInformation(ref systemInfo, ref userInfo, ref driverInfo, ref sdCardStatus);
+                    result = PDCommunication.ReadTargetInformation(out systemInfo, out userInfo, out driverInfo, out sdCardStatus);
                     // The LKR capacity is stored even when the read fails, so it may hold whatever
                     // the failed read left in userInfo.
                     LKRcap = userInfo.LKRCapacity;
@@ -207,7 +197,7 @@ namespace DataFileManager
                     {
                         HMIBootMode = true;
                         PDSystemInfo systemInfo1 = new Communications.PDSystemInfo();
-                        ResultCode result1 = PDCommunication.ReadSystemInformation(ref systemInfo1);
+                        ResultCode result1 = PDCommunication.ReadSystemInformation(out systemInfo1);
                         if (result1 == ResultCode.Success)
                         {
                             this.PDSystemInfo = systemInfo1;
@@ -935,6 +925,37 @@ namespace DataFileManager
         private void updateToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.RefreshNode(this.advDirTreeView.SelectedNode);
+        }
+
+        /// <summary>
+        /// The node under a point of the tree's client area, or null over empty space.
+        /// </summary>
+        private Node GetNodeAtPoint(AdvTree tree, Point p)
+        {
+            return tree.GetNodeAt(p);
+        }
+
+        /// <summary>
+        /// The file and folder transfer buttons act on the selected storage or folder node, so
+        /// they are on only while one is selected, and then as the target allows.
+        /// </summary>
+        private void UpdateButtons()
+        {
+            bool folderSelected = this.advDirTreeView.SelectedNode != null &&
+                                  this.advDirTreeView.SelectedNode.Tag is FileFolderInfo;
+            if (GlobalObjects.MachineType == MachineType.PLC)
+            {
+                if (folderSelected)
+                {
+                    this.ChangeUsedControl(GlobalFunctions.PLCType);
+                }
+                else
+                {
+                    this.btnPLCFileupload.Enabled = false;
+                    this.btnPLCFileDownload.Enabled = false;
+                    this.btnPLCFolderDownload.Enabled = false;
+                }
+            }
         }
         #endregion
 

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using Communications;
 using DataFileManager.CommonClasses.DataClasses.ErrorLogHandler;
-using DataFileManager.Dialogs;
 using DataFileManager.Globals.Enums;
 using DataFileManager.Globals.Functions;
 using DataFileManager.Globals.Objects;

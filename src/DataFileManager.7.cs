@@ -14,27 +14,15 @@ namespace DataFileManager
 	using System.Windows.Forms;
 	using CommonClasses;
 	using CommonClasses.DataClasses.ErrorLogHandler;
-	using CommonClasses.DataClasses.GOTFolderLink;
-	using CommonClasses.DataClasses.GOTMacro;
-	using CommonClasses.DataClasses.GOTWordDataLoad;
-	using CommonClasses.DataClasses.HmiUsbDevice;
-	using CommonClasses.DataClasses.ProgressDialog;
-	using CommonClasses.DataClasses.ServerOperation;
-	using CommonClasses.DataClasses.UserUtility;
-	using CommonClasses.DataClasses.XmlOperation;
 	using Communications;
-	using DataFileManager.CommonClasses.DataClasses.st;
-	using DataFileManager.Globals.Communication;
-	using DataFileManager.Globals.Functions;
-	using DataFileManager.Globals.Objects;
-	using DataFileManager.Globals.ResourceManagement;
+	using global::DataFileManager.Globals.Communication;
+	using global::DataFileManager.Globals.Functions;
+	using global::DataFileManager.Globals.Objects;
+	using global::DataFileManager.Globals.ResourceManagement;
 	using DevComponents.AdvTree;
-	using DevComponents.DotNetBar;
-	using DevComponents.DotNetBar.Controls;
-	using Enums;
+	using Enums = global::DataFileManager.Globals.Enums;
 	using Globals;
 	using Globals.Enums;
-	using GOTDataTransparent.DataClasses.Token;
 	using GUI;
 	using Point = System.Drawing.Point;
 	using Size = System.Drawing.Size;
@@ -154,7 +142,7 @@ namespace DataFileManager
 					
 					// The load is started and not awaited. The code below keeps running on
 					// fullPath while the root load is still in progress.
-					_ = this.LoadRootDirectory();	// Load '/'
+					this.LoadRootDirectory();	// Load '/'
 				}
 			}
 			else if (GlobalObjects.MachineType == Enums.MachineType.PD &&
@@ -217,7 +205,7 @@ namespace DataFileManager
 					advDirTreeView.Nodes.Add(this.MakePDNode());
 					this.UpdatePDStatus(false);
 					this.ChangeUsedControl(this.PDSystemInfo.SeriesID);
-					_ = this.LoadRootDirectory();	// Load '/'
+					this.LoadRootDirectory();	// Load '/'
 				}
 			}
 
@@ -595,7 +583,7 @@ namespace DataFileManager
 						// progress dialog.
 						lock (this.semOperation)
 						{
-							ShowProgressBarDialog(DataFileManagerOperation.LoadDevice);
+							ShowProgressBarDialog(DataFileManagerOperation.GetFolderFileList);
 							var result = ResultCode.NG;
 							FileFolderInfo[] filefolders = null;
 							//Device File
@@ -787,7 +775,7 @@ namespace DataFileManager
 
 							lock (this.semOperation)
 							{
-								this.ShowProgressBarDialog(DataFileManagerOperation.LoadDevice);
+								this.ShowProgressBarDialog(DataFileManagerOperation.GetFolderFileList);
 								ResultCode result;
 								FileFolderInfo[] filefolders;
 
@@ -829,7 +817,7 @@ namespace DataFileManager
 
 								return result;
 							}
-						}, DataFileManagerOperation.PDLoadFileFolderList);
+						}, DataFileManagerOperation.GetFolderFileList);
 					}
 				}
 				catch (Exception except)
@@ -858,7 +846,7 @@ namespace DataFileManager
 					{
 						lock (this.semOperation)
 						{
-							this.ShowProgressBarDialog(DataFileManagerOperation.LoadPath);
+							this.ShowProgressBarDialog(DataFileManagerOperation.GetFolderFileList);
 
 							FileFolderInfo[] AllFiles;
 							FileFolderInfo[] AllDirs;
@@ -895,7 +883,7 @@ namespace DataFileManager
 
 							lock (this.semOperation)
 							{
-								this.ShowProgressBarDialog(DataFileManagerOperation.LoadPath);
+								this.ShowProgressBarDialog(DataFileManagerOperation.GetFolderFileList);
 								ResultCode result;
 
 
@@ -932,7 +920,7 @@ namespace DataFileManager
 								return result;
 							}
 
-						}, DataFileManagerOperation.PDLoadFileFolderListAll);
+						}, DataFileManagerOperation.GetFolderFileList);
 					}
 				}
 				catch (Exception except)
@@ -982,6 +970,183 @@ namespace DataFileManager
 				treeView.EndUpdate();
 				treeView.Refresh();
 			}));
+		}
+
+		/// <summary>
+		/// Storage of the last folder loaded through the address box: true for the SD card, false
+		/// for the USB memory.
+		/// </summary>
+		private bool UseSDCard = true;
+
+		/// <summary>
+		/// Fill the children of a loaded folder
+		/// </summary>
+		/// <param name="filefolders">The listing read from the device</param>
+		/// <param name="parentNode">The node of the loaded folder; null finds it by loadPath</param>
+		/// <param name="devicePath">The path the listing was read from on the device (PD only)</param>
+		/// <param name="loadPath">A full path that loaded</param>
+		/// <param name="selectedNode">The node of loadPath, or null when it is not in the tree</param>
+		/// <returns>The filled node, or null when there was nothing to fill</returns>
+		private Node FillNode(FileFolderInfo[] filefolders, Node parentNode, string devicePath, string loadPath, out Node selectedNode)
+		{
+			selectedNode = null;
+			if (filefolders == null || this.advDirTreeView.Nodes.Count == 0)
+			{
+				return null;
+			}
+
+			if (parentNode == null)
+			{
+				parentNode = this.FindNodeByPath(this.GetStorageNode(this.UseSDCard), loadPath);
+				if (parentNode == null)
+				{
+					return null;
+				}
+			}
+
+			Node node = parentNode;
+			this.Invoke((MethodInvoker)(() =>
+			{
+				this.LoadDirectories(node, filefolders);
+			}));
+			selectedNode = node;
+			return node;
+		}
+
+		/// <summary>
+		/// Fill the folders of a storage from a listing of all child folders of loadPath, and show
+		/// the files of loadPath
+		/// </summary>
+		/// <param name="isSD">SD memory card when true / USB memory when false</param>
+		/// <param name="loadPath">A full path that loaded, relative to the storage</param>
+		/// <param name="files">Files of the loaded folders</param>
+		/// <param name="dirs">All child folders of loadPath</param>
+		/// <param name="isOpenAllowed">Expand the folders while they are filled</param>
+		private void FillNode(bool isSD, string loadPath, ref FileFolderInfo[] files, ref FileFolderInfo[] dirs, bool isOpenAllowed = false)
+		{
+			Node storageNode = this.GetStorageNode(isSD);
+			if (storageNode == null)
+			{
+				return;
+			}
+
+			var entries = new List<FileFolderInfo>();
+			entries.AddRange(dirs ?? new FileFolderInfo[0]);
+			entries.AddRange(files ?? new FileFolderInfo[0]);
+
+			this.Invoke((MethodInvoker)(() =>
+			{
+				this.AdvTreeViewBeginUpdate(this.advDirTreeView);
+				try
+				{
+					// Parents come before their children when the folders are taken by path length.
+					foreach (FileFolderInfo dir in entries.Where(i => i.Type != FileFolderType.File).OrderBy(i => NormalizeNodePath(i.FolderPath + i.Name).Length))
+					{
+						Node parent = this.FindNodeByPath(storageNode, dir.FolderPath) ?? storageNode;
+						if (!this.IsNodeAllreadyExist(parent, dir.Name) && !this.IsFileNameSizeExceed(dir.Name))
+						{
+							parent.Nodes.Add(new Node()
+							{
+								Tag = dir,
+								Text = dir.Name,
+								Image = global::DataFileManager.Properties.Resources.FolderClosed,
+								ImageExpanded = global::DataFileManager.Properties.Resources.FolderOpen,
+								ContextMenu = this.contextMenuStripFolderNode
+							});
+						}
+						if (isOpenAllowed)
+						{
+							parent.Expand();
+						}
+					}
+
+				}
+				finally
+				{
+					this.AdvTreeViewEndUpdate(this.advDirTreeView);
+				}
+
+				// The loaded folder and each folder below it keep the entries found directly in
+				// them, as LoadDirectories does.
+				Node loaded = this.FindNodeByPath(storageNode, loadPath);
+				if (loaded != null)
+				{
+					this.CacheFileList(loaded, entries);
+					this.RefreshFileTreeViewList(((FileFolderInfo)loaded.Tag).FileList);
+				}
+			}));
+		}
+
+		/// <summary>
+		/// Fill the folders of the panel's storage (the one of UseSDCard) from a listing of all
+		/// child folders of loadPath. The listing was read with the user and password given.
+		/// </summary>
+		private void FillNode(string user, string password, string loadPath, ref FileFolderInfo[] files, ref FileFolderInfo[] dirs, bool isOpenAllowed)
+		{
+			this.FillNode(this.UseSDCard, loadPath, ref files, ref dirs, isOpenAllowed);
+		}
+
+		/// <summary>
+		/// The storage node under the device node: index 0 is SD and index 1 is USB.
+		/// </summary>
+		private Node GetStorageNode(bool isSD)
+		{
+			int index = isSD ? 0 : 1;
+			if (this.advDirTreeView.Nodes.Count == 0 || this.advDirTreeView.Nodes[0].Nodes.Count <= index)
+			{
+				return null;
+			}
+			return this.advDirTreeView.Nodes[0].Nodes[index];
+		}
+
+		/// <summary>
+		/// Find the node whose FolderPath + Name is path, at or below rootNode
+		/// </summary>
+		private Node FindNodeByPath(Node rootNode, string path)
+		{
+			if (rootNode == null)
+			{
+				return null;
+			}
+			if (rootNode.Tag is FileFolderInfo info &&
+				string.Compare(NormalizeNodePath(info.FolderPath + info.Name), NormalizeNodePath(path), true) == 0)
+			{
+				return rootNode;
+			}
+			foreach (Node node in rootNode.Nodes)
+			{
+				Node found = this.FindNodeByPath(node, path);
+				if (found != null)
+				{
+					return found;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Give every folder node at or below node the entries whose folder it is
+		/// </summary>
+		private void CacheFileList(Node node, List<FileFolderInfo> entries)
+		{
+			if (node.Tag is FileFolderInfo info)
+			{
+				string path = NormalizeNodePath(info.FolderPath + info.Name);
+				info.FileList = entries.Where(i => string.Compare(NormalizeNodePath(i.FolderPath), path, true) == 0).ToArray();
+			}
+			foreach (Node child in node.Nodes)
+			{
+				this.CacheFileList(child, entries);
+			}
+		}
+
+		/// <summary>
+		/// "/a/b/", "\a\b" and "/a/b" name the same folder; "" and "/" name the storage root.
+		/// </summary>
+		private static string NormalizeNodePath(string path)
+		{
+			path = (path ?? string.Empty).Replace('\\', '/').TrimEnd('/');
+			return path.StartsWith("/") ? path : "/" + path;
 		}
 		#endregion
 

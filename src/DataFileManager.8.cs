@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 using DevComponents.AdvTree;
-using DevComponents.DotNetBar;
 
 using DataFileManager.CommonClasses.DataClasses.ErrorLogHandler;
 using DataFileManager.Globals.Enums;
@@ -22,7 +21,6 @@ using DataFileManager.GUI;
 
 
 using Microsoft.VisualBasic.FileIO;
-using DataFileManager.GUI.CustomizedGUI;
 using DataFileManager.Globals.ResourceManagement;
 using System.Management;
 using SortOrder = System.Windows.Forms.SortOrder;
@@ -388,7 +386,7 @@ namespace DataFileManager
                     int suceeded_count = 0, failure_count = 0, total_count = 0;
                     List<string> failedFile = new List<string>();
 
-                    if (this.Mode == ActiveMode.Storage)
+                    if (this.Mode == ActiveMode.GUI)
                     {
                         StorageObject storage_obj = advDirTreeView.SelectedNode.Tag as StorageObject;
                     }
@@ -518,7 +516,7 @@ namespace DataFileManager
                     int suceeded_count = 0, failure_count = 0, total_count = 0;
                     List<string> failedFile = new List<string>();
 
-                    if (this.Mode == ActiveMode.Storage)
+                    if (this.Mode == ActiveMode.GUI)
                     {
                         FileFolderInfo ffiSaveFile = advDirTreeView.SelectedNode.Tag as FileFolderInfo;
                     }
@@ -911,6 +909,14 @@ namespace DataFileManager
         }
 
         /// <summary>
+        /// Folders of the SD card for which a sent file's local copy has its own extension.
+        /// </summary>
+        private const string PROGRAM_ROOT = "/FCDATA01/PROGRAM";
+        private const string RECIPE_ROOT = "/FCDATA01/RECIPE";
+        private const string COMMON_EXTENSION_CSV = ".csv";
+        private const string COMMON_EXTENSION_PROGRAM = ".zld";
+
+        /// <summary>
         /// Sends PC files the user picks to the device folder behind node. The device-side name is
         /// the file name without its extension. Linux-series devices check every chosen name first,
         /// and one bad name cancels the whole batch.
@@ -1049,7 +1055,7 @@ namespace DataFileManager
                                                 }
                                             }
                                             //SFDF extract
-                                            if (sourcePathSFDF.Text != string.Empty &&
+                                            if (node.Text != string.Empty &&
                                                 PLCCommunication != null &&
                                                 CommandOptions[0] == "SFDF")
                                             {
@@ -1293,215 +1299,6 @@ namespace DataFileManager
             }
             return res;
         }
-        /// <summary>
-        /// Sends dropped PC paths to dlPath on the device under the single-transfer lock. An empty
-        /// list logs zero results and returns NoError. Any exception returns Exception, and the
-        /// lock is still released.
-        /// </summary>
-        private Task<ResultCode> DownloadFileFolder(string dlPath, string[] downloadList)
-        {
-            return Task<ResultCode>.Factory.StartNew(() =>
-            {
-                ResultCode res = ResultCode.NoError;
-                try
-                {
-                    semOperation.Wait();
-
-                    ShowProgressBarDialog(DataFileManagerOperation.DownloadDataFile);
-                    int total_count = 0, suceeded_count = 0, failure_count = 0;
-                    List<string> failedFile = new List<string>();
-
-                    if (downloadList.Length > 0)
-                    {
-                        progressBar.TotalFiles = total_count = downloadList.Length;
-                        int completeCount = 0;
-                        progressBar.UpdateDisplayText(completeCount);
-
-                        Action<int> progressAction = (percent) =>
-                        {
-                            progressBar.UpdateProgress(percent);
-                            if (percent == 100)
-                            {
-                                if (++completeCount <= total_count)
-                                {
-                                    progressBar.UpdateDisplayText(completeCount);
-                                }
-                            }
-                        };
-
-                        if (GlobalObjects.MachineType == MachineType.PD)
-                        {
-                            ResultCode r_res = ResultCode.NoError;
-                            // The temp mirror of dlPath is created when missing. If it still does
-                            // not exist afterwards, the user is told, the bar is filled, and the
-                            // result so far is returned.
-                            if (!Directory.Exists(Path.GetTempPath() + dlPath))
-                            {
-                                try
-                                {
-                                    Directory.Delete(Path.GetTempPath() + dlPath);
-                                }
-                                catch (Exception ex)
-                                {
-                                    ErrorLogHandler.Instance.AddErrorLog(new ErrorLog(ex.Message, ex.StackTrace, ErrorType.Exception));
-                                }
-                                Directory.CreateDirectory(Path.GetTempPath() + dlPath);
-                                if (!Directory.Exists(Path.GetTempPath() + dlPath))
-                                {
-                                    ShowMessageBox(string.Format(XMLResourceManager.Default.GetMLString("WNV_DIRECTORY_1_NOT_CREATED_50"), Path.GetTempPath() + dlPath), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    progressBar.UpdateDisplayText(downloadList.Length);
-                                    progressBar.UpdateProgress(100);
-                                    return res;
-                                }
-                            }
-                            string pd_systemfolder = string.Empty;
-                            foreach (string item in downloadList)
-                            {
-                                StorageObject node = new StorageObject();
-                                node.Tag = new FileFolderInfo(FileFolderType.File, string.Empty, item);
-                                string uploadPath = "/PD";
-                                string extension = Path.GetExtension(item).ToLower();
-                                // For PD machines, the .pt1, .msg and .dlg files go to /PD/USR.
-                                // Any other file keeps its own PC directory as its device path.
-                                if (extension == ".pt1" || extension == ".msg" || extension == ".dlg")
-                                {
-                                    uploadPath += "/USR";
-                                }
-                                else
-                                {
-                                    uploadPath = Path.GetDirectoryName(item);
-                                }
-                                node.RelatedPath = uploadPath;
-                                PDStorageType storage_type = PDStorageType.USB;
-                                if (ConvertNode2StorageType(node, out storage_type))
-                                {
-                                    advDirTreeView.SelectedNode = node;
-                                }
-                                r_res = PLCCommunication.DownloadFolderOrFile(storage_type, GetDownloadUploadPath(node.RelatedPath, storage_type), (node.Tag as FileFolderInfo).Name, Path.GetTempPath() + dlPath, progressAction);
-
-                                if (r_res == ResultCode.NoError)
-                                {
-                                    suceeded_count++;
-                                }
-                                else
-                                {
-                                    failure_count++;
-                                    if (r_res == ResultCode.NoSuchFile)
-                                    {
-                                        ShowMessageBox(XMLResourceManager.Default.GetMLString("ERROR_DOWNLOAD_FILE_NOTFOUND_0", "The file/folder to download was not found on the Target Machine."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    }
-                                    else
-                                    {
-                                        ShowMessageBox(XMLResourceManager.Default.GetMLString("COMMUNICATION_ERROR_OCCURS._0", "Communication error occurs."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    }
-                                }
-                            }
-
-                            // Only the last segment of dlPath, from its final slash on, is checked
-                            // locally. When it exists, the user must confirm with Yes. No leaves
-                            // res unchanged.
-                            string move_path = Helper.RemoveExchangeDirectoryPath(dlPath.Substring(dlPath.LastIndexOf("/")));
-
-                            if (Directory.Exists(move_path))
-                            {
-                                DialogResult mb_res = ShowMessageBox(string.Format(XMLResourceManager.Default.GetMLString("WNV_FILE_1_EXISTS_2_50"), Path.GetFileNameWithoutExtension(dlPath), Path.GetDirectoryName(dlPath)), messageBoxTitile, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                                if (mb_res == DialogResult.Yes)
-                                {
-                                    res = Download(Path.GetTempPath() + dlPath, dlPath.Substring(dlPath.LastIndexOf("/")), progressAction);
-                                }
-                            }
-                            else
-                            {
-                                res = Download(Path.GetTempPath() + dlPath, dlPath.Substring(dlPath.LastIndexOf("/")), progressAction);
-                            }
-                        }
-                        else
-                        {
-                            foreach (string target_item in downloadList)
-                            {
-                                ResultCode r_res = ResultCode.NoError;
-
-                                //フォルダか見極める
-                                FileFolderType type = FileFolderType.File;
-                                // Throws if the dropped path no longer exists. The catch then ends
-                                // the whole download with Exception.
-                                FileAttributes attr = File.GetAttributes(target_item);
-                                if (attr.HasFlag(FileAttributes.Directory))
-                                {
-                                    type = FileFolderType.Folder;
-                                }
-                                string fileName = Path.GetFileName(target_item);
-
-                                if (!Communications.Helper.IsLinuxSeries)
-                                {
-                                    r_res = PLCCommunication.DownloadFolderOrFile(type, dlPath, fileName, Path.GetTempPath() + dlPath, progressAction);
-                                }
-                                else
-                                {
-                                    // On Linux-series devices, the counters and dialog are reset
-                                    // for each item, so the logged totals reflect only the last
-                                    // item.
-                                    ShowProgressBarDialog(DataFileManagerOperation.DownloadDataFile);
-                                    total_count = 0;
-                                    suceeded_count = 0;
-                                    failure_count = 0;
-                                    failedFile.Clear();
-
-                                    StorageObject node = new StorageObject();
-                                    node.Tag = new FileFolderInfo(FileFolderType.File, string.Empty, Path.GetFileName(target_item));
-                                    // Cuts dlPath back to the length of the selected node's tag
-                                    // text. For example, a tag of "/exmem" and a dlPath of
-                                    // "/exmem/A/B" gives "/exmem".
-                                    node.RelatedPath = dlPath.Remove(advDirTreeView.SelectedNode.Tag.ToString().Count(), dlPath.Count() - advDirTreeView.SelectedNode.Tag.ToString().Count());
-                                    PDStorageType storage_type = PDStorageType.USB;
-                                    if (ConvertNode2StorageType(node, out storage_type))
-                                    {
-                                        advDirTreeView.SelectedNode = node;
-                                    }
-                                    r_res = PLCCommunication.DownloadFolderOrFile(storage_type, GetDownloadUploadPath(node.RelatedPath, storage_type), (node.Tag as FileFolderInfo).Name, Path.GetTempPath() + (node.RelatedPath + "/" + (node.Tag as FileFolderInfo).Name), CheckFolderData(downloadList[0]), progressAction);
-                                }
-
-                                if (r_res == ResultCode.NoError)
-                                {
-                                    suceeded_count++;
-                                }
-                                else
-                                {
-                                    failure_count++;
-                                    if (r_res == ResultCode.NoSuchFile)
-                                    {
-                                        ShowMessageBox(XMLResourceManager.Default.GetMLString("ERROR_DOWNLOAD_FILE_NOTFOUND_0", "The file/folder to download was not found on the Target Machine."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    }
-                                    else
-                                    {
-                                        ShowMessageBox(XMLResourceManager.Default.GetMLString("COMMUNICATION_ERROR_OCCURS._0", "Communication error occurs."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    }
-                                }
-                            }
-                            res = Download(Path.GetTempPath() + dlPath, dlPath.Substring(dlPath.LastIndexOf("/")), progressAction);
-                        }
-                    }
-                    else
-                    {
-                        UpdateLogWindow(DataFileManagerOperation.DownloadDataFile, suceeded_count, failure_count);
-                        return ResultCode.NoError;
-                    }
-
-                    return res;
-                }
-                catch (Exception ex)
-                {
-                    ErrorLogHandler.Instance.AddErrorLog(new ErrorLog(ex.Message, ex.StackTrace, ErrorType.Exception));
-                    return ResultCode.Exception;
-                }
-                finally
-                {
-                    CloseProgressBarDialog();
-                    semOperation.Release();
-                }
-            });
-        }
-
         /// <summary>
         /// Sends recipe or program files picked on the PC. A .zld file becomes Program, and any
         /// other extension becomes Recipe. Returns null when the dialog is cancelled.

@@ -264,6 +264,21 @@ namespace DataFileManager
         }
 
         /// <summary>
+        /// Reports the end of an MQTT or server-function file download in the log window: one
+        /// file sent when the device stored it, else one failed, which is also shown as a message.
+        /// num is the library's answer number for the transfer, status what the device did.
+        /// </summary>
+        private void execProcess(Communications.PLCMQTTorServerFunctionCmdOptType type, int num, Communications.MQTTorServerFunctionStatus status)
+        {
+            bool stored = status == Communications.MQTTorServerFunctionStatus.Stored;
+            UpdateLogWindow(DataFileManagerOperation.DownloadUserProgram, stored ? 1 : 0, stored ? 0 : 1, stored ? new string[0] : new string[] { type.ToString() });
+            if (!stored)
+            {
+                ShowMessageBox(Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("COMMUNICATION_ERROR_OCCURS._0", "Communication error occurs."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        /// <summary>
         /// Deletes the selected folders and then reloads the parent folder's listing. The parent
         /// node must carry folder info in its Tag; otherwise nothing happens.
         /// </summary>
@@ -417,35 +432,6 @@ namespace DataFileManager
         }
 
         /// <summary>
-        /// Runs the device-side delete while holding semOperation, so it cannot overlap other
-        /// device operations. The result code is returned so callers can decide whether to refresh.
-        /// </summary>
-        private Task<Communications.ResultCode> DeleteFileFolder(Communications.FileFolderInfo[] deleteList)
-        {
-            return Task<Communications.ResultCode>.Factory.StartNew(delegate
-            {
-                // If ClearFile throws, the semaphore is not released and the progress bar stays
-                // open, because there is no finally block here.
-                semOperation.Wait();
-
-                ShowProgressBar(DataFileManagerOperation.PLCClearFile);
-                Communications.ResultCode resultCode = this.PLCCommunication.ClearFile(deleteList);
-                if (resultCode == Communications.ResultCode.CommunicationError)
-                {
-                    ShowMessageBox(Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("COMMUNICATION_ERROR_OCCURS._0", "Communication error occurs."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                }
-                else if (resultCode != Communications.ResultCode.Normal)
-                {
-                    ShowMessageBox(Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("FILE_SYSTEM_ERROR_0", "File system error."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                }
-
-                CloseProgressBarDialog();
-                semOperation.Release();
-                return (resultCode);
-            });
-        }
-
-        /// <summary>
         /// Builds folder entries for whole data folders (datalog, recipe or trace) under the
         /// model-specific root and deletes them in one call. Any type other than Datalog or Recipe
         /// maps to the trace folder.
@@ -520,7 +506,7 @@ namespace DataFileManager
                     {
                         // The status is refreshed only when online. Invoke marshals the refresh to
                         // the UI thread.
-                        if (Mode == ActiveMode.Online)
+                        if (Mode == ActiveMode.GUI)
                         {
                             Invoke(new MethodInvoker(delegate
                             {
@@ -572,7 +558,7 @@ namespace DataFileManager
                     }
                     else if (resultCode == Communications.ResultCode.Normal)
                     {
-                        if (Mode == ActiveMode.Online)
+                        if (Mode == ActiveMode.GUI)
                         {
                             Invoke(new MethodInvoker(delegate
                             {
@@ -659,7 +645,7 @@ namespace DataFileManager
 
                     // The tree views are reset to the root only when the format succeeded and the
                     // tool is online.
-                    if (Mode == ActiveMode.Online)
+                    if (Mode == ActiveMode.GUI)
                     {
                         if (formatSuccess)
                         {
@@ -699,7 +685,7 @@ namespace DataFileManager
         {
             // Uploading is refused for remote I/O slaves, and the error is shown by the check
             // itself.
-            if (IsRemoteIOSlave(showErrorMessage: true))
+            if (IsRemoteIOSlave(showMessage: true))
             {
                 return null;
             }
@@ -725,7 +711,7 @@ namespace DataFileManager
                     Thread.CurrentThread.CurrentCulture = Globals.Functions.GlobalFunctions.ConvertCurrentCulture(Thread.CurrentThread);
                     semOperation.Wait();
 
-                    ShowProgressBar(DataFileManagerOperation.UploadProgram);
+                    ShowProgressBar(DataFileManagerOperation.UploadUserProgram);
                     Communications.ResultCode resultCode = this.PLCCommunication.UploadProgramFile(savePath, transMode);
                     if (resultCode == Communications.ResultCode.CommunicationError)
                     {
@@ -804,7 +790,8 @@ namespace DataFileManager
                 return null;
             }
 
-            if (Communications.ResultCode.Normal != PLCCommunication.GetPLCState(out Communications.PLCState draConnectedPLCInfo))
+            Communications.PLCState draConnectedPLCInfo = new Communications.PLCState();
+            if (Communications.ResultCode.Normal != PLCCommunication.GetPLCState(ref draConnectedPLCInfo))
             {
                 // When download is launched and no PLC connected to PC.
                 ShowMessageBox(Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("COMMUNICATION_ERROR_OCCURS._0", "Communication error occurs."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -841,7 +828,7 @@ namespace DataFileManager
                     Thread.CurrentThread.CurrentCulture = Globals.Functions.GlobalFunctions.ConvertCurrentCulture(Thread.CurrentThread);
                     semOperation.Wait();
 
-                    ShowProgressBar(DataFileManagerOperation.DownloadProgram);
+                    ShowProgressBar(DataFileManagerOperation.DownloadUserProgram);
                     Communications.ResultCode resultCode = this.PLCCommunication.DownloadProgramFile(dlProgramPath);
                     if (resultCode == Communications.ResultCode.CommunicationError)
                     {
@@ -854,7 +841,7 @@ namespace DataFileManager
 
                     // The device status is refreshed after every download attempt, whether or not
                     // it succeeded, because the run state may have changed.
-                    if (Mode == ActiveMode.Online)
+                    if (Mode == ActiveMode.GUI)
                     {
                         Invoke(new MethodInvoker(delegate
                         {

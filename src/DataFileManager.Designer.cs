@@ -6,7 +6,7 @@ namespace DataFileManager
 {
     public partial class DataFileManager : Form
     {
-        private void ShowProgressBarDialog(global::DataFileManager.Globals.Definition.DataFileManagerOperation operationType, string folderName)
+        private void ShowProgressBarDialog(DataFileManagerOperation operationType, string folderName)
         {
             this.CloseProgressBarDialog();
             progressBar = new global::DataFileManager.GUI.DataFileProgressBox(operationType, folderName, (int)Mode, OutputRunHistory, RunHistoryFilePath);
@@ -43,11 +43,11 @@ namespace DataFileManager
             }
         }
 
-        private void ShowProgressBar(global::DataFileManager.Globals.Definition.DataFileManagerOperation operationType)
+        private void ShowProgressBar(DataFileManagerOperation operationType)
         {
             this.CloseProgressBarDialog();
             progressBar = new global::DataFileManager.GUI.DataFileProgressBox(operationType, (int)Mode, OutputRunHistory, RunHistoryFilePath);
-            if (global::DataFileManager.Globals.Objects.GlobalObjects.MachineType == global::DataFileManager.Globals.Definition.MachineType.PLC)
+            if (global::DataFileManager.Globals.Objects.GlobalObjects.MachineType == global::DataFileManager.Globals.Enums.MachineType.PLC)
             {
                 progressBar.PLCCommunication = this.PLCCommunication;
                 progressBar.PDCommunication = null; 
@@ -81,7 +81,7 @@ namespace DataFileManager
             System.Windows.Forms.Application.DoEvents();
         }
 
-        private void ShowProgressList(global::DataFileManager.Globals.Definition.DataFileManagerOperation operationType)
+        private void ShowProgressList(DataFileManagerOperation operationType)
         {
             progressList = new global::DataFileManager.GUI.DataFileProgressList(operationType, (int)Mode, OutputRunHistory, RunHistoryFilePath);
             progressList.StartPosition = FormStartPosition.Manual;

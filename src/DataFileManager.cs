@@ -4,13 +4,10 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using FENDEVIA.FCP.Communication;
 
 using DataFileManager.GUI;
-using DataFileManager.Base;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
-using DataFileManager.Xml;
 
 
 namespace DataFileManager
@@ -80,7 +77,6 @@ namespace DataFileManager
 
         private TabItem tabStorageFiles;
         private ItemPanel itemPanel1;
-        private IContainer components;
         private ContextMenuStrip contextMenuStripPLCNode;
         private ToolStripMenuItem toolStripMenuItemPLCNodeUpdate;
         private ToolStripMenuItem toolStripMenuItemPLCNodeDLUserProgram;

@@ -7,17 +7,12 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Management;
 using Communications;
-using DevComponents.AdvTree;
-using DevComponents.DotNetBar;
 using DataFileManager.CommonClasses.DataClasses;
 using DataFileManager.Globals.Enums;
-using DataFileManager.Globals.Properties;
 using DataFileManager.Globals.ResourceManagement;
 using DataFileManager.Globals.Functions;
 using DataFileManager.CommonClasses.DataClasses.ErrorLogHandler;
-using DataFileManager.CommonClasses.DataClasses.FileFolder;
 using DataFileManager.GUI;
-using DataFileManager.GUI.FileExplorer;
 
 namespace DataFileManager
 {
@@ -702,7 +697,7 @@ namespace DataFileManager
 
                     // Target information is read again before every prompt. If that read fails,
                     // its error is shown and returned in place of IncorrectPassword.
-                    result = PDCommunication.ReadTargetInformation(ref systemInfo, ref userData, ref driverVer, ref memoryCardStatus);
+                    result = PDCommunication.ReadTargetInformation(out systemInfo, out userData, out driverVer, out memoryCardStatus);
                     if (ResultCode.Ok != result)
                     {
                         ShowPDErrorMessage(result);

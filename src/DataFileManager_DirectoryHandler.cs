@@ -6,12 +6,11 @@ using DataFileManager.Globals.Functions;
 using DataFileManager.Globals.Objects;
 using DataFileManager.Properties;
 using DevComponents.AdvTree;
-using DevComponents.DotNetBar;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using Globals = DataFileManager.Globals.Globals;
+using Globals = DataFileManager.Globals;
 
 namespace DataFileManager
 {
@@ -441,6 +440,14 @@ namespace DataFileManager
       GUI = 0,
       Normal = 1,
       Silent = 2
+    }
+
+    /// <summary>
+    /// Kinds of panel user; the administrator is the one whose failed listing is reported.
+    /// </summary>
+    enum UserType
+    {
+      Administrator
     }
   }
 

@@ -15,12 +15,8 @@ using DataFileManager.GUI;
 using DataFileManager.Globals;
 using DataFileManager.Properties;
 using System.Security.Cryptography.X509Certificates;
-using DevComponents.DotNetBar;
-using DataFileManager.Handlers;
 using DataFileManager.ConfigurationManagement;
-using DataFileManager.Globals.Constants.Stock;
 using DataFileManager.Globals.Functions;
-using DataFileManager.Globals.Utilities;
 using DataFileManager.Globals.Objects;
 using DataFileManager.Globals.Communication;
 using DataFileManager.Globals.Configuration;
@@ -422,7 +418,7 @@ namespace DataFileManager
             // PerformClick, so the same handler as a mouse click runs.
             if (e.KeyCode == Keys.F5)
             {
-                if (GlobalObjects.MachineType == ModuleType.PLC)
+                if (GlobalObjects.MachineType == Enums.MachineType.PLC)
                 {
                     this.btnPLCRefresh.PerformClick();
                 }
@@ -501,7 +497,7 @@ namespace DataFileManager
             var result = DialogResult.None;
             // Every mode except None may log. Silent mode still logs here even though it shows no
             // dialog.
-            if (this.Mode != ActiveMode.None)
+            if (this.Mode != ActiveMode.GUI)
             {
                 if (this.OutputRunHistory &&
                     !string.IsNullOrEmpty(this.RunHistoryFilePath))
@@ -569,7 +565,7 @@ namespace DataFileManager
             var deviceInfo = new List<DeviceInfo>();
             try
             {
-                if (GlobalObjects.MachineType == ModuleType.PLC)
+                if (GlobalObjects.MachineType == Enums.MachineType.PLC)
                 {
                     var deviceInfoStream = ConfigurationDataManager.Instance.GetConfigurationDataResource(Enums.ConfigurationFolder.Tag, GlobalFunctions.PLCTagRangeFileName);
                     // When the range resource can't be found, an empty list is returned rather
@@ -728,7 +724,7 @@ namespace DataFileManager
 
             // Only the communication object for the current machine type is passed on, and the
             // other is set to null, so the box watches a single channel.
-            if (GlobalObjects.MachineType == ModuleType.PLC)
+            if (GlobalObjects.MachineType == Enums.MachineType.PLC)
             {
                 progressBar.PLCCommunication = this.PLCCommunication;
                 progressBar.PDCommunication = null;

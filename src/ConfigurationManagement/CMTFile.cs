@@ -45,7 +45,7 @@ namespace DataFileManager.ConfigurationManagement
       return comment;
     }
 
-    public List<DataFileManager.CommonInterfaces.ICustomMonitorData> GetCustomMonitorList()
+    public List<global::DataFileManager.CommonInterfaces.ICustomMonitorData> GetCustomMonitorList()
     {
       return customMonitorList;
     }
@@ -88,7 +88,7 @@ namespace DataFileManager.ConfigurationManagement
     private Dictionary<string, string> DeviceAddrTagCmtMap = new Dictionary<string, string>();
     private int CommentVersionNumber = 0;
     private Dictionary<string, string> DeviceAddrTagNameMap = new Dictionary<string, string>();
-    private List<DataFileManager.CommonInterfaces.ICustomMonitorData> customMonitorList = new List<DataFileManager.CommonInterfaces.ICustomMonitorData>();
+    private List<global::DataFileManager.CommonInterfaces.ICustomMonitorData> customMonitorList = new List<global::DataFileManager.CommonInterfaces.ICustomMonitorData>();
 
     /// <summary>
     /// A reflected CRC-16/CCITT with polynomial 0x8408 and initial value 0. It is computed byte by
@@ -170,7 +170,7 @@ namespace DataFileManager.ConfigurationManagement
           int length2 = commentData[index++];
           byte[] date = new byte[length2];
           commentData.CopyTo(index, date, 0, length2);
-          DataFileManager.Globals.Functions.GlobalFunctions.DecryptString(date);
+          global::DataFileManager.Globals.Functions.GlobalFunctions.DecryptString(date);
           index += length2;
         }
       }
@@ -293,10 +293,10 @@ namespace DataFileManager.ConfigurationManagement
           // converted form.
           operand = operatorStr + operandLSB.ToString();
           // Bit指定追加処理
-          operand = DataFileManager.Globals.Functions.GlobalFunctions.ConvertStringIntoAllocationNumberFormat(operand);
+          operand = global::DataFileManager.Globals.Functions.GlobalFunctions.ConvertStringIntoAllocationNumberFormat(operand);
 
           // 言語対応アドレス変換
-          operand = DataFileManager.Globals.Functions.GlobalFunctions.ConvertToLanguageSpecificAllocationNumber(operand);
+          operand = global::DataFileManager.Globals.Functions.GlobalFunctions.ConvertToLanguageSpecificAllocationNumber(operand);
           // In the flag byte, bit 0 means a tag name follows and bit 1 means a comment follows.
           // Bit 2 means the bit index sits in the high nibble. For example, 0x54 adds ".05".
           tagNameorcomments = commentData[index++]; // get the TagName Flag
@@ -310,7 +310,7 @@ namespace DataFileManager.ConfigurationManagement
           // Get Tagname if available
           if ((tagNameorcomments & 0x01) == 0x01)
           {
-            if (!DataFileManager.Globals.Functions.GlobalFunctions.IsValidAllocationNumber(operand)) // IO Allocation are not stored in Symbol List
+            if (!global::DataFileManager.Globals.Functions.GlobalFunctions.IsValidAllocationNumber(operand)) // IO Allocation are not stored in Symbol List
               return;
 
             byte numberOfBytes = commentData[index++];
@@ -456,7 +456,7 @@ namespace DataFileManager.ConfigurationManagement
           temp = (UInt32)(((h << 8) & 0xFF00) | (l & 0x00FF));
           operand = kindStr + temp.ToString();
           // Bit指定アドレス 表記変換
-          operand = DataFileManager.Globals.Functions.GlobalFunctions.ConvertStringIntoAllocationNumberFormat(operand);
+          operand = global::DataFileManager.Globals.Functions.GlobalFunctions.ConvertStringIntoAllocationNumberFormat(operand);
 
           if (bi)
           {
@@ -543,7 +543,7 @@ namespace DataFileManager.ConfigurationManagement
 
         for (int i = 0; i < num_customname; i++)
         {
-          DataFileManager.DataClasses.CustomMonitorData customMonData = new DataFileManager.DataClasses.CustomMonitorData();
+          global::DataFileManager.DataClasses.CustomMonitorData customMonData = new global::DataFileManager.DataClasses.CustomMonitorData();
           byte[] custom_name = null;
           byte data_len;
 
@@ -555,7 +555,7 @@ namespace DataFileManager.ConfigurationManagement
 
           // The set name is decoded with the global object's FileEncoding, not with this class's
           // static FileEncoding.
-          customMonData.CustomName = DataFileManager.Globals.Objects.GlobalObjects.FileEncoding.GetString(custom_name);
+          customMonData.CustomName = global::DataFileManager.Globals.Objects.GlobalObjects.FileEncoding.GetString(custom_name);
 
           byte num_data;
 
@@ -628,7 +628,7 @@ namespace DataFileManager.ConfigurationManagement
             temp = (UInt32)(((h << 8) & 0xFF00) | (l & 0x00FF));
             operand = kindStr + temp.ToString();
             // Bit指定アドレス 表記変換
-            operand = DataFileManager.Globals.Functions.GlobalFunctions.ConvertStringIntoAllocationNumberFormat(operand);
+            operand = global::DataFileManager.Globals.Functions.GlobalFunctions.ConvertStringIntoAllocationNumberFormat(operand);
 
             if (bi)
             {
@@ -851,9 +851,9 @@ namespace DataFileManager.ConfigurationManagement
     private void RetrieveUserDefineMacroFromCommentDownloadData(List<byte> commentData, ref int index)
     {
       // Filter as necessary
-       if (DataFileManager.Globals.Functions.GlobalFunctions.IsFBDProgram())
+       if (global::DataFileManager.Globals.Functions.GlobalFunctions.IsFBDProgram())
         return;
-       if (!DataFileManager.Globals.Functions.GlobalFunctions.IsEnableUserDefinedMacro(DataFileManager.Globals.Functions.GlobalFunctions.PLCType))
+       if (!global::DataFileManager.Globals.Functions.GlobalFunctions.IsEnableUserDefinedMacro(global::DataFileManager.Globals.Functions.GlobalFunctions.PLCType))
         return;
 
       // The macro count is 2 bytes little-endian and must be between 1 and 256, or the method
@@ -913,7 +913,7 @@ namespace DataFileManager.ConfigurationManagement
           commentData.CopyTo(index, passwordbc, 0, passwordlen);
           // The return value is discarded. The call only serves to step past the field, and index
           // moves by the stored length.
-          DataFileManager.Globals.Functions.GlobalFunctions.DecryptString(passwordbc);//password は Encryption　暗号型
+          global::DataFileManager.Globals.Functions.GlobalFunctions.DecryptString(passwordbc);//password は Encryption　暗号型
           index += passwordlen;
         }
         //=============[!!!!!!!!!!!Important Notes!!!!!!]============
@@ -1023,9 +1023,9 @@ namespace DataFileManager.ConfigurationManagement
     private void RetrieveDataFromCommendDownloadData(List<byte> commentData)
     {
       // commentDataの中から、一文字ずつ取り出し分析し始める
-      FileEncoding = DataFileManager.Globals.Functions.GlobalFunctions.GetCurrentEncoding();
+      FileEncoding = global::DataFileManager.Globals.Functions.GlobalFunctions.GetCurrentEncoding();
       
-      if (DataFileManager.Globals.Functions.GlobalFunctions.IsFBDProgram())
+      if (global::DataFileManager.Globals.Functions.GlobalFunctions.IsFBDProgram())
         FileEncoding = Encoding.UTF8;
 
       int index = 0;
@@ -1256,7 +1256,7 @@ namespace DataFileManager.ConfigurationManagement
           return -3;
 
         if (ObfuscationUsed)
-          if (!DataFileManager.Globals.ObfuscatePasswordHelper.ObfuscatePasswordHelper.ConvertToUnObfuscatedUploadFilesref(ref commentfiledata))
+          if (!global::DataFileManager.Globals.ObfuscatePasswordHelper.ObfuscatePasswordHelper.ConvertToUnObfuscatedUploadFilesref(ref commentfiledata))
             return -3;
 
         // C#  - make a list of bytes

@@ -23,7 +23,7 @@ namespace DataFileManager.ConfigurationManagement
         private bool isTalviniaOctet;
 
         private string resourceID;
-        private DataFileManager.Globals.Enums.EnumOperandTypes enumOperandTypes;
+        private global::DataFileManager.Globals.Enums.EnumOperandTypes enumOperandTypes;
         
         public PLCRange()
         {
@@ -33,7 +33,7 @@ namespace DataFileManager.ConfigurationManagement
             GetPLCRangeForSingleOperand(datarow);
         }
         
-        public DataFileManager.Globals.Enums.EnumOperandTypes OperandType
+        public global::DataFileManager.Globals.Enums.EnumOperandTypes OperandType
         {
             set { enumOperandTypes = value; }
             get { return enumOperandTypes; }

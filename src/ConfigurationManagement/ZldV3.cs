@@ -61,7 +61,7 @@ namespace DataFileManager.ConfigurationManagement
 
             // The 12-byte header is PLC type, required system version, zero, record count, and the
             // byte count of records + terminator + payload.
-            binaryHeader.AddRange(BitConverter.GetBytes((ushort)GetPlcType(DataFileManager.Globals.Functions.GlobalFunctions.PLCType)));
+            binaryHeader.AddRange(BitConverter.GetBytes((ushort)GetPlcType(global::DataFileManager.Globals.Functions.GlobalFunctions.PLCType)));
             binaryHeader.AddRange(BitConverter.GetBytes((ushort)systemVersion));
             binaryHeader.AddRange(BitConverter.GetBytes((ushort)0));
             binaryHeader.AddRange(BitConverter.GetBytes((ushort)(addheadbytesnumber)));

@@ -14,11 +14,6 @@ using System.Windows.Forms;
 using DataFileManager.Globals;
 using DataFileManager.Globals.Functions;
 using DataFileManager.Globals.ResourceManagement;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
-using DevComponents.Editors;
-using DevComponents.Editors.DateTimeAdv;
 using WindOINV3.CDC;
 using DataFileManager.Globals.Objects;
 
@@ -602,7 +597,7 @@ namespace DataFileManager.GUI
         /// </summary>
         private void InitGlobalkeepByInifile()
         {
-            INIFileHandler.INIFile ipinifile = new INIFileHandler.INIFile(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/Talvinia/DataFileManager/PDIPAddress.ini");
+            Globals.INIFileHandler.INIFile ipinifile = new Globals.INIFileHandler.INIFile(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/Talvinia/DataFileManager/PDIPAddress.ini");
             ipinifile.ReadSections();
             // A missing entry count reads as -1, which loads no entries. The list is cleared
             // before reading, so the file replaces the in-memory data.

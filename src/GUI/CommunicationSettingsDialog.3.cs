@@ -1,6 +1,5 @@
 namespace DataFileManager.GUI
 {
-    using DevComponents.DotNetBar;
     using Properties;
     using System;
     using System.Collections.Generic;
@@ -44,7 +43,7 @@ namespace DataFileManager.GUI
                 // Resets for each address, so one address being reachable does not affect the
                 // next.
                 isAdd = true;
-                accessIp = this.IpArray2Uint(item.Key.Item1.Split(new[] { ".", }, StringSplitOptions.RemoveEmptyEntries));
+                accessIp = IpArray2Uint(item.Key.Item1.Split(new[] { ".", }, StringSplitOptions.RemoveEmptyEntries));
                 for (int i = 0; i < localIpList.Length; i++)
                 {
                     localIpArray = localIpList[i].Split(new[] { ".", }, StringSplitOptions.RemoveEmptyEntries);
@@ -55,7 +54,7 @@ namespace DataFileManager.GUI
                         // The subnet list is read by the same index as the IP list, so it must be
                         // at least as long.
                         localSubnetArray = localSubnetList[i].Split(new[] { ".", }, StringSplitOptions.RemoveEmptyEntries);
-                        localIpUint = this.IpArray2Uint(localIpArray);
+                        localIpUint = IpArray2Uint(localIpArray);
                         var addressRange = GetAccessRange(localIpArray, localSubnetArray);
                         // An address is left out only when some adapter lies inside the item's
                         // range and that adapter's subnet covers the address. A subnet range whose

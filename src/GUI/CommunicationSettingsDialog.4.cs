@@ -41,7 +41,7 @@ namespace DataFileManager.GUI
             this.btnSearch = new DevComponents.DotNetBar.ButtonX();
             this.btnPDTargetList = new DevComponents.DotNetBar.ButtonX();
             this.labelX19 = new DevComponents.DotNetBar.LabelX();
-            this.txtIPAddress = new DataFileManager.UserControls.IPAddressControlLib.IPAddressControl();
+            this.txtIPAddress = new global::DataFileManager.UserControls.IPAddressControlLib.IPAddressControl();
             this.labelX20 = new DevComponents.DotNetBar.LabelX();
             this.nudEthernetPortNumber = new DevComponents.Editors.IntegerInput();
             this.labelX11 = new DevComponents.DotNetBar.LabelX();

@@ -4,9 +4,7 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Management;
 using DataFileManager.Globals.ResourceManagement;
-using Communications;
 using System.ComponentModel;
-using DevComponents.DotNetBar;
 
 namespace DataFileManager.GUI
 {

@@ -1,12 +1,9 @@
 using DataFileManager.Globals.Communication;
-using DataFileManager.Globals.Extensions;
 using DataFileManager.Globals.Functions;
 using DataFileManager.Globals.Objects;
 using DataFileManager.Globals.ResourceManagement;
 using DataFileManager.Serialization;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Office2007;
 using DevComponents.Editors;
 using System;
 using System.Management;
@@ -18,7 +15,6 @@ using static DataFileManager.Globals.Communication.CommunicationSettings;
 using static DataFileManager.Globals.Functions.GlobalFunctions;
 using static DataFileManager.Globals.Objects.GlobalObjects;
 using static DataFileManager.Globals.ResourceManagement.XMLResourceManager;
-using static DataFileManager.Serialization.CommunicationDataSerializer;
 
 namespace DataFileManager.GUI
 {

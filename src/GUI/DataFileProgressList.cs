@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DataFileManager.RuntimeFileManager;
 using DataFileManager.Globals.ResourceManagement;
 using System.Diagnostics;
 using System.Runtime.InteropServices;

@@ -12,7 +12,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using System.Reflection;
-using DataFileManager.Globals.PLCClasses;
 
 namespace DataFileManager.GUI
 {
@@ -69,7 +68,7 @@ namespace DataFileManager.GUI
         /// Constructor
         /// </summary>
         /// <param name="operation"></param>
-        public DeviceDataDialog(DataFileManager.Globals.Functions.DataFileManagerOperation operation)
+        public DeviceDataDialog(global::DataFileManager.DataFileManagerOperation operation)
         {
             InitializeComponent();
             // This runs before btnOK.Text is set below, so the operation-specific button text is

@@ -1,8 +1,6 @@
 using Communications;
 using DataFileManager.Globals.Functions;
 using DataFileManager.Globals.ResourceManagement;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 using System;
 using System.Windows.Forms;
 
@@ -229,6 +227,28 @@ namespace DataFileManager.GUI
         private void DownloadProjectOptionDialog_FormClosed(object sender, FormClosedEventArgs e)
         {
             this.cbDownloadRuntimeSystem.CheckedChanged -= new System.EventHandler(this.cbDownloadRuntimeSystem_CheckedChanged);
+        }
+
+        /// <summary>
+        /// Shows this dialog modally, centred over the parent window. The download runs on a
+        /// worker thread, so the dialog is shown on the parent's UI thread and the caller waits
+        /// there for the result.
+        /// </summary>
+        public DialogResult ShowDialogOnParent(Form parent)
+        {
+            Func<DialogResult> callDialog = () =>
+            {
+                this.StartPosition = FormStartPosition.Manual;
+                this.Left = parent.Left + (parent.Width - this.Width) / 2;
+                this.Top = parent.Top + (parent.Height - this.Height) / 2;
+                return this.ShowDialog(parent);
+            };
+
+            if (parent.InvokeRequired)
+            {
+                return (DialogResult)parent.Invoke(callDialog);
+            }
+            return callDialog();
         }
     }
 }

@@ -1180,7 +1180,7 @@ namespace DataFileManager.GUI
             get { return isDownloadSuccessful; }
             set { isDownloadSuccessful = value; }
         }
-        public PLCCommunication PLCCommunition
+        public Communications.PLCCommunication PLCCommunition
         {
             get; set;
         }

@@ -3,15 +3,10 @@ using System.IO;
 using System.Windows.Forms;
 using DataFileManager.Globals.INIFileHandler;
 using DataFileManager.Globals.Objects;
-using DataFileManager.GUI.Connection;
-using DataFileManager.GUI.DataGrid;
 using DataFileManager.Globals.Functions;
 using DataFileManager.Globals.Enums;
 using DataFileManager.Serialization;
-using DataFileManager.Globals.MessageBoxHandler;
 using DataFileManager.Globals.ResourceManagement;
-using DevComponents.DotNetBar;
-using Obfuscator;
 using DataFileManager.Globals.Communication;
 
 namespace DataFileManager.GUI

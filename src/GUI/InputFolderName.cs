@@ -5,7 +5,6 @@ using System.Text;
 using System.IO;
 using DataFileManager.Globals.ResourceManagement;
 using System.Data;
-using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Communications;
 

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Forms;
 using DataFileManager.Globals.ResourceManagement;
 using DataFileManager.Globals.Functions;
-using DevComponents.DotNetBar;
 
 namespace DataFileManager.GUI
 {

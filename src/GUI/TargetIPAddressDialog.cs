@@ -91,8 +91,8 @@ namespace DataFileManager.GUI
         /// These are display texts only. The stored IpSetting keeps the English keys "Project
         /// Settings" and "Do not change".
         /// </summary>
-        private string IPSetting_ProjectSetting = DataFileManager.Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("ZNV_IPADDRESSMGR_PRO_SETTING" , "Project Settings");
-        private string IPSetting_NetworkSetting = DataFileManager.Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("ZNV_IPADDRESSMGR_NO_CHANGE" , "Do not change");
+        private string IPSetting_ProjectSetting = global::DataFileManager.Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("ZNV_IPADDRESSMGR_PRO_SETTING" , "Project Settings");
+        private string IPSetting_NetworkSetting = global::DataFileManager.Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("ZNV_IPADDRESSMGR_NO_CHANGE" , "Do not change");
 
         #region Constructor
         /// <summary>

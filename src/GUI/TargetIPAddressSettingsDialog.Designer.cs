@@ -41,10 +41,10 @@ namespace DataFileManager.GUI
             this.checkDefaultGateway = new System.Windows.Forms.CheckBox();
             this.checkPortNo = new System.Windows.Forms.CheckBox();
             this.labelChangeNetworkSetting = new DevComponents.DotNetBar.LabelX();
-            this.ipAddress = new DataFileManager.UserControls.IPAddressControlLib.IPAddressControl();
-            this.ipTargetIPAddress = new DataFileManager.UserControls.IPAddressControlLib.IPAddressControl();
-            this.ipDefaultGateway = new DataFileManager.UserControls.IPAddressControlLib.IPAddressControl();
-            this.ipSubNetMask = new DataFileManager.UserControls.IPAddressControlLib.IPAddressControl();
+            this.ipAddress = new global::DataFileManager.UserControls.IPAddressControlLib.IPAddressControl();
+            this.ipTargetIPAddress = new global::DataFileManager.UserControls.IPAddressControlLib.IPAddressControl();
+            this.ipDefaultGateway = new global::DataFileManager.UserControls.IPAddressControlLib.IPAddressControl();
+            this.ipSubNetMask = new global::DataFileManager.UserControls.IPAddressControlLib.IPAddressControl();
             this.lblLine1 = new System.Windows.Forms.Label();
             this.rdUseCommunication = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.rdUseSetting = new DevComponents.DotNetBar.Controls.CheckBoxX();
@@ -229,7 +229,7 @@ namespace DataFileManager.GUI
             this.ipTargetIPAddress.ReadOnly = false;
             this.ipTargetIPAddress.Size = new System.Drawing.Size(118, 21);
             this.ipTargetIPAddress.TabIndex = 1;
-            this.ipTargetIPAddress.FieldChangedEvent += new System.EventHandler<DataFileManager.UserControls.IPAddressControlLib.FieldChangedEventArgs>(this.ipTargetIPAddress_FieldChangedEvent);
+            this.ipTargetIPAddress.FieldChangedEvent += new System.EventHandler<global::DataFileManager.UserControls.IPAddressControlLib.FieldChangedEventArgs>(this.ipTargetIPAddress_FieldChangedEvent);
             // 
             // ipDefaultGateway
             // 

@@ -10,7 +10,7 @@ using DataFileManager.Globals.Functions;
 using DataFileManager.Globals.Objects;
 using DataFileManager.Globals.ResourceManagement;
 using DevComponents.DotNetBar;
-namespace DataFileManager.PLCCommunication
+namespace DataFileManager.PLCCommunicationDetection
 {
 	public class CommunicationAutoDetection : Form
 	{

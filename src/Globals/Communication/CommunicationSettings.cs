@@ -19,6 +19,7 @@ namespace DataFileManager.Globals.Communication
         {
             Serial,
             Ethernet,
+            USB,
         }
 
         public enum Parity

@@ -4,10 +4,10 @@ namespace DataFileManager.Globals.Functions
     using System.Linq;
     using System.Text;
     using System.Windows.Forms;
-    using DataFileManager.Globals.ResourceManagement;
-    using DataFileManager.Globals.Enums;
+    using global::DataFileManager.Globals.ResourceManagement;
+    using global::DataFileManager.Globals.Enums;
     using System.Diagnostics;
-    using DataFileManager.Globals.WindLDROptions;
+    using global::DataFileManager.Globals.WindLDROptions;
     using System.IO;
     using System.Reflection;
 

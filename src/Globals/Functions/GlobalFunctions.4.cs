@@ -11,27 +11,10 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Communications;
-using DataFileManager.Globals.ApplicationInfoSettings;
-using DataFileManager.Globals.CommonSettings;
-using DataFileManager.Globals.CustomControls;
 using DataFileManager.Globals.Enums;
-using DataFileManager.Globals.FileHandler;
 using DataFileManager.Globals.INIFileHandler;
-using DataFileManager.Globals.MemoryEditor;
 using DataFileManager.Globals.ResourceManagement;
-using DataFileManager.Globals.WindFC;
-using DataFileManager.Globals.WindFT1A;
-using DataFileManager.Globals.WindFT1A.Operands;
-using DataFileManager.Globals.WindGL120;
-using DataFileManager.Globals.WindGL70;
-using DataFileManager.Globals.WindLDR;
 using DataFileManager.Globals.WindLDROptions;
-using DataFileManager.Globals.WindLogic;
-using DataFileManager.Globals.WindMMI;
-using DataFileManager.Globals.WindPC10;
-using DataFileManager.Globals.WindPLCCommon;
-using DataFileManager.Globals.WindSPB;
-using DataFileManager.Globals.WindSPBEDT;
 
 namespace DataFileManager.Globals.Functions
 {
@@ -230,22 +213,10 @@ namespace DataFileManager.Globals.Functions
 
         private static bool isEnhancedFT1ATouchAnalogSelected = false;
 
-        public delegate void RefreshScreen();
-
         /// <summary>
         /// for window refresh after save
         /// </summary>
         public delegate void InformationWindow(bool refresh);
-
-        /// <summary>
-        /// for property sheet updation
-        /// </summary>
-        public delegate void UpdateProjectWindowOperandData();
-
-        /// <summary>
-        /// invole communication settings update after connect
-        /// </summary>
-        public delegate void UpdateCommunicationSettings();
 
         /// <summary>
         /// this flag indicates whether messagebox window is open or not

@@ -5,13 +5,6 @@ using Communications;
 
 using DataFileManager.Globals;
 using DataFileManager.Globals.Enums;
-using DataFileManager.Helper;
-using DataFileManager.Ladder;
-using DataFileManager.Ladder.Elements;
-using DataFileManager.Globals.EventListHelpers;
-using DataFileManager.Globals.StructClasses;
-using DataFileManager.Globals.Global.Enums;
-using DataFileManager.Entities;
 
 
 
@@ -773,7 +766,7 @@ namespace DataFileManager.Globals.Functions
           // Upload/download is off for OpenNet, every FC4A and every FC5A except FC5A_D12, which
           // is carved out of the FC5A check and so returns true. Every FT1A and FC6A type, and any
           // value outside these families, returns true.
-          if (IsOpenNet(plcType) || IsFC4A(plcType) || (IsFC5A(plcType) && plcType != DataFileManager.Globals.Enums.EnumPLCTypes.FC5A_D12))
+          if (IsOpenNet(plcType) || IsFC4A(plcType) || (IsFC5A(plcType) && plcType != global::DataFileManager.Globals.Enums.EnumPLCTypes.FC5A_D12))
           {
               return false;
           }

@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using DataFileManager.ConfigurationManagement;
+using DataFileManager.Globals.Communication;
+using DataFileManager.Globals.Configuration;
+using DataFileManager.Globals.Enums;
+using DataFileManager.Globals.INIFileHandler;
+using DataFileManager.Globals.ResourceManagement;
+using DataFileManager.Serialization;
+using Xunit;
+
+namespace DataFileManager.Tests
+{
+    public class SettingsAndResourcesTests
+    {
+        [Fact]
+        public void CommunicationSettingsWrittenToPreferenceIniReadBack()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "dfm-test-" + Guid.NewGuid().ToString("N"));
+            string iniPath = Path.Combine(folder, "Preference.ini");
+            try
+            {
+                CommunicationSettings written = new CommunicationSettings();
+                written.SelectedConnectionType = CommunicationSettings.ConnectionType.Ethernet;
+                written.EthernetComm.EthernetType = CommunicationSettings.EthernetType.RawTCPIPConnection;
+                written.EthernetComm.TimeOut = 4500;
+                written.SerialComm.COMPort = "COM3";
+                written.SerialComm.BaudRate = 19200;
+                written.SerialComm.ParitySelected = CommunicationSettings.Parity.Odd;
+                written.SerialComm.IsUSBCdcUsed = true;
+                written.SerialComm.TimeOut = 6000;
+
+                CommunicationDataSerializer serializer = new CommunicationDataSerializer(iniPath);
+                serializer.Write(written);
+                serializer.WriteValue("PLCIPAddress.ini", "Other Settings", "Current Row", "2");
+                serializer.WriteValue("PLCIPAddress.ini", "IP Address Settings 2", "IP Address", "127.0.0.1");
+                serializer.WriteValue("PLCIPAddress.ini", "IP Address Settings 2", "Port Number", "2102");
+
+                // A fresh read of the file, not the kept instance.
+                INICollection.Instance.RemoveINIFile(iniPath);
+                CommunicationSettings read = new CommunicationDataSerializer(iniPath).Read(new CommunicationSettings());
+                read.EthernetComm = serializer.ReadIPAddress(Path.Combine(folder, "PLCIPAddress.ini"), read.EthernetComm, false);
+
+                Assert.Equal(CommunicationSettings.ConnectionType.Ethernet, read.SelectedConnectionType);
+                Assert.Equal(CommunicationSettings.EthernetType.RawTCPIPConnection, read.EthernetComm.EthernetType);
+                Assert.Equal(4500, read.EthernetComm.TimeOut);
+                Assert.True(read.SerialComm.IsUSBCdcUsed);
+                Assert.Equal(6000, read.SerialComm.TimeOut);
+                read.SerialComm.IsUSBCdcUsed = false;
+                Assert.Equal("COM3", read.SerialComm.COMPort);
+                Assert.Equal(19200, read.SerialComm.BaudRate);
+                Assert.Equal(CommunicationSettings.Parity.Odd, read.SerialComm.ParitySelected);
+                Assert.Equal("127.0.0.1", read.EthernetComm.SelectedIPAddress);
+                Assert.Equal(2102, read.EthernetComm.Port);
+            }
+            finally
+            {
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
+        [Fact]
+        public void TagRangeXmlGivesTheDeviceRanges()
+        {
+            DSTagRangeList ranges = new DSTagRangeList();
+            using (Stream stream = ConfigurationDataManager.Instance.GetConfigurationDataResource(ConfigurationFolder.Tag, "FC6A-C24XXXETagRange.xml"))
+            {
+                ranges.ReadXml(new StreamReader(stream));
+            }
+
+            Assert.Equal(2, ranges.InternalRelay.Count);
+            PLCRange internalRelay = new PLCRange(ranges.InternalRelay.Rows[0]);
+            Assert.True(internalRelay.IsTalviniaOctet);
+            Assert.Equal(7997, internalRelay.EndRange);
+            PLCRange timerPreset = new PLCRange(ranges.Timer.Rows[2]);
+            Assert.Equal("TP_0", timerPreset.ResourceID);
+            Assert.Equal(1023, timerPreset.EndRange);
+            PLCRange dataRegister = new PLCRange(ranges.DataRegister.Rows[0]);
+            Assert.False(dataRegister.IsBitDevice);
+            Assert.Equal(7999, dataRegister.EndRange);
+        }
+
+        [Fact]
+        public void LanguageKeyIsReadAndMissingKeyGivesDefault()
+        {
+            XMLResourceManager resources = XMLResourceManager.Default;
+
+            Assert.Equal("Data file manager", resources.GetMLString("DATA_FILE_MANAGER_0"));
+            Assert.Equal("Data file manager", resources.GetMLString("DATA_FILE_MANAGER_0", "Other text"));
+            Assert.Equal("Default text", resources.GetMLString("NO_SUCH_KEY_0", "Default text"));
+        }
+    }
+}
