@@ -319,8 +319,13 @@ namespace DevComponents.AdvTree
     }
 
     /// <summary>The tree control: drawn by itself, with scroll bars and a text box for editing.</summary>
-    public class AdvTree : Control
+    public class AdvTree : Control, System.ComponentModel.ISupportInitialize
     {
+        // The designer brackets its settings with these; nothing waits for them.
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private const int Indent = 16;
         private readonly VScrollBar vbar = new VScrollBar { Dock = DockStyle.Right, Visible = false };
         private readonly HScrollBar hbar = new HScrollBar { Dock = DockStyle.Bottom, Visible = false };

@@ -421,8 +421,13 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>Tabs: a row of headers (when TabsVisible) and the selected tab's panel below.</summary>
-    public class TabControl : Control
+    public class TabControl : Control, System.ComponentModel.ISupportInitialize
     {
+        // The designer brackets its settings with these; nothing waits for them.
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private int selectedTabIndex;
         private bool tabsVisible = true;
 

@@ -128,6 +128,28 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>A combo box; when owner-drawn it draws each item's display text itself.</summary>
     public class ComboBoxEx : ComboBox
     {
+        // Searches from the item after startIndex and wraps once; -1 when nothing matches.
+        // (Mono's own search does not end on a list where nothing matches.)
+        public new int FindString(string s, int startIndex) { return Find(s, startIndex, false); }
+
+        public new int FindStringExact(string s) { return Find(s, -1, true); }
+
+        public new int FindStringExact(string s, int startIndex) { return Find(s, startIndex, true); }
+
+        private int Find(string s, int startIndex, bool exact)
+        {
+            for (int n = 1; s != null && n <= this.Items.Count; n++)
+            {
+                int i = (startIndex + n) % this.Items.Count;
+                string text = this.GetItemText(this.Items[i]);
+                if (exact ? string.Equals(text, s, StringComparison.OrdinalIgnoreCase) : text.StartsWith(s, StringComparison.OrdinalIgnoreCase))
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             if (e.Index >= 0 && e.Index < this.Items.Count)
