@@ -1,0 +1,182 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DataFileManager.Tests
+{
+    /// <summary>
+    /// A temporary world for one test: the simulated devices (DFM_DEVICE_DIR), the user settings
+    /// folder (XDG_CONFIG_HOME, where Preference.ini lives under Mono) and a PC folder. The program
+    /// reads its command line from the process, so it runs in a child process of its own: either
+    /// DataFileManager.exe with command-line arguments, or this test assembly as an exe that starts
+    /// the window with no arguments and hands it to a scenario method (RunScenario).
+    /// </summary>
+    public sealed class ProgramRun : IDisposable
+    {
+        private const string ScenarioVariable = "DFM_TEST_SCENARIO";
+
+        public ProgramRun()
+        {
+            Root = Path.Combine(Path.GetTempPath(), "dfm-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(DeviceDir);
+            Directory.CreateDirectory(SettingsDir);
+            Directory.CreateDirectory(PcDir);
+        }
+
+        public string Root { get; }
+
+        public string DeviceDir => Path.Combine(Root, "devices");
+
+        public string ConfigDir => Path.Combine(Root, "config");
+
+        /// <summary>The folder of Preference.ini and the IP-address INI files.</summary>
+        public string SettingsDir => Path.Combine(ConfigDir, "Talvinia", "DataFileManager");
+
+        public string PreferenceIni => Path.Combine(SettingsDir, "Preference.ini");
+
+        public string PcDir => Path.Combine(Root, "pc");
+
+        public string Output { get; private set; }
+
+        /// <summary>Runs DataFileManager.exe with the arguments; returns its exit code.</summary>
+        public int RunProgram(params string[] args)
+        {
+            return Run(typeof(DataFileManager).Assembly.Location, null, args);
+        }
+
+        /// <summary>
+        /// Starts the window as Program.Main does (no arguments, so an interactive run) in a child
+        /// process and calls the static method `name` of `type` with it; 0 when it returned.
+        /// </summary>
+        public int RunScenario(Type type, string name)
+        {
+            return Run(Assembly.GetExecutingAssembly().Location, type.FullName + "." + name, new string[0]);
+        }
+
+        private int Run(string exe, string scenario, string[] args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono");
+            info.Arguments = Quote(exe);
+            foreach (string arg in args)
+            {
+                info.Arguments += " " + Quote(arg);
+            }
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            info.RedirectStandardError = true;
+            info.WorkingDirectory = PcDir;
+            info.EnvironmentVariables["DFM_DEVICE_DIR"] = DeviceDir;
+            info.EnvironmentVariables["XDG_CONFIG_HOME"] = ConfigDir;
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            info.EnvironmentVariables[ScenarioVariable] = scenario ?? string.Empty;
+            using (Process process = Process.Start(info))
+            {
+                var stdout = process.StandardOutput.ReadToEndAsync();
+                var stderr = process.StandardError.ReadToEndAsync();
+                if (!process.WaitForExit(120000))
+                {
+                    process.Kill();
+                    Output = stdout.Result + stderr.Result;
+                    throw new TimeoutException("The program did not end: " + Output);
+                }
+                Output = stdout.Result + stderr.Result;
+                return process.ExitCode;
+            }
+        }
+
+        private static string Quote(string arg)
+        {
+            return "\"" + arg.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
+        }
+
+        /// <summary>Calls a private member of the window, as its event wiring would.</summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo info = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            Assert.NotNull(info);
+            return info.Invoke(target, args);
+        }
+
+        /// <summary>Reads or sets a private field or property of the window.</summary>
+        public static T Get<T>(object target, string name)
+        {
+            FieldInfo field = target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return (T)(field != null ? field.GetValue(target) : target.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target));
+        }
+
+        public static void Set(object target, string name, object value)
+        {
+            FieldInfo field = target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (field != null)
+            {
+                field.SetValue(target, value);
+            }
+            else
+            {
+                target.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+            }
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                Directory.Delete(Root, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        /// <summary>
+        /// The child process of RunScenario: the window is created and shown as Program.Main does,
+        /// its Load runs, then the scenario gets it; an exception makes the exit code 1.
+        /// </summary>
+        [STAThread]
+        public static int Main()
+        {
+            string scenario = Environment.GetEnvironmentVariable(ScenarioVariable);
+            int cut = scenario.LastIndexOf('.');
+            MethodInfo method = Assembly.GetExecutingAssembly().GetType(scenario.Substring(0, cut))
+                .GetMethod(scenario.Substring(cut + 1), BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // The Load handler opens the communication settings dialog; it is answered with OK,
+            // as a user takes the settings that the test wrote into Preference.ini.
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is GUI.CommunicationSettingsDialog && open.Visible)
+                    {
+                        answer.Stop();
+                        Get<Button>(open, "btnOK").PerformClick();
+                        return;
+                    }
+                }
+            };
+            answer.Start();
+            DataFileManager form = new DataFileManager();
+            int exitCode = 1;
+            form.Shown += (sender, e) =>
+            {
+                try
+                {
+                    method.Invoke(null, new object[] { form });
+                    exitCode = 0;
+                }
+                catch (Exception ex)
+                {
+                    Console.Error.WriteLine(ex.InnerException ?? ex);
+                }
+                form.Close();
+            };
+            Application.Run(form);
+            return exitCode;
+        }
+    }
+}
