@@ -246,10 +246,11 @@ namespace Communications
         USBFS = 1,
     }
 
-    /// <summary>Stages reported to the progress callbacks of the panel jobs.</summary>
+    /// <summary>Stages reported to the progress callbacks of the panel jobs. They start at 1: the
+    /// progress list takes its zero value for "no stage reported yet".</summary>
     public enum PDProcessingStage
     {
-        PASSWORD_CHECK_CPU_PD_STAGE = 0,
+        PASSWORD_CHECK_CPU_PD_STAGE = 1,
         CPU_CHECK_CPU_PD_STAGE,
         RUNTIME_SYSTEM_CHECK_CPU_PD_STAGE,
         RUNTIME_VERSION_CHECK_CPU_PD_STAGE,
