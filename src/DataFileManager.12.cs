@@ -562,11 +562,9 @@ namespace DataFileManager
             {
                 ofd.Filter = XMLResourceManager.Default.GetMLString("FILE_TYPE_ZNX", "ZNX Project File (*.znx)|*.znx");
             }
-            // The dialog is marshalled to the UI thread through BeginInvoke. EndInvoke waits for
-            // the dialog to close and returns its result.
-            var handle = this.BeginInvoke(new Func<DialogResult>(() => ofd.ShowDialog()));
-
-            if (DialogResult.OK == (DialogResult)this.EndInvoke(handle))
+            // The dialog is shown on the UI thread through Invoke, which runs it at once when
+            // called there (the buttons) and waits for it from another thread (a command).
+            if (DialogResult.OK == (DialogResult)this.Invoke(new Func<DialogResult>(() => ofd.ShowDialog())))
             {
                 return this.DownloadProjectDataEx(ofd.FileName);
             }

@@ -175,7 +175,12 @@ namespace DataFileManager {
             // listing depends on it.
             if (this.CanReadWriteSDCard()) {
                 LoadFolderPathFromIni();
-                this.LoadFileFolderList("/", null);
+                // A panel's root is its media: LoadFileList makes one storage node per medium.
+                if (GlobalObjects.MachineType == MachineType.PD) {
+                    this.LoadFileList(null, "/", "/");
+                } else {
+                    this.LoadFileFolderList("/", null);
+                }
             }
         }
 

@@ -815,6 +815,7 @@ namespace DataFileManager
 									this.UpdateAddressCombo(tmpLoadPath);
 								}
 
+								this.CloseProgressBarDialog();
 								return result;
 							}
 						}, DataFileManagerOperation.GetFolderFileList);

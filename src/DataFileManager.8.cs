@@ -430,11 +430,19 @@ namespace DataFileManager
 
                         ResultCode res = ResultCode.NoError;
 
-                        // For PD machines, no transfer is made here and the result stays NoError,
-                        // so every item counts as a success.
+                        // A panel item is read from its medium (Linux series: under /exmem/A or B)
+                        // with the user and password of the browsing.
                         if (GlobalObjects.MachineType == MachineType.PD)
                         {
-                            res = ResultCode.NoError;
+                            res = PasswordWrapper((user, password) =>
+                            {
+                                if (!string.IsNullOrEmpty(user))
+                                {
+                                    this.PDDataBrowseUser = user;
+                                    this.PDDataBrowsePassword = password;
+                                }
+                                return PDCommunication.UploadFile(ffi.StorageType, GetDownloadUploadPath(ffi.FolderPath, ffi.StorageType) + ffi.Name, savePath, this.PDDataBrowseUser, this.PDDataBrowsePassword, progressAction);
+                            }, DataFileManagerOperation.PDUploadFromExternal);
                         }
                         else
                         {
@@ -976,12 +984,21 @@ namespace DataFileManager
                                         {
                                             progressBar.UpdateProgress(percent);
                                         };
+                                        int fileIndex = 0;
                                         foreach (string target_file in downloadFromPLCFile)
                                         {
-
+                                            string localFile = ofd.FileNames[fileIndex++];
                                             if (GlobalObjects.MachineType == MachineType.PD)
                                             {
-                                                res = ResultCode.NoError;
+                                                res = PasswordWrapper((user, password) =>
+                                                {
+                                                    if (!string.IsNullOrEmpty(user))
+                                                    {
+                                                        this.PDDataBrowseUser = user;
+                                                        this.PDDataBrowsePassword = password;
+                                                    }
+                                                    return PDCommunication.DownloadFile(ffi.StorageType, localFile, GetDownloadUploadPath(downloadPath, ffi.StorageType), this.PDDataBrowseUser, this.PDDataBrowsePassword, progressAction);
+                                                }, DataFileManagerOperation.PDDownloadToExternal);
                                             }
                                             else
                                             {
@@ -1057,6 +1074,7 @@ namespace DataFileManager
                                             //SFDF extract
                                             if (node.Text != string.Empty &&
                                                 PLCCommunication != null &&
+                                                CommandOptions != null &&
                                                 CommandOptions[0] == "SFDF")
                                             {
                                                 if (res == ResultCode.NoError)
@@ -1165,7 +1183,15 @@ namespace DataFileManager
                             {
                                 if (GlobalObjects.MachineType == MachineType.PD)
                                 {
-                                    res = ResultCode.NoError;
+                                    res = PasswordWrapper((user, password) =>
+                                    {
+                                        if (!string.IsNullOrEmpty(user))
+                                        {
+                                            this.PDDataBrowseUser = user;
+                                            this.PDDataBrowsePassword = password;
+                                        }
+                                        return PDCommunication.DownloadFile(ffi.StorageType, folderDialog.SelectedPath, GetDownloadUploadPath(downloadPath, ffi.StorageType), this.PDDataBrowseUser, this.PDDataBrowsePassword, progressAction);
+                                    }, DataFileManagerOperation.PDDownloadToExternal);
                                 }
                                 else
                                 {
@@ -1195,7 +1221,9 @@ namespace DataFileManager
                                 }
                                 if (res == ResultCode.NoError)
                                 {
-                                    GlobalFunctions.DirectoryCopy(Path.GetTempPath() + node.Text, folderDialog.SelectedPath + "/" + ffi.Name, true);
+                                    // The PLC's folder came through the temporary folder; a panel's went straight to it.
+                                    if (GlobalObjects.MachineType != MachineType.PD)
+                                        GlobalFunctions.DirectoryCopy(Path.GetTempPath() + node.Text, folderDialog.SelectedPath + "/" + ffi.Name, true);
                                     suceeded_count++;
                                 }
                                 else

@@ -440,6 +440,8 @@ namespace DataFileManager.GUI
             Action act = () =>
             {
                 lstProgress.Items.Clear();
+                // The next report starts a new row, even of the stage reported last.
+                lastStage = default(PDProcessingStage);
                 progressBarX.Value = 0;
                 progressBarFiles.Value = 0;
             };

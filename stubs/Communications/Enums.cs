@@ -127,12 +127,13 @@ namespace Communications
         ErrorNeedDERFileFormat,
         ErrorCertivifiedSomeError,
 
-        // Panel project and system.
-        InconsistentSeriesERror = 160,
-        InconsistentZNVVersion,
-        NOT_SUPPOREED_ZNV_VERSION,
+        // Panel project and system. A project of another series (HMI type) and one of a version
+        // this library does not handle have several names; the window's messages know the first.
+        Fail_HMIType_Diff = 160,
+        InconsistentSeriesERror = Fail_HMIType_Diff,
         ZNV_NotSupported,
-        Fail_HMIType_Diff,
+        InconsistentZNVVersion = ZNV_NotSupported,
+        NOT_SUPPOREED_ZNV_VERSION = ZNV_NotSupported,
         Fail_No_Project,
         Warning_No_Runtime,
         RuntimeSystemIsObsolete,

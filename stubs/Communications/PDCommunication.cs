@@ -460,7 +460,7 @@ namespace Communications
             return Directory.Exists(SlotFolder(isSlotB, Helper.IsLinux(Series(state)))) ? ResultCode.OK : ResultCode.NoSDCard;
         }
 
-        /// <summary>Lists one folder; the path "/" lists the inserted media as drives.</summary>
+        /// <summary>Lists one folder; a path that names no medium is on the medium last used.</summary>
         public ResultCode GetFileFolder(int storageIndex, FileFolderSize size, string path, out FileFolderInfo[] list, string user, string password)
         {
             list = null;
@@ -475,23 +475,6 @@ namespace Communications
             if (storageIndex == 1 || storageIndex == 2)
             {
                 text = "/" + SlotName(storageIndex == 2, isLinux) + "/" + text;
-            }
-            if (text.Trim('/').Length == 0)
-            {
-                var drives = new List<FileFolderInfo>();
-                foreach (bool slot in new[] { false, true })
-                {
-                    var medium = new DirectoryInfo(SlotFolder(slot, isLinux));
-                    if (medium.Exists)
-                    {
-                        var drive = new FileFolderInfo(FileFolderType.DriveInfo, string.Empty, SlotName(slot, isLinux));
-                        drive.StorageType = SlotStorage(slot);
-                        drive.ModificationDate = medium.LastWriteTime;
-                        drives.Add(drive);
-                    }
-                }
-                list = drives.ToArray();
-                return ResultCode.OK;
             }
             string relative;
             string dir = Resolve(PDStorageType.None, text, isLinux, out relative);
@@ -733,6 +716,43 @@ namespace Communications
                 string target = Path.Combine(dir, Path.GetFullPath(source).Substring(baseFolder.Length).TrimStart(Path.DirectorySeparatorChar));
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
                 if (!CopyFile(source, target, progress))
+                {
+                    return ResultCode.Cancel;
+                }
+            }
+            return ResultCode.NoError;
+        }
+
+        /// <summary>Copies the file, or the folder with its contents, at path on a medium into the PC folder savePath.</summary>
+        public ResultCode UploadFile(PDStorageType storage, string path, string savePath, string user, string password, Action<int> progress)
+        {
+            StateFile state;
+            var result = Open(out state, user, password, true);
+            if (result != ResultCode.Success)
+            {
+                return result;
+            }
+            string relative;
+            string source = Resolve(storage, path, Helper.IsLinux(Series(state)), out relative);
+            if (source == null || string.IsNullOrEmpty(savePath) || !Directory.Exists(savePath))
+            {
+                return ResultCode.ParameterError;
+            }
+            if (!Directory.Exists(source) && !File.Exists(source))
+            {
+                return ResultCode.NoSuchFile;
+            }
+            string baseFolder = Path.GetDirectoryName(source.TrimEnd(Path.DirectorySeparatorChar));
+            if (Directory.Exists(source))
+            {
+                Directory.CreateDirectory(Path.Combine(savePath, Path.GetFileName(source.TrimEnd(Path.DirectorySeparatorChar))));
+            }
+            var sources = File.Exists(source) ? new[] { source } : Directory.GetFiles(source, "*", SearchOption.AllDirectories);
+            foreach (string file in sources)
+            {
+                string target = Path.Combine(savePath, file.Substring(baseFolder.Length).TrimStart(Path.DirectorySeparatorChar));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                if (!CopyFile(file, target, progress))
                 {
                     return ResultCode.Cancel;
                 }
