@@ -1,0 +1,365 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Communications;
+using DevComponents.AdvTree;
+using Xunit;
+
+namespace DataFileManager.Tests
+{
+    /// <summary>
+    /// The panel jobs of the window in PD mode against the simulated panel: status, storage,
+    /// project download and upload, memory download and upload, and the password prompt. Each
+    /// scenario runs in the child process, answers the dialogs the job opens as a user would and
+    /// waits for the job; the test then looks at the panel's folder and the PC folder.
+    /// </summary>
+    public class PanelTransferTests
+    {
+        private const string Classic = "Series=GPMICROS\nSystemVersion=4.60\n";
+
+        /// <summary>A PD-mode run on a panel with the given state and media.</summary>
+        private static ProgramRun Panel(string state, params string[] media)
+        {
+            ProgramRun run = new ProgramRun();
+            File.WriteAllText(run.PreferenceIni, "[Common]\nMachineType=1\n[HMI USB]\nIsUsbCdcUsed=True\n");
+            Directory.CreateDirectory(Hmi(run, "logs"));
+            foreach (string medium in media)
+            {
+                Directory.CreateDirectory(Hmi(run, medium));
+            }
+            File.WriteAllText(Hmi(run, "state.txt"), state);
+            Directory.CreateDirectory(Path.Combine(run.PcDir, "up"));
+            return run;
+        }
+
+        private static string Hmi(ProgramRun run, params string[] parts)
+        {
+            return Path.Combine(new[] { run.DeviceDir, "hmi" }.Concat(parts).ToArray());
+        }
+
+        private static void Run(ProgramRun run, string scenario)
+        {
+            Assert.True(0 == run.RunScenario(typeof(PanelTransferTests), scenario), run.Output);
+        }
+
+        [Fact]
+        public void StatusShowsTheProjectAndTheInnerPlcRows()
+        {
+            using (ProgramRun run = Panel("Series=FT2J\nSystemVersion=5.00\nProjectName=Line1\nInnerPLCRun=1\nScanTimeCurrent=3\n", "USB1"))
+            {
+                Run(run, nameof(StatusScenario));
+                string status = File.ReadAllText(Path.Combine(run.PcDir, "status.txt"));
+                Assert.Contains("Project Name:=Line1", status);
+                Assert.Contains("Scan Time(Current value):=3 ms", status);
+            }
+        }
+
+        private static void StatusScenario(DataFileManager form)
+        {
+            ProgramRun.Call(form, "btnPDRefresh_Click", null, EventArgs.Empty);
+            DataGridView grid = ProgramRun.Get<DataGridView>(form, "dataGridViewXPLCStatus");
+            File.WriteAllLines("status.txt", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value));
+        }
+
+        [Fact]
+        public void StorageDownloadsFilesToTheCardAndUploadsAFolder()
+        {
+            using (ProgramRun run = Panel(Classic, "SD"))
+            {
+                Directory.CreateDirectory(Hmi(run, "SD", "DATA"));
+                File.WriteAllText(Hmi(run, "SD", "DATA", "log.csv"), "1,2");
+                File.WriteAllText(Path.Combine(run.PcDir, "a.csv"), "a");
+                File.WriteAllText(Path.Combine(run.PcDir, "b.txt"), "b");
+
+                Run(run, nameof(StorageScenario));
+
+                Assert.Equal("a", File.ReadAllText(Hmi(run, "SD", "a.csv")));
+                Assert.Equal("b", File.ReadAllText(Hmi(run, "SD", "b.txt")));
+                Assert.Equal("1,2", File.ReadAllText(Path.Combine(run.PcDir, "up", "DATA", "log.csv")));
+            }
+        }
+
+        private static void StorageScenario(DataFileManager form)
+        {
+            AdvTree tree = ProgramRun.Get<AdvTree>(form, "advDirTreeView");
+            Node sd = tree.Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == "SD Card");
+            Node usb = tree.Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == "USB Flash Drive");
+            // The missing USB memory stands as a "not inserted" node.
+            Assert.Equal(PDStorageType.Root, ((FileFolderInfo)usb.Tag).StorageType);
+
+            tree.SelectedNode = sd;
+            AnswerFileDialog("\"a.csv\" \"b.txt\"");
+            ProgramRun.Call(form, "toolStripMenuItemStrageNodeFileDL_Click", null, EventArgs.Empty);
+            WaitUntilIdle(form);
+
+            FileFolderInfo data = (FileFolderInfo)sd.Nodes.Cast<Node>().Single(n => n.Text == "DATA").Tag;
+            System.Reflection.MethodInfo upload = typeof(DataFileManager).GetMethod("UploadFileFolder", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
+                null, new[] { typeof(string), typeof(FileFolderInfo[]), typeof(string) }, null);
+            Wait((Task)upload.Invoke(form, new object[] { Path.GetFullPath("up"), new[] { data }, "" }));
+        }
+
+        [Fact]
+        public void ProjectDownloadStoresTheProjectAndKeepsTheOptions()
+        {
+            using (ProgramRun run = Panel(Classic, "SD"))
+            {
+                File.WriteAllBytes(Path.Combine(run.PcDir, "Line2.znv"), Znv(0x20, 470));
+
+                Run(run, nameof(ProjectDownloadScenario));
+
+                Assert.True(File.Exists(Hmi(run, "project", "Line2.znv")));
+                Assert.Contains("ProjectName=Line2", File.ReadAllText(Hmi(run, "state.txt")));
+                Assert.Contains("Download Fonts=1", File.ReadAllText(run.PreferenceIni));
+            }
+        }
+
+        private static void ProjectDownloadScenario(DataFileManager form)
+        {
+            Answer<GUI.DownloadProjectOptionDialog>(dialog =>
+            {
+                dialog.cbDownloadFonts.Checked = true;
+                dialog.btnDownload.PerformClick();
+            });
+            Wait((Task)ProgramRun.Call(form, "DownloadProjectDataEx", Path.GetFullPath("Line2.znv")));
+        }
+
+        [Fact]
+        public void ProjectUploadWritesTheProjectIntoTheChosenFolder()
+        {
+            using (ProgramRun run = Panel(Classic, "SD"))
+            {
+                byte[] project = Znv(0x20, 470);
+                Directory.CreateDirectory(Hmi(run, "project"));
+                File.WriteAllBytes(Hmi(run, "project", "Line3.znv"), project);
+                File.AppendAllText(Hmi(run, "state.txt"), "ProjectFile=Line3.znv\nProjectName=Line3\nProjectVersion=4.70\nProjectChecksum=" + project.Sum(b => (long)b) + "\n");
+
+                Run(run, nameof(ProjectUploadScenario));
+
+                Assert.Equal(project, File.ReadAllBytes(Path.Combine(run.PcDir, "up", "Line3.znv")));
+            }
+        }
+
+        private static void ProjectUploadScenario(DataFileManager form)
+        {
+            Answer<GUI.UploadProjectDialog>(dialog =>
+            {
+                dialog.txtPath.Text = Path.GetFullPath("up");
+                dialog.btnUpload.PerformClick();
+            });
+            ProgramRun.Call(form, "btnPDProjectupload_Click", null, EventArgs.Empty);
+            WaitUntilIdle(form);
+        }
+
+        [Fact]
+        public void MemoryDownloadPutsEachFileInTheFolderOfItsKindStoppedAndRunning()
+        {
+            using (ProgramRun run = Panel(Classic, "SD"))
+            {
+                File.WriteAllText(Path.Combine(run.PcDir, "r.csv"), "r");
+                File.WriteAllText(Path.Combine(run.PcDir, "m.avi"), "m");
+                File.WriteAllText(Path.Combine(run.PcDir, "s.wav"), "s");
+
+                Run(run, nameof(MemoryDownloadScenario));
+
+                Assert.Equal("r", File.ReadAllText(Hmi(run, "SD", "RECIPE", "r.csv")));
+                Assert.Equal("m", File.ReadAllText(Hmi(run, "SD", "MOVIE", "m.avi")));
+                Assert.Equal("s", File.ReadAllText(Hmi(run, "SD", "SOUND", "s.wav")));
+            }
+        }
+
+        private static void MemoryDownloadScenario(DataFileManager form)
+        {
+            AnswerFileDialog("\"r.csv\" \"m.avi\"");
+            ProgramRun.Call(form, "btnPDDownloadExternal_Click", null, EventArgs.Empty);
+            WaitUntilIdle(form);
+            AnswerFileDialog(Path.GetFullPath("s.wav"));
+            ProgramRun.Call(form, "btnPDDownloadExternalRunmode_Click", null, EventArgs.Empty);
+            WaitUntilIdle(form);
+        }
+
+        [Fact]
+        public void MemoryUploadCopiesTheChosenKindsToThePc()
+        {
+            using (ProgramRun run = Panel(Classic, "SD"))
+            {
+                Directory.CreateDirectory(Hmi(run, "SD", "RECIPE"));
+                Directory.CreateDirectory(Hmi(run, "SD", "SOUND"));
+                File.WriteAllText(Hmi(run, "SD", "RECIPE", "r.csv"), "r");
+                File.WriteAllText(Hmi(run, "SD", "SOUND", "s.wav"), "s");
+
+                Run(run, nameof(MemoryUploadScenario));
+
+                Assert.Equal("r", File.ReadAllText(Path.Combine(run.PcDir, "up", "RECIPE", "r.csv")));
+                Assert.False(File.Exists(Path.Combine(run.PcDir, "up", "SOUND", "s.wav")));
+            }
+        }
+
+        private static void MemoryUploadScenario(DataFileManager form)
+        {
+            AnswerMemoryUpload();
+            ProgramRun.Call(form, "btnPDExternalupload_Click", null, EventArgs.Empty);
+            WaitUntilIdle(form);
+        }
+
+        private static void AnswerMemoryUpload()
+        {
+            Answer<GUI.CFUploadDialog>(dialog =>
+            {
+                dialog.cbRecipeFiles.Checked = true;
+                dialog.txtPath.Text = Path.GetFullPath("up");
+                dialog.btnOK.PerformClick();
+            });
+        }
+
+        [Theory]
+        [InlineData("bad,pw", "r.csv")]
+        [InlineData("", null)]
+        public void APanelWithAUserAsksAgainOnAWrongPasswordAndCancelEndsTheJob(string answers, string uploaded)
+        {
+            using (ProgramRun run = Panel(Classic + "User1=op\nPassword1=pw\n", "SD"))
+            {
+                Directory.CreateDirectory(Hmi(run, "SD", "RECIPE"));
+                File.WriteAllText(Hmi(run, "SD", "RECIPE", "r.csv"), "r");
+                File.WriteAllText(Path.Combine(run.PcDir, "answers.txt"), answers);
+
+                Run(run, nameof(PasswordScenario));
+
+                Assert.Equal(uploaded != null, File.Exists(Path.Combine(run.PcDir, "up", "RECIPE", "r.csv")));
+                Assert.Equal(answers.Split(',').Length.ToString(), File.ReadAllText(Path.Combine(run.PcDir, "prompts.txt")));
+            }
+        }
+
+        private static void PasswordScenario(DataFileManager form)
+        {
+            // Each prompt takes the next password of answers.txt with the user "op"; an empty
+            // list cancels the prompt.
+            Queue<string> answers = new Queue<string>(File.ReadAllText("answers.txt").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+            int prompts = 0;
+            AnswerMemoryUpload();
+            Answer<EnterPasswordDialog>(dialog =>
+            {
+                prompts++;
+                if (answers.Count == 0)
+                {
+                    ProgramRun.Get<Button>(dialog, "btnCancel").PerformClick();
+                    return;
+                }
+                ProgramRun.Get<ComboBox>(dialog, "cmbUser").Text = "op";
+                ProgramRun.Get<TextBox>(dialog, "txtPassword").Text = answers.Dequeue();
+                ProgramRun.Get<Button>(dialog, "btnOK").PerformClick();
+            });
+            ProgramRun.Call(form, "btnPDExternalupload_Click", null, EventArgs.Empty);
+            WaitUntilIdle(form);
+            File.WriteAllText("prompts.txt", prompts.ToString());
+        }
+
+        /// <summary>A .znv header (file ID 0, version in hundredths, series, OS 1, revision 0) and some data.</summary>
+        private static byte[] Znv(ushort series, short version)
+        {
+            byte[] data = new byte[64];
+            BitConverter.GetBytes(version).CopyTo(data, 2);
+            BitConverter.GetBytes(series).CopyTo(data, 4);
+            data[6] = 1;
+            Encoding.ASCII.GetBytes("project").CopyTo(data, 8);
+            return data;
+        }
+
+        /// <summary>Each time a dialog of type T shows, answer it; message boxes get their first button.</summary>
+        private static void Answer<T>(Action<T> answer) where T : Form
+        {
+            Answer(open => open is T, open => answer((T)open));
+        }
+
+        private static void Answer(Func<Form, bool> matches, Action<Form> answer)
+        {
+            HashSet<Form> answered = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !answered.Contains(f)).ToList())
+                {
+                    if (matches(open))
+                    {
+                        answered.Add(open);
+                        open.VisibleChanged += (s, a) => answered.Remove(open);
+                        answer(open);
+                    }
+                    else if (open.GetType().Name == "MessageBoxForm")
+                    {
+                        answered.Add(open);
+                        Controls(open).OfType<Button>().First().PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>The next open-file dialog is turned to the working folder and gets the names typed in and Open pressed.</summary>
+        private static void AnswerFileDialog(string names)
+        {
+            bool done = false;
+            Func<Form, ComboBox> nameBox = dialog => Controls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+            Func<Form, Button> open = dialog => Controls(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "Open");
+            Answer(dialog => !done && nameBox(dialog) != null && open(dialog) != null, dialog =>
+            {
+                done = true;
+                nameBox(dialog).Text = Directory.GetCurrentDirectory();
+                open(dialog).PerformClick();
+                nameBox(dialog).Text = names;
+                open(dialog).PerformClick();
+            });
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Controls(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        private static void Wait(Task task)
+        {
+            Assert.NotNull(task);
+            Pump(() => task.IsCompleted);
+            CloseProgressList();
+        }
+
+        /// <summary>The finished job's progress list is closed as its title bar's close box would.</summary>
+        private static void CloseProgressList()
+        {
+            foreach (Form list in Application.OpenForms.OfType<GUI.DataFileProgressList>().ToList())
+            {
+                list.Close();
+            }
+        }
+
+        /// <summary>Waits until the job has started and ended: one job holds semOperation while it runs.</summary>
+        private static void WaitUntilIdle(DataFileManager form)
+        {
+            System.Threading.SemaphoreSlim operation = ProgramRun.Get<System.Threading.SemaphoreSlim>(form, "semOperation");
+            Pump(() => false, 1500);
+            Pump(() => operation.CurrentCount == 1 && Application.OpenForms.Cast<Form>().All(f => f == form || !f.Visible || f is GUI.DataFileProgressList || f is GUI.DataFileProgressBox));
+            CloseProgressList();
+        }
+
+        private static void Pump(Func<bool> done, int milliseconds = 60000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+    }
+}
