@@ -724,9 +724,8 @@ namespace DataFileManager
 							}
 							else
 							{
-								// This return happens inside the lock, so the progress dialog
-								// shown above stays open.
-								return;
+								// SD File: "/" and the folders of the SD card
+								result = this.PLCCommunication.GetFileFolder(FileFolderSize.SmallSize, list, out filefolders);
 							}
 
 							this.CloseProgressBarDialog();
@@ -995,6 +994,18 @@ namespace DataFileManager
 				return null;
 			}
 
+			if (parentNode == null && NormalizeNodePath(loadPath) == CommonConstants.RootPath)
+			{
+				// A root load builds the storage node afresh, as LoadFileList does.
+				this.Invoke((MethodInvoker)(() =>
+				{
+					this.InitDirectoryTreeView(filefolders, GlobalObjects.MachineType, true);
+				}));
+				parentNode = this.GetStorageNode(true);
+				selectedNode = parentNode;
+				return parentNode;
+			}
+
 			if (parentNode == null)
 			{
 				parentNode = this.FindNodeByPath(this.GetStorageNode(this.UseSDCard), loadPath);
@@ -1073,6 +1084,8 @@ namespace DataFileManager
 				{
 					this.CacheFileList(loaded, entries);
 					this.RefreshFileTreeViewList(((FileFolderInfo)loaded.Tag).FileList);
+					this.advDirTreeView.SelectedNode = loaded;
+					this.UpdateAddressCombo(loadPath);
 				}
 			}));
 		}

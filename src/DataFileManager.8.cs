@@ -820,7 +820,7 @@ namespace DataFileManager
                 FileFolderInfo ffi = node.Tag as FileFolderInfo;
                 if (ffi != null)
                 {
-                    DownloadSelectFolder(ffi.FolderPath + ffi.Name, node);
+                    DownloadFolderWithDialog(ffi.FolderPath + ffi.Name, node);
                 }
             }
         }
@@ -833,7 +833,7 @@ namespace DataFileManager
                 FileFolderInfo ffi = node.Tag as FileFolderInfo;
                 if (ffi != null)
                 {
-                    DownloadSelectFile(ffi.FolderPath + ffi.Name, node);
+                    DownloadFilesWithDialog(ffi.FolderPath + ffi.Name, node);
                 }
             }
         }
@@ -846,7 +846,7 @@ namespace DataFileManager
                 FileFolderInfo ffi = node.Tag as FileFolderInfo;
                 if (ffi != null)
                 {
-                    DownloadSelectFolder(ffi.FolderPath + ffi.Name, node);
+                    DownloadFolderWithDialog(ffi.FolderPath + ffi.Name, node);
                 }
             }
         }
@@ -859,7 +859,7 @@ namespace DataFileManager
                 FileFolderInfo ffi = node.Tag as FileFolderInfo;
                 if (ffi != null)
                 {
-                    DownloadSelectFile(ffi.FolderPath + ffi.Name, node);
+                    DownloadFilesWithDialog(ffi.FolderPath + ffi.Name, node);
                 }
             }
         }
@@ -896,7 +896,7 @@ namespace DataFileManager
         {
             if (advDirTreeView.SelectedNode != null)
             {
-                DownloadSelectFile(GetAddressComboText(), advDirTreeView.SelectedNode);
+                DownloadFilesWithDialog(GetAddressComboText(), advDirTreeView.SelectedNode);
             }
         }
 
@@ -904,7 +904,7 @@ namespace DataFileManager
         {
             if (advDirTreeView.SelectedNode != null)
             {
-                DownloadSelectFolder(GetAddressComboText(), advDirTreeView.SelectedNode);
+                DownloadFolderWithDialog(GetAddressComboText(), advDirTreeView.SelectedNode);
             }
         }
 
