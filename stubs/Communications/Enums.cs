@@ -95,9 +95,9 @@ namespace Communications
         MemoryProtectionState,
         StopInputOff,
 
-        // User program and firmware.
-        ErrorCompatibilityOtherModel = 100,
-        DOWNLOAD_DIFFERENT_PLC,
+        // User program and firmware. A program of another model is the same answer as PLCTypeDifferent.
+        ErrorCompatibilityOtherModel = PLCTypeDifferent,
+        DOWNLOAD_DIFFERENT_PLC = 101,
         DOWNLOAD_VERSION_ERROR,
         SYSTEM_VERSION_ERROR,
         SUCCESS_PARTIAL,

@@ -6,6 +6,7 @@
 //   state.txt      key=value state (StateFile); keys, with their defaults:
 //     model=FC6A_C40XXXE      the model, a PLCType name or its type character (e.g. 0x69)
 //     run=0                   1 running, 0 stopped
+//     stop_input_off=0        1: the stop input is off, so StopPLC is refused (StopInputOff)
 //     protection=AllUnprotectedPowerUp   a PLCState.UserProgramProtection name
 //     password=               the user program password (text, at most 8 characters)
 //     remote_io_slave=0       1: the PLC is a remote I/O slave
@@ -587,6 +588,10 @@ namespace Communications
                 return ResultCode.TimeoutError;
             }
             StateFile s = LoadState();
+            if (!run && s.GetInt("stop_input_off", 0) != 0)
+            {
+                return ResultCode.StopInputOff;
+            }
             s.Set("run", run ? 1 : 0);
             s.Save();
             return ResultCode.Succeeded;
@@ -740,8 +745,19 @@ namespace Communications
         #region User program
 
         /// <summary>
+        /// The model codes that ConfigurationManagement/Zld writes into a .zld header
+        /// (GlobalFunctions.GetPLCExtensionTypeCode), one per PLCType in the order of its values.
+        /// </summary>
+        private static readonly ushort[] ZldModelCodes =
+        {
+            0, 1, 2, 3, 4, 6, 8, 9, 10, 11, 12, 36, 14, 32, 33, 34, 35,
+            160, 161, 162, 163, 164, 165, 166, 167, 168, 169, 170,
+        };
+
+        /// <summary>
         /// Reads the model from a .zld as ConfigurationManagement/ZldV2 and ZldV3 read it: the file
-        /// version (2 or 3) at byte 2 and the model's type character at byte 8, both UInt16.
+        /// version (2 or 3) at byte 2 and the model code at byte 8, both UInt16; the code is
+        /// answered as the model's PLCType (its type character).
         /// </summary>
         public ResultCode GetPLCType(string path, out PLCType type)
         {
@@ -758,12 +774,12 @@ namespace Communications
                     fs.Seek(2, SeekOrigin.Begin);
                     ushort version = br.ReadUInt16();
                     fs.Seek(8, SeekOrigin.Begin);
-                    ushort character = br.ReadUInt16();
-                    if ((version != 2 && version != 3) || !Enum.IsDefined(typeof(PLCType), (int)character))
+                    int index = Array.IndexOf(ZldModelCodes, br.ReadUInt16());
+                    if ((version != 2 && version != 3) || index < 0)
                     {
                         return ResultCode.INVALID_FILE_FORMAT;
                     }
-                    type = (PLCType)character;
+                    type = ((PLCType[])Enum.GetValues(typeof(PLCType)))[index];
                     return ResultCode.Normal;
                 }
             }
