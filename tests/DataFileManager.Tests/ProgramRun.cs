@@ -157,6 +157,13 @@ namespace DataFileManager.Tests
                         Get<Button>(open, "btnOK").PerformClick();
                         return;
                     }
+                    // A message box before that dialog (the download question of a file opened
+                    // by association, which connects without it) is answered Yes.
+                    if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+                    {
+                        open.DialogResult = DialogResult.Yes;
+                        return;
+                    }
                 }
             };
             answer.Start();
@@ -177,6 +184,12 @@ namespace DataFileManager.Tests
             };
             Application.Run(form);
             return exitCode;
+        }
+
+        /// <summary>RunScenario with command-line arguments, e.g. a file opened by association.</summary>
+        public int RunScenario(Type type, string name, string[] args)
+        {
+            return Run(Assembly.GetExecutingAssembly().Location, type.FullName + "." + name, args);
         }
     }
 }
