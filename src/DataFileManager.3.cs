@@ -346,19 +346,19 @@ namespace DataFileManager
         }
 
         /// <summary>
-        /// Matches the option case-insensitively against the enum member names. On no match,
-        /// targetType is left at PF and the method returns false, so callers must check the return
-        /// value before using targetType.
+        /// Matches the option case-insensitively against the enum member names (by name, as a
+        /// value may have several). On no match, targetType is left at PF and the method returns
+        /// false, so callers must check the return value before using targetType.
         /// </summary>
         protected static bool IsMQTTorServerFunctionTargetCommandOption(string commandOption, out PLCMQTTorServerFunctionCmdOptType targetType)
         {
             bool ret = false;
             targetType = PLCMQTTorServerFunctionCmdOptType.PF;
-            foreach (PLCMQTTorServerFunctionCmdOptType type in Enum.GetValues(typeof(PLCMQTTorServerFunctionCmdOptType)))
+            foreach (string type in Enum.GetNames(typeof(PLCMQTTorServerFunctionCmdOptType)))
             {
-                if (string.Compare(commandOption, type.ToString(), true) == 0)
+                if (string.Compare(commandOption, type, true) == 0)
                 {
-                    targetType = type;
+                    targetType = (PLCMQTTorServerFunctionCmdOptType)Enum.Parse(typeof(PLCMQTTorServerFunctionCmdOptType), type);
                     ret = true;
                     break;
                 }
@@ -707,8 +707,9 @@ namespace DataFileManager
         /// <summary>
         /// Uploads whole data folders of the memory card into the given folder, or into one the
         /// user picks. PLC: L datalog, R recipe, T trace, LD program, ALL all four; SFDF uploads
-        /// the one system data file of SourcePath. Panel: A, L, OP, R, S, C, W, LD, F, M pick the
-        /// folders of the upload dialog, ALL all of them. Returns null when nothing was started.
+        /// the one system data file of SourcePath. Panel: A, L, OP, R, S (screen hard copies), C
+        /// (pictures), W (sound), LD, F, M pick the folders of the upload dialog, ALL all of them.
+        /// Returns null when nothing was started.
         /// </summary>
         private Task CommandCFUpload()
         {
@@ -748,9 +749,9 @@ namespace DataFileManager
                 { "L", PDFolderType.DataLogData },
                 { "OP", PDFolderType.OperationLogData },
                 { "R", PDFolderType.RecipeFilesData },
-                { "S", PDFolderType.SoundData },
+                { "S", PDFolderType.ScreenHardCopyData },
                 { "C", PDFolderType.PictureFilesData },
-                { "W", PDFolderType.ScreenHardCopyData },
+                { "W", PDFolderType.SoundData },
                 { "LD", PDFolderType.PLCProjectData },
                 { "F", PDFolderType.MediaFileList },
                 { "M", PDFolderType.MovieFileList },
@@ -768,7 +769,8 @@ namespace DataFileManager
 
         /// <summary>
         /// Clears whole data folders of the memory card. PLC: L datalog, R recipe, T trace.
-        /// Panel: A alarm log, L data log, OP operation log, R recipe, S sound, ALL all five.
+        /// Panel: A alarm log, L data log, OP operation log, R recipe, S screen hard copies, ALL
+        /// all five.
         /// Returns null when nothing was started.
         /// </summary>
         private Task CommandCFInitialize()
@@ -805,7 +807,7 @@ namespace DataFileManager
                 { "L", PDFolderType.DATA_LOG },
                 { "OP", PDFolderType.OPERATION_LOG },
                 { "R", PDFolderType.RECIPE },
-                { "S", PDFolderType.SOUND },
+                { "S", PDFolderType.SCREENSHOT },
             };
             return ClearMemoryData(optionTypes.Where(o => hasOption(o.Key) || hasOption("ALL")).Select(o => o.Value).ToArray());
         }

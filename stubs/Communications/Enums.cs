@@ -272,20 +272,20 @@ namespace Communications
 
     public enum PLCMQTTorServerFunctionCmdOptType
     {
-        // Command-line option names (DataFileManager.3.cs).
+        // Command-line option names (DataFileManager.3.cs), and under the same values the names
+        // of the jobs they start (DataFileManager.9.cs), in the same order.
         PF = 0,
         PG,
         PM,
         PS,
         SS,
         SG,
-        // Job names (DataFileManager.9.cs).
-        MQTTFILE,
-        MQTTCA,
-        MQTTCERT,
-        MQTTKEY,
-        SFCACERT,
-        SFCAKEY,
+        MQTTFILE = PF,
+        MQTTCA = PG,
+        MQTTCERT = PM,
+        MQTTKEY = PS,
+        SFCACERT = SS,
+        SFCAKEY = SG,
         // Kinds of certificate (DataFileManager.16.cs).
         PLCMQTTorServerFuncCmdOpt_CommonCACertificate,
         PLCMQTTorServerFunc_ClientCACertificate,
