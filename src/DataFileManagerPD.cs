@@ -228,9 +228,8 @@ namespace DataFileManager
 
                     ShowProgressBarDialog(DataFileManagerOperation.ReadDeviceData);
 
-                    // A HexLong value takes two 16-bit words, so the requested word count doubles.
-                    // For example, 10 values read as 20 words.
-                    if (device.DataType == DeviceDataType.HexLong)
+                    // The read is in bytes: a word value takes two, so 10 words request 20 bytes.
+                    if (device.DataType == DeviceDataType.WORD)
                         count *= 2;
 
                     byte[] data;
@@ -239,9 +238,9 @@ namespace DataFileManager
                     if (ret == ResultCode.Ok)
                     {
                         ushort[] data1 = null;
-                        // HexShort bytes are copied straight into ushorts. Other types go through
+                        // Bit bytes are copied straight into ushorts. Other types go through
                         // ConvertByteToUshort.
-                        if (device.DataType == DeviceDataType.HexShort)
+                        if (device.DataType == DeviceDataType.BIT)
                             data1 = Helper.CopyByteToUshort(data);
                         else
                             data1 = Helper.ConvertByteToUshort(data);
