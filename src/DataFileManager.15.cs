@@ -315,8 +315,10 @@ namespace DataFileManager
                 if (Mode == ActiveMode.Silent || CommandTask == null)
                 {
                     // Close is marshalled through Invoke so that the form is closed on the thread
-                    // that owns it, not on the thread running this method.
-                    this.Invoke((MethodInvoker)(() => this.Close()));
+                    // that owns it, not on the thread running this method. A progress list that
+                    // was never closed leaves the form disabled, and a disabled form ignores
+                    // Close under Mono, so it is enabled first.
+                    this.Invoke((MethodInvoker)(() => { this.Enabled = true; this.Close(); }));
                 }
                 else if (GlobalObjects.MachineType == MachineType.PLC)
                 {
