@@ -87,7 +87,7 @@ namespace DataFileManager
 
             }
 
-            if (GlobalObjects.MachineType == MachineType.WV)
+            if (GlobalObjects.MachineType == MachineType.PLC)
             {
                 if (GlobalObjects.PLCCommSettings.SelectedConnectionType == CommunicationSettings.ConnectionType.Ethernet)
                 {

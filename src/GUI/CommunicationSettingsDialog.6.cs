@@ -474,7 +474,9 @@ namespace DataFileManager.GUI
                 ipBrowserList[i].IsSelected = i == rowIndex;
             }
             GlobalObjects.SelectedIpNo = rowIndex;
-            bindingSource.ResetBindings(false);
+            // The bound cells show the rows' new values when repainted; rebinding here, inside the
+            // grid's own click, would rebuild the rows under it.
+            dgvTargetList.Invalidate();
             dgvTargetList.CellValueChanged += dgvTargetList_CellValueChanged;
         }
 
