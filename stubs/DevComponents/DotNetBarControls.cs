@@ -1,5 +1,6 @@
 // Stand-in for the DevComponents UI control suite (namespace DevComponents.DotNetBar), written for
-// this project on Windows Forms: ButtonX (a button whose sub-items open as a drop-down menu),
+// this project on Windows Forms: ButtonX (a button whose sub-items open as a drop-down menu; an
+// image-only one shows its tooltip's first word, as the placeholder images are blank),
 // ItemPanel (lays out its items), PanelEx, LabelX, RibbonBar and the TabControl with its
 // TabItems and TabControlPanels.
 using System;
@@ -42,6 +43,7 @@ namespace DevComponents.DotNetBar
                     this.toolTip = new ToolTip();
                 }
                 this.toolTip.SetToolTip(this, value);
+                this.Invalidate();
             }
         }
 
@@ -88,6 +90,27 @@ namespace DevComponents.DotNetBar
         protected override void OnPaint(PaintEventArgs pevent)
         {
             base.OnPaint(pevent);
+            if (this.Text.Length == 0 && !string.IsNullOrEmpty(this.tooltipText))
+            {
+                // An image-only button: the images here are blank placeholders, so the first word
+                // of its tooltip stands in as its caption, in a font small enough to fit.
+                string caption = this.tooltipText.Split(' ')[0];
+                int room = this.Width - (this.HasDropDown ? ArrowWidth : 0) - 4;
+                float size = this.Font.SizeInPoints;
+                Font font = new Font(this.Font.FontFamily, size);
+                while (size > 5f && pevent.Graphics.MeasureString(caption, font, PointF.Empty, StringFormat.GenericTypographic).Width > room)
+                {
+                    font.Dispose();
+                    size -= 0.5f;
+                    font = new Font(this.Font.FontFamily, size);
+                }
+                using (Brush brush = new SolidBrush(this.Enabled ? this.ForeColor : SystemColors.GrayText))
+                using (StringFormat format = new StringFormat(StringFormat.GenericTypographic) { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoWrap })
+                {
+                    pevent.Graphics.DrawString(caption, font, brush, new RectangleF(2, 0, room, this.Height), format);
+                }
+                font.Dispose();
+            }
             if (this.HasDropDown)
             {
                 int x = this.Width - ArrowWidth + 2;
