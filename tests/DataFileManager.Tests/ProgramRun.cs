@@ -142,6 +142,12 @@ namespace DataFileManager.Tests
             int cut = scenario.LastIndexOf('.');
             MethodInfo method = Assembly.GetExecutingAssembly().GetType(scenario.Substring(0, cut))
                 .GetMethod(scenario.Substring(cut + 1), BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            if (method.GetParameters().Length == 0)
+            {
+                // A scenario without the window parameter runs alone, with the child's arguments.
+                method.Invoke(null, null);
+                return 0;
+            }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // The Load handler opens the communication settings dialog; it is answered with OK,
@@ -177,6 +183,15 @@ namespace DataFileManager.Tests
             };
             Application.Run(form);
             return exitCode;
+        }
+
+        /// <summary>
+        /// As RunScenario, with command-line arguments for the child (the program reads them from
+        /// the process, as a command run gets them).
+        /// </summary>
+        public int RunScenario(Type type, string name, params string[] args)
+        {
+            return Run(Assembly.GetExecutingAssembly().Location, type.FullName + "." + name, args);
         }
     }
 }
