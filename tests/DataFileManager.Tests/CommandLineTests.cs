@@ -62,7 +62,7 @@ namespace DataFileManager.Tests
         {
             byte[] data = new byte[40];
             data[2] = 2;
-            data[8] = 0x69;
+            data[8] = 0xA2;
             File.WriteAllBytes(Pc(run, "prog.zld"), data);
             return Pc(run, "prog.zld");
         }
