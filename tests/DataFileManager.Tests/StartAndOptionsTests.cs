@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using DataFileManager.Globals.Communication;
 using DataFileManager.Globals.Objects;
@@ -51,8 +49,8 @@ namespace DataFileManager.Tests
                 { @"\FOO", "False" },
             };
 
-            var failures = new ConcurrentBag<string>();
-            Parallel.For(0, cases.GetLength(0), new ParallelOptions { MaxDegreeOfParallelism = 4 }, i =>
+            var failures = new List<string>();
+            for (int i = 0; i < cases.GetLength(0); i++)
             {
                 using (ProgramRun run = new ProgramRun())
                 {
@@ -67,8 +65,8 @@ namespace DataFileManager.Tests
                         failures.Add(cases[i, 0] + " => " + run.Output);
                     }
                 }
-            });
-            Assert.Empty(failures);
+            }
+            Assert.True(failures.Count == 0, string.Join("\n----\n", failures));
         }
 
         private static void Analyze()
