@@ -88,8 +88,8 @@ namespace DataFileManager.Tests
         {
             XMLResourceManager resources = XMLResourceManager.Default;
 
-            Assert.Equal("Data file manager", resources.GetMLString("DATA_FILE_MANAGER_0"));
-            Assert.Equal("Data file manager", resources.GetMLString("DATA_FILE_MANAGER_0", "Other text"));
+            Assert.Equal("Data File Manager", resources.GetMLString("DATA_FILE_MANAGER_0"));
+            Assert.Equal("Data File Manager", resources.GetMLString("DATA_FILE_MANAGER_0", "Other text"));
             Assert.Equal("Default text", resources.GetMLString("NO_SUCH_KEY_0", "Default text"));
         }
     }

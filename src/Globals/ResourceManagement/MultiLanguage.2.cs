@@ -7,7 +7,8 @@ namespace DataFileManager.Globals.ResourceManagement
     {
         /// <summary>
         /// Puts the text of one control in the current language: a ribbon bar and its items, a tool
-        /// strip's items, or a control whose Tag names a display text key (see GetTextPart).
+        /// strip's items, an item panel's items, list and grid column headers, or a control whose
+        /// Tag names a display text key (see GetTextPart).
         /// </summary>
         private void UpdateDevControlsText(Control ctrl)
         {
@@ -24,6 +25,39 @@ namespace DataFileManager.Globals.ResourceManagement
                     this.UpdateBaseItemsForToolStrip(item);
                 }
                 return;
+            }
+
+            if (ctrl is DevComponents.DotNetBar.ItemPanel)
+            {
+                foreach (DevComponents.DotNetBar.BaseItem item in ((DevComponents.DotNetBar.ItemPanel)ctrl).Items)
+                {
+                    this.UpdateBaseItems(item);
+                }
+            }
+
+            // Column headers are not controls; their Tags name their keys as a control's does.
+            if (ctrl is ListView)
+            {
+                foreach (ColumnHeader column in ((ListView)ctrl).Columns)
+                {
+                    string columnKey = GlobalFunctions.GetTextPart(System.Convert.ToString(column.Tag), Enums.TextPart.DISPLAY_TEXT);
+                    if (!string.IsNullOrEmpty(columnKey))
+                    {
+                        column.Text = this.xmlResourceManager.GetMLString(columnKey);
+                    }
+                }
+            }
+
+            if (ctrl is DataGridView)
+            {
+                foreach (DataGridViewColumn column in ((DataGridView)ctrl).Columns)
+                {
+                    string columnKey = GlobalFunctions.GetTextPart(System.Convert.ToString(column.Tag), Enums.TextPart.DISPLAY_TEXT);
+                    if (!string.IsNullOrEmpty(columnKey))
+                    {
+                        column.HeaderText = this.xmlResourceManager.GetMLString(columnKey);
+                    }
+                }
             }
 
             if (ctrl.Tag != null)
