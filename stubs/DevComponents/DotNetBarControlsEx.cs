@@ -232,6 +232,14 @@ namespace DevComponents.Editors
         {
             this.Minimum = int.MinValue;
             this.Maximum = int.MaxValue;
+            // Typing marks the value as edited, so that the typed text counts when it is read.
+            foreach (Control control in this.Controls)
+            {
+                if (control is TextBox)
+                {
+                    control.KeyPress += (sender, e) => this.UserEdit = true;
+                }
+            }
         }
 
         public bool AllowEmptyState { get; set; }
@@ -253,7 +261,14 @@ namespace DevComponents.Editors
 
         public new int Value
         {
-            get { return (int)base.Value; }
+            get
+            {
+                if (this.UserEdit)
+                {
+                    this.ValidateEditText();
+                }
+                return (int)base.Value;
+            }
             set { base.Value = Math.Max(this.Minimum, Math.Min(this.Maximum, value)); }
         }
 
