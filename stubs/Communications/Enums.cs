@@ -95,9 +95,9 @@ namespace Communications
         MemoryProtectionState,
         StopInputOff,
 
-        // User program and firmware.
-        ErrorCompatibilityOtherModel = 100,
-        DOWNLOAD_DIFFERENT_PLC,
+        // User program and firmware. A program of another model is the same answer as PLCTypeDifferent.
+        ErrorCompatibilityOtherModel = PLCTypeDifferent,
+        DOWNLOAD_DIFFERENT_PLC = 101,
         DOWNLOAD_VERSION_ERROR,
         SYSTEM_VERSION_ERROR,
         SUCCESS_PARTIAL,
@@ -272,20 +272,20 @@ namespace Communications
 
     public enum PLCMQTTorServerFunctionCmdOptType
     {
-        // Command-line option names (DataFileManager.3.cs).
+        // Command-line option names (DataFileManager.3.cs), and under the same values the names
+        // of the jobs they start (DataFileManager.9.cs), in the same order.
         PF = 0,
         PG,
         PM,
         PS,
         SS,
         SG,
-        // Job names (DataFileManager.9.cs).
-        MQTTFILE,
-        MQTTCA,
-        MQTTCERT,
-        MQTTKEY,
-        SFCACERT,
-        SFCAKEY,
+        MQTTFILE = PF,
+        MQTTCA = PG,
+        MQTTCERT = PM,
+        MQTTKEY = PS,
+        SFCACERT = SS,
+        SFCAKEY = SG,
         // Kinds of certificate (DataFileManager.16.cs).
         PLCMQTTorServerFuncCmdOpt_CommonCACertificate,
         PLCMQTTorServerFunc_ClientCACertificate,
