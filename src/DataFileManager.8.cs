@@ -828,7 +828,7 @@ namespace DataFileManager
                 FileFolderInfo ffi = node.Tag as FileFolderInfo;
                 if (ffi != null)
                 {
-                    DownloadSelectFolder(ffi.FolderPath + ffi.Name, node);
+                    DownloadFolderWithDialog(ffi.FolderPath + ffi.Name, node);
                 }
             }
         }
@@ -841,7 +841,7 @@ namespace DataFileManager
                 FileFolderInfo ffi = node.Tag as FileFolderInfo;
                 if (ffi != null)
                 {
-                    DownloadSelectFile(ffi.FolderPath + ffi.Name, node);
+                    DownloadFilesWithDialog(ffi.FolderPath + ffi.Name, node);
                 }
             }
         }
@@ -854,7 +854,7 @@ namespace DataFileManager
                 FileFolderInfo ffi = node.Tag as FileFolderInfo;
                 if (ffi != null)
                 {
-                    DownloadSelectFolder(ffi.FolderPath + ffi.Name, node);
+                    DownloadFolderWithDialog(ffi.FolderPath + ffi.Name, node);
                 }
             }
         }
@@ -867,7 +867,7 @@ namespace DataFileManager
                 FileFolderInfo ffi = node.Tag as FileFolderInfo;
                 if (ffi != null)
                 {
-                    DownloadSelectFile(ffi.FolderPath + ffi.Name, node);
+                    DownloadFilesWithDialog(ffi.FolderPath + ffi.Name, node);
                 }
             }
         }
@@ -904,7 +904,7 @@ namespace DataFileManager
         {
             if (advDirTreeView.SelectedNode != null)
             {
-                DownloadSelectFile(GetAddressComboText(), advDirTreeView.SelectedNode);
+                DownloadFilesWithDialog(GetAddressComboText(), advDirTreeView.SelectedNode);
             }
         }
 
@@ -912,7 +912,7 @@ namespace DataFileManager
         {
             if (advDirTreeView.SelectedNode != null)
             {
-                DownloadSelectFolder(GetAddressComboText(), advDirTreeView.SelectedNode);
+                DownloadFolderWithDialog(GetAddressComboText(), advDirTreeView.SelectedNode);
             }
         }
 
