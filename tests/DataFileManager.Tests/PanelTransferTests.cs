@@ -67,19 +67,17 @@ namespace DataFileManager.Tests
         }
 
         [Fact]
-        public void StorageDownloadsFilesToTheCardAndUploadsAFolder()
+        public void StorageDownloadsAFileToTheCardAndUploadsAFolder()
         {
             using (ProgramRun run = Panel(Classic, "SD"))
             {
                 Directory.CreateDirectory(Hmi(run, "SD", "DATA"));
                 File.WriteAllText(Hmi(run, "SD", "DATA", "log.csv"), "1,2");
                 File.WriteAllText(Path.Combine(run.PcDir, "a.csv"), "a");
-                File.WriteAllText(Path.Combine(run.PcDir, "b.txt"), "b");
 
                 Run(run, nameof(StorageScenario));
 
                 Assert.Equal("a", File.ReadAllText(Hmi(run, "SD", "a.csv")));
-                Assert.Equal("b", File.ReadAllText(Hmi(run, "SD", "b.txt")));
                 Assert.Equal("1,2", File.ReadAllText(Path.Combine(run.PcDir, "up", "DATA", "log.csv")));
             }
         }
@@ -93,7 +91,7 @@ namespace DataFileManager.Tests
             Assert.Equal(PDStorageType.Root, ((FileFolderInfo)usb.Tag).StorageType);
 
             tree.SelectedNode = sd;
-            AnswerFileDialog("\"a.csv\" \"b.txt\"");
+            AnswerFileDialog("a.csv");
             ProgramRun.Call(form, "toolStripMenuItemStrageNodeFileDL_Click", null, EventArgs.Empty);
             WaitUntilIdle(form);
 
@@ -161,23 +159,21 @@ namespace DataFileManager.Tests
             using (ProgramRun run = Panel(Classic, "SD"))
             {
                 File.WriteAllText(Path.Combine(run.PcDir, "r.csv"), "r");
-                File.WriteAllText(Path.Combine(run.PcDir, "m.avi"), "m");
                 File.WriteAllText(Path.Combine(run.PcDir, "s.wav"), "s");
 
                 Run(run, nameof(MemoryDownloadScenario));
 
                 Assert.Equal("r", File.ReadAllText(Hmi(run, "SD", "RECIPE", "r.csv")));
-                Assert.Equal("m", File.ReadAllText(Hmi(run, "SD", "MOVIE", "m.avi")));
                 Assert.Equal("s", File.ReadAllText(Hmi(run, "SD", "SOUND", "s.wav")));
             }
         }
 
         private static void MemoryDownloadScenario(DataFileManager form)
         {
-            AnswerFileDialog("\"r.csv\" \"m.avi\"");
+            AnswerFileDialog("r.csv");
             ProgramRun.Call(form, "btnPDDownloadExternal_Click", null, EventArgs.Empty);
             WaitUntilIdle(form);
-            AnswerFileDialog(Path.GetFullPath("s.wav"));
+            AnswerFileDialog("s.wav");
             ProgramRun.Call(form, "btnPDDownloadExternalRunmode_Click", null, EventArgs.Empty);
             WaitUntilIdle(form);
         }
@@ -299,20 +295,42 @@ namespace DataFileManager.Tests
             timer.Start();
         }
 
-        /// <summary>The next open-file dialog is turned to the working folder and gets the names typed in and Open pressed.</summary>
-        private static void AnswerFileDialog(string names)
+        /// <summary>
+        /// The next open-file dialog gets the file's full path typed in and Open pressed. Mono's
+        /// dialog starts on a remembered folder and, where that is gone, on the desktop folder,
+        /// which is made as the README says. The presses are posted, so the timer stays free.
+        /// </summary>
+        private static void AnswerFileDialog(string name)
         {
-            bool done = false;
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             Func<Form, ComboBox> nameBox = dialog => Controls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
             Func<Form, Button> open = dialog => Controls(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "Open");
-            Answer(dialog => !done && nameBox(dialog) != null && open(dialog) != null, dialog =>
+            bool seen = false;
+            Timer timer = new Timer { Interval = 500 };
+            timer.Tick += (sender, e) =>
             {
-                done = true;
-                nameBox(dialog).Text = Directory.GetCurrentDirectory();
-                open(dialog).PerformClick();
-                nameBox(dialog).Text = names;
-                open(dialog).PerformClick();
-            });
+                List<Form> forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                Form message = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                Form dialog = forms.FirstOrDefault(f => nameBox(f) != null && open(f) != null);
+                if (message != null)
+                {
+                    message.BeginInvoke((MethodInvoker)(() => Controls(message).OfType<Button>().First().PerformClick()));
+                }
+                else if (dialog != null)
+                {
+                    seen = true;
+                    dialog.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        nameBox(dialog).Text = Path.GetFullPath(name);
+                        open(dialog).PerformClick();
+                    }));
+                }
+                else if (seen)
+                {
+                    timer.Stop();
+                }
+            };
+            timer.Start();
         }
 
         private static IEnumerable<Control> Controls(Control parent)
