@@ -102,6 +102,69 @@ namespace DataFileManager.Tests
         }
 
         [Fact]
+        public void StorageMakesRenamesAndDeletesOnTheCard()
+        {
+            using (ProgramRun run = Panel(Classic, "SD"))
+            {
+                Directory.CreateDirectory(Hmi(run, "SD", "DATA"));
+                File.WriteAllText(Hmi(run, "SD", "a.txt"), "a");
+
+                Run(run, nameof(MakeRenameDeleteScenario));
+
+                Assert.Equal(new[] { "renamed" }, Directory.GetFileSystemEntries(Hmi(run, "SD")).Select(Path.GetFileName));
+            }
+        }
+
+        private static void MakeRenameDeleteScenario(DataFileManager form)
+        {
+            AdvTree tree = ProgramRun.Get<AdvTree>(form, "advDirTreeView");
+            Node sd = tree.Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == "SD Card");
+            tree.SelectedNode = sd;
+            Answer<GUI.InputFolderName>(dialog =>
+            {
+                ProgramRun.Get<Control>(dialog, "txtFolderName").Text = "made";
+                ProgramRun.Get<Button>(dialog, "btnOK").PerformClick();
+            });
+            ProgramRun.Call(form, "toolStripMenuItemStrageNodeMakeFolder_Click", null, EventArgs.Empty);
+            WaitUntilIdle(form);
+
+            Node made = sd.Nodes.Cast<Node>().Single(n => n.Text == "made");
+            ProgramRun.Call(form, "advDirTreeView_AfterCellEdit", tree, new CellEditEventArgs(made.Cells[0], eTreeAction.Mouse, "renamed"));
+            WaitUntilIdle(form);
+
+            AdvTree list = ProgramRun.Get<AdvTree>(form, "advFilesTreeView");
+            list.SelectedNodes.Clear();
+            foreach (Node node in list.Nodes.Cast<Node>().Where(n => n.Text == "DATA" || n.Text == "a.txt").ToArray())
+            {
+                list.SelectedNodes.Add(node);
+            }
+            ProgramRun.Call(form, "deleteToolStripMenuItem_Click", null, EventArgs.Empty);
+            WaitUntilIdle(form);
+        }
+
+        [Fact]
+        public void UsbMenuFormatEmptiesTheFirstMedium()
+        {
+            using (ProgramRun run = Panel("Series=FT2J\nSystemVersion=5.00\n", "USB1", "USB2"))
+            {
+                File.WriteAllText(Hmi(run, "USB1", "a.txt"), "a");
+                File.WriteAllText(Hmi(run, "USB2", "b.txt"), "b");
+
+                Run(run, nameof(FormatScenario));
+
+                Assert.Empty(Directory.GetFileSystemEntries(Hmi(run, "USB1")));
+                Assert.True(File.Exists(Hmi(run, "USB2", "b.txt")));
+            }
+        }
+
+        private static void FormatScenario(DataFileManager form)
+        {
+            Answer(open => false, open => { });
+            ProgramRun.Call(form, "toolStripMenuItemStrageNodeUSBFormat_Click", null, EventArgs.Empty);
+            WaitUntilIdle(form);
+        }
+
+        [Fact]
         public void ProjectDownloadStoresTheProjectAndKeepsTheOptions()
         {
             using (ProgramRun run = Panel(Classic, "SD"))
