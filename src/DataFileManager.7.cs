@@ -901,6 +901,7 @@ namespace DataFileManager
 										isOpenAllowed = false;
 									}
 
+									this.UseSDCard = bIsSD;
 									this.FillNode(user, password, loadPath, ref allFiles, ref allDirs, isOpenAllowed);
 									this.SelectFolder(loadPath);
 								}
@@ -1085,6 +1086,7 @@ namespace DataFileManager
 				{
 					this.CacheFileList(loaded, entries);
 					this.RefreshFileTreeViewList(((FileFolderInfo)loaded.Tag).FileList);
+					this.tabControlInfo.SelectedTabIndex = (int)TabPageLayout.ExternalMemory;
 					this.advDirTreeView.SelectedNode = loaded;
 					this.UpdateAddressCombo(loadPath);
 				}

@@ -442,5 +442,30 @@ namespace DataFileManager.Tests
                 System.Threading.Thread.Sleep(20);
             }
         }
+
+        [Fact]
+        public void AddressBoxShowsAFolderOfTheSecondMediumInFrontOfTheStatus()
+        {
+            using (ProgramRun run = Panel("Series=FT2J\nSystemVersion=5.00\n", "USB1", "USB2"))
+            {
+                Directory.CreateDirectory(Hmi(run, "USB2", "PIC"));
+                File.WriteAllText(Hmi(run, "USB2", "PIC", "a.bmp"), "a");
+                File.WriteAllText(Hmi(run, "USB2", "PIC", "b.bmp"), "bb");
+
+                Run(run, nameof(SecondMediumScenario));
+            }
+        }
+
+        private static void SecondMediumScenario(DataFileManager form)
+        {
+            ComboBox address = ProgramRun.Get<ComboBox>(form, "cmbAddressBox");
+            address.Text = "/USB2/PIC";
+            ProgramRun.Call(form, "cmbAddressBox_KeyPress", address, new KeyPressEventArgs('\r'));
+            WaitUntilIdle(form);
+
+            AdvTree list = ProgramRun.Get<AdvTree>(form, "advFilesTreeView");
+            Assert.Equal(new[] { "a.bmp:1", "b.bmp:2" }, list.Nodes.Cast<Node>().Select(n => n.Text + ":" + ((FileFolderInfo)n.Tag).FileSize));
+            Assert.Equal(0, ProgramRun.Get<DevComponents.DotNetBar.TabControl>(form, "tabControlInfo").SelectedTabIndex);
+        }
     }
 }
