@@ -1,7 +1,8 @@
 // Stand-in for the device maker's communication library (namespace Communications): the enums of
 // the PLC side and the general ones. The panel-only enums are in PDEnums.cs.
 // ResultCode holds every name the program checks; the program was written against several
-// versions of the library, so names that mean the same answer (success, cancel) share one value.
+// versions of the library, so names that mean the same answer (success, cancel, a refused
+// password, a bad device data file) share one value.
 using System;
 
 namespace Communications
@@ -77,10 +78,8 @@ namespace Communications
         ERROR_SD_CARD_ACCESS,
         TransferFileError,
         FailOpenFile,
-        FileReadError,
         FILE_WRITE_TIMEOUT,
         DataFormatError,
-        DEVICE_DATA_INCORRECT_FORMAT,
         INVALID_FILE_FORMAT,
         DataOperationFileReferencedAnotherProcess,
         DISK_FREE_SPACE_SHORTAGE_ERROR,
@@ -88,6 +87,10 @@ namespace Communications
         Fail_Capacity,
         Fail_External_Memory_Device_NA,
         RDRXSRAM_MEMORYCARD_ERR,
+        // A device data file that can't be read or written, under the names its callers use:
+        // the same answer as DataFormatError.
+        FileReadError = DataFormatError,
+        DEVICE_DATA_INCORRECT_FORMAT = DataFormatError,
 
         // PLC run/stop.
         FunctionSwitchPlcAccessRequired = 90,
@@ -108,15 +111,16 @@ namespace Communications
         ERROR_DOWNLOAD_PROGRAM_SIZE_ERROR,
         IncorrectDownloadItemsError,
 
-        // Passwords and protection.
+        // Passwords and protection. A user or password that the device refused has a name for
+        // each caller that tests it (the prompt has dealt with it); they are one answer.
         IncorrectPassword = 120,
-        PasswordMismatch,
-        MISMATCH_PASSWORD,
+        PasswordMismatch = IncorrectPassword,
+        PDAccesssDenied = IncorrectPassword,
+        PDPasswordDefaultError = IncorrectPassword,
+        AuthenticationFail = IncorrectPassword,
+        MISMATCH_PASSWORD = 121,
         PROTECTED_PASSWORD,
         INVALIED_WRITE_PASSWORD,
-        PDAccesssDenied,
-        PDPasswordDefaultError,
-        AuthenticationFail,
         UserNameConfigError,
 
         // MQTT / server-function certificates. DataFileManager.9.cs treats every code from

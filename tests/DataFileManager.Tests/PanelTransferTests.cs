@@ -290,6 +290,9 @@ namespace DataFileManager.Tests
 
                 Assert.Equal(uploaded != null, File.Exists(Path.Combine(run.PcDir, "up", "RECIPE", "r.csv")));
                 Assert.Equal(answers.Split(',').Length.ToString(), File.ReadAllText(Path.Combine(run.PcDir, "prompts.txt")));
+                // The first refusal (no password yet) is silent; a wrong password typed, or the
+                // prompt cancelled, gets the password message once.
+                Assert.Equal("The User name or password is incorrect. Please retype your password.\n", File.ReadAllText(Path.Combine(run.PcDir, "messages.txt")));
             }
         }
 
@@ -328,7 +331,10 @@ namespace DataFileManager.Tests
             return data;
         }
 
-        /// <summary>Each time a dialog of type T shows, answer it; message boxes get their first button.</summary>
+        /// <summary>
+        /// Each time a dialog of type T shows, answer it; message boxes get their first button,
+        /// and their texts are kept in messages.txt.
+        /// </summary>
         private static void Answer<T>(Action<T> answer) where T : Form
         {
             Answer(open => open is T, open => answer((T)open));
@@ -351,6 +357,7 @@ namespace DataFileManager.Tests
                     else if (open.GetType().Name == "MessageBoxForm")
                     {
                         answered.Add(open);
+                        File.AppendAllText("messages.txt", ProgramRun.Get<string>(open, "msgbox_text") + "\n");
                         Controls(open).OfType<Button>().First().PerformClick();
                     }
                 }
