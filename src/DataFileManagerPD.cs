@@ -228,8 +228,9 @@ namespace DataFileManager
 
                     ShowProgressBarDialog(DataFileManagerOperation.ReadDeviceData);
 
-                    // The read is in bytes: a word value takes two, so 10 words request 20 bytes.
-                    if (device.DataType == DeviceDataType.WORD)
+                    // A HexLong value takes two 16-bit words, so the requested word count doubles.
+                    // For example, 10 values read as 20 words.
+                    if (device.DataType == DeviceDataType.HexLong)
                         count *= 2;
 
                     byte[] data;
@@ -238,9 +239,9 @@ namespace DataFileManager
                     if (ret == ResultCode.Ok)
                     {
                         ushort[] data1 = null;
-                        // Bit bytes are copied straight into ushorts. Other types go through
+                        // HexShort bytes are copied straight into ushorts. Other types go through
                         // ConvertByteToUshort.
-                        if (device.DataType == DeviceDataType.BIT)
+                        if (device.DataType == DeviceDataType.HexShort)
                             data1 = Helper.CopyByteToUshort(data);
                         else
                             data1 = Helper.ConvertByteToUshort(data);

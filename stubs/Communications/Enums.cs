@@ -210,15 +210,18 @@ namespace Communications
         BluetoothCartridge = 7,
     }
 
-    /// <summary>Bit and word data; both spellings the callers use name the same kind.</summary>
+    /// <summary>
+    /// Bit and word data; every spelling the callers use names one of the two kinds (a bit is
+    /// read one byte each, HexShort with it; a word two bytes, HexLong with it).
+    /// </summary>
     public enum DeviceDataType
     {
         Bit = 0,
         BIT = 0,
+        HexShort = 0,
         Word = 1,
         WORD = 1,
-        HexShort = 2,
-        HexLong = 3,
+        HexLong = 1,
     }
 
     /// <summary>
