@@ -12,7 +12,8 @@
 //   devices.txt  device words: LDR<n>, LKR<n>, and the inner PLC's M<n>, R<n>, TP<n>, CP<n>, D<n>.
 //   SD/ USB1/ USB2/  the media. Media slot A is SD (USB1 on Linux series), slot B is USB1 (USB2 on
 //                Linux series); a medium is inserted while its folder exists.
-//   project/     the downloaded project file.   logs/  AlarmLog.csv, DataLog.csv, OperationLog.csv.
+//   project/     the downloaded project file.   logs/  AlarmLog.csv, DataLog.csv, OperationLog.csv
+//                (a header line on first use; rows come from whoever sets up the panel's state).
 // The panel answers on USB and over Ethernet only at SimulatedDevice.Address.
 using System;
 using System.Collections.Generic;
@@ -181,10 +182,9 @@ namespace Communications
                     Directory.CreateDirectory(Path.Combine(PanelFolder, medium));
                 }
                 Directory.CreateDirectory(LogFolder);
-                string now = DateTime.Now.ToString("yyyy/MM/dd,HH:mm:ss", CultureInfo.InvariantCulture);
-                File.WriteAllText(Path.Combine(LogFolder, LogFiles[0]), "Date,Time,Alarm" + Environment.NewLine + now + ",Alarm 1 occurred" + Environment.NewLine);
-                File.WriteAllText(Path.Combine(LogFolder, LogFiles[1]), "Date,Time,LDR0" + Environment.NewLine + now + ",0" + Environment.NewLine);
-                File.WriteAllText(Path.Combine(LogFolder, LogFiles[2]), "Date,Time,Operation" + Environment.NewLine + now + ",Power on" + Environment.NewLine);
+                File.WriteAllText(Path.Combine(LogFolder, LogFiles[0]), "Date,Time,Alarm" + Environment.NewLine);
+                File.WriteAllText(Path.Combine(LogFolder, LogFiles[1]), "Date,Time,LDR0" + Environment.NewLine);
+                File.WriteAllText(Path.Combine(LogFolder, LogFiles[2]), "Date,Time,Operation" + Environment.NewLine);
             }
             Helper.PLCType = Series(state);
             return state;
