@@ -11,7 +11,8 @@
 //                ProjectIPAddress/ProjectSubnetMask/ProjectGateway/ProjectPort (set by a download).
 //   devices.txt  device words: LDR<n>, LKR<n>, and the inner PLC's M<n>, R<n>, TP<n>, CP<n>, D<n>.
 //   SD/ USB1/ USB2/  the media. Media slot A is SD (USB1 on Linux series), slot B is USB1 (USB2 on
-//                Linux series); a medium is inserted while its folder exists.
+//                Linux series); a medium is inserted while its folder exists. MQTT and server-function
+//                files sent through PLCCommunication go to MQTT/ or SERVER/ on the slot A medium.
 //   project/     the downloaded project file.   logs/  AlarmLog.csv, DataLog.csv, OperationLog.csv
 //                (a header line on first use; rows come from whoever sets up the panel's state).
 // The panel answers on USB and over Ethernet only at SimulatedDevice.Address.
@@ -44,6 +45,9 @@ namespace Communications
         private volatile bool isCancelRequested;
         private PDDataTransferRate dataTransferRate;
 
+        /// <summary>The panel link that the program set last (PLCCommunication sends a panel's certificates to it).</summary>
+        internal static PDCommunication Linked { get; private set; }
+
         public bool DebugMode { get; set; }
 
         public int Retry { get; set; }
@@ -60,6 +64,7 @@ namespace Communications
         {
             connectionType = type;
             isConfigured = true;
+            Linked = this;
             return ResultCode.Success;
         }
 
@@ -361,6 +366,18 @@ namespace Communications
         private static string SlotFolder(bool isSlotB, bool isLinux)
         {
             return Path.Combine(PanelFolder, isLinux ? (isSlotB ? "USB2" : "USB1") : (isSlotB ? "USB1" : "SD"));
+        }
+
+        /// <summary>The folder of the first medium when the panel answers and it is inserted and writable; else null.</summary>
+        internal string MediumFolder()
+        {
+            StateFile state;
+            if (Open(out state, null, null, false) != ResultCode.Success || state.GetInt("WriteProtect", 0) != 0)
+            {
+                return null;
+            }
+            string folder = SlotFolder(false, Helper.IsLinux(Series(state)));
+            return Directory.Exists(folder) ? folder : null;
         }
 
         private static PDStorageType SlotStorage(bool isSlotB)

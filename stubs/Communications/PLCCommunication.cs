@@ -29,6 +29,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -1366,9 +1368,10 @@ namespace Communications
         #region MQTT and server-function certificates
 
         /// <summary>
-        /// Checks a certificate or key file: PEM text is accepted (Normal); DER (an ASN.1 sequence)
-        /// gives ErrorDERFileFormat with the bytes so the caller converts them; a certificate over
-        /// 2 KB of DER gives ErrorCerSizeOverLImit; anything else ErrorCertivifiedSomeError.
+        /// Checks a certificate or key file: PEM text whose every block decodes and parses (a
+        /// CERTIFICATE as X.509, a private key as RSA) gives Normal; DER that parses so gives
+        /// ErrorDERFileFormat with the bytes so the caller converts them; anything else
+        /// ErrorCertivifiedSomeError, the format error.
         /// </summary>
         public ResultCode ExamMQTTCertificate(string path, out byte[] data)
         {
@@ -1381,16 +1384,124 @@ namespace Communications
             {
                 return ResultCode.ErrorCertivifiedSomeError;
             }
-            string text = Encoding.ASCII.GetString(data);
-            if (text.Contains("-----BEGIN ") && text.Contains("-----END "))
+            MatchCollection blocks = Regex.Matches(Encoding.ASCII.GetString(data), "-----BEGIN ([A-Z ]+)-----(.*?)-----END \\1-----", RegexOptions.Singleline);
+            if (blocks.Count > 0)
             {
+                foreach (Match block in blocks)
+                {
+                    byte[] der;
+                    try
+                    {
+                        der = Convert.FromBase64String(block.Groups[2].Value);
+                    }
+                    catch (FormatException)
+                    {
+                        return ResultCode.ErrorCertivifiedSomeError;
+                    }
+                    if (!(block.Groups[1].Value == "CERTIFICATE" ? IsCertificate(der) : IsPrivateKey(der)))
+                    {
+                        return ResultCode.ErrorCertivifiedSomeError;
+                    }
+                }
                 return ResultCode.Normal;
             }
-            if (data.Length > 2 && data[0] == 0x30)
+            if (IsCertificate(data) || IsPrivateKey(data))
             {
                 return ResultCode.ErrorDERFileFormat;
             }
             return ResultCode.ErrorCertivifiedSomeError;
+        }
+
+        private static bool IsCertificate(byte[] der)
+        {
+            try
+            {
+                new X509Certificate2(der).Dispose();
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>An RSA private key in PKCS#1 or PKCS#8 DER whose values the RSA provider takes.</summary>
+        private static bool IsPrivateKey(byte[] der)
+        {
+            try
+            {
+                int pos = 0;
+                byte[] key = ReadElement(der, ref pos, 0x30);
+                if (pos != der.Length)
+                {
+                    return false;
+                }
+                pos = 0;
+                ReadElement(key, ref pos, 0x02);
+                if (key[pos] == 0x30)
+                {
+                    // PKCS#8: the algorithm, then the PKCS#1 key in an octet string.
+                    ReadElement(key, ref pos, 0x30);
+                    return IsPrivateKey(ReadElement(key, ref pos, 0x04));
+                }
+                byte[][] values = new byte[8][];
+                for (int i = 0; i < values.Length; i++)
+                {
+                    values[i] = ReadElement(key, ref pos, 0x02);
+                }
+                // The provider takes the values without the sign byte, D as long as the modulus
+                // and the prime values half as long.
+                int size = Fit(values[0], 0).Length;
+                RSAParameters parameters = new RSAParameters
+                {
+                    Modulus = Fit(values[0], size),
+                    Exponent = Fit(values[1], 0),
+                    D = Fit(values[2], size),
+                    P = Fit(values[3], (size + 1) / 2),
+                    Q = Fit(values[4], (size + 1) / 2),
+                    DP = Fit(values[5], (size + 1) / 2),
+                    DQ = Fit(values[6], (size + 1) / 2),
+                    InverseQ = Fit(values[7], (size + 1) / 2),
+                };
+                using (RSA rsa = RSA.Create())
+                {
+                    rsa.ImportParameters(parameters);
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>An unsigned big-endian number without its leading zeros, padded with zeros to length.</summary>
+        private static byte[] Fit(byte[] value, int length)
+        {
+            byte[] digits = value.SkipWhile(b => b == 0).ToArray();
+            return new byte[Math.Max(0, length - digits.Length)].Concat(digits).ToArray();
+        }
+
+        /// <summary>The contents of the DER element with the tag at pos; pos moves past it. Throws where it does not fit.</summary>
+        private static byte[] ReadElement(byte[] der, ref int pos, byte tag)
+        {
+            if (der[pos++] != tag)
+            {
+                throw new FormatException();
+            }
+            int length = der[pos++];
+            if (length > 0x80)
+            {
+                int count = length & 0x7F;
+                for (length = 0; count > 0; count--)
+                {
+                    length = (length << 8) | der[pos++];
+                }
+            }
+            byte[] contents = new byte[length];
+            Array.Copy(der, pos, contents, 0, length);
+            pos += length;
+            return contents;
         }
 
         /// <summary>
@@ -1444,21 +1555,24 @@ namespace Communications
 
         /// <summary>
         /// Stores the file on the card, under /MQTT (MQTT settings and certificates) or /SERVER
-        /// (server-function certificates and keys). Returns 0 with status Stored, or -1 with status
-        /// Failed.
+        /// (server-function certificates and keys). Without a PLC link of its own, the program
+        /// talks to a panel: the file goes to the same folder on the panel's first medium.
+        /// Returns 0 with status Stored, or -1 with status Failed.
         /// </summary>
         public int HandleMQTTCertificateDownload(PLCMQTTorServerFunctionCmdOptType type, string path, out MQTTorServerFunctionStatus status)
         {
             status = MQTTorServerFunctionStatus.Failed;
-            if (CheckCard(true, ResultCode.NotAvailableOperation) != ResultCode.Success || !File.Exists(path))
-            {
-                return -1;
-            }
             bool server = type == PLCMQTTorServerFunctionCmdOptType.SFCACERT || type == PLCMQTTorServerFunctionCmdOptType.SFCAKEY
                 || type == PLCMQTTorServerFunctionCmdOptType.SS || type == PLCMQTTorServerFunctionCmdOptType.SG
                 || type == PLCMQTTorServerFunctionCmdOptType.PLCMQTTorServerFunc_ServerSignedCertificate
                 || type == PLCMQTTorServerFunctionCmdOptType.PLCMQTTorServerFunc_ServerPrivateKey;
-            string folder = Path.Combine(CardFolder, server ? "SERVER" : "MQTT");
+            string folder = !settingGiven && PDCommunication.Linked != null ? PDCommunication.Linked.MediumFolder()
+                : CheckCard(true, ResultCode.NotAvailableOperation) == ResultCode.Success ? CardFolder : null;
+            if (folder == null || !File.Exists(path))
+            {
+                return -1;
+            }
+            folder = Path.Combine(folder, server ? "SERVER" : "MQTT");
             Directory.CreateDirectory(folder);
             File.Copy(path, Path.Combine(folder, Path.GetFileName(path)), true);
             status = MQTTorServerFunctionStatus.Stored;

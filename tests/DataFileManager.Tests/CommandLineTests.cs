@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace DataFileManager.Tests
@@ -155,30 +156,50 @@ namespace DataFileManager.Tests
             }
         }
 
+        /// <summary>A self-signed X.509 certificate (DER, base64).</summary>
+        private const string Certificate =
+            "MIIBcTCCARugAwIBAgIUDvAEJEmdLLoJV+PfDQ1zgXNWKC8wDQYJKoZIhvcNAQELBQAwDDEKMAgGA1UEAwwBdDAgFw0yNjEyMTQw" +
+            "OTMzNTBaGA8yMTI2MTEyMDA5MzM1MFowDDEKMAgGA1UEAwwBdDBcMA0GCSqGSIb3DQEBAQUAA0sAMEgCQQC1TrfVbDC/n77siDEv" +
+            "tErlJDeMa44QQGx32EQjsIT/fX+kpoV8wVOFOJXqYxEVSVbL+DCHsEw9SayfDqxaDlS5AgMBAAGjUzBRMB0GA1UdDgQWBBSXT6e3" +
+            "J3KR+d74kZFAglLcMHTrZjAfBgNVHSMEGDAWgBSXT6e3J3KR+d74kZFAglLcMHTrZjAPBgNVHRMBAf8EBTADAQH/MA0GCSqGSIb3" +
+            "DQEBCwUAA0EAhuTi3evlwiaoMa5JeK+zhrCWbGGFMpulDDjODry6xmDi0ev37skRqopwymqqk5Reag19X43SSre1uCDqC3f4Lw==";
+
         /// <summary>
         /// A certificate option of the command line is checked as a certificate: PEM is sent as
-        /// it is, DER is converted to PEM first.
+        /// it is, DER is converted to PEM first, to the PLC's card or to a Linux-series panel's
+        /// first medium; a cut DER is refused with the format message.
         /// </summary>
         [Theory]
-        [InlineData("-SS", "server.pem", "SERVER/server.pem")]
-        [InlineData("-PG", "root.der", "MQTT/root.pem")]
-        public void PlcCertificateDownload(string option, string file, string stored)
+        [InlineData("\\PLC", "-SS", "server.pem", "plc/sd/SERVER/server.pem")]
+        [InlineData("\\PLC", "-PG", "root.der", "plc/sd/MQTT/root.pem")]
+        [InlineData("\\HMI", "-PG", "ca.pem", "hmi/USB1/MQTT/ca.pem")]
+        [InlineData("\\HMI", "-PG", "cut.der", null)]
+        public void CertificateDownload(string target, string option, string file, string stored)
         {
             using (ProgramRun run = new ProgramRun())
             {
                 PlcCard(run, "model=FC6A_D16XXCEE\n");
-                if (file.EndsWith(".der"))
+                Directory.CreateDirectory(Hmi(run, "USB1"));
+                File.WriteAllText(Hmi(run, "state.txt"), "Series=FT2J\n");
+                File.WriteAllText(run.PreferenceIni, "[Common]\nCommandLineLog Enable=1\nCommandLineLog SavedFolderPath=" + run.Root + "\n");
+                byte[] der = Convert.FromBase64String(Certificate);
+                File.WriteAllBytes(Pc(run, file), file == "cut.der" ? der.Take(300).ToArray() : der);
+                if (file.EndsWith(".pem"))
                 {
-                    File.WriteAllBytes(Pc(run, file), new byte[] { 0x30, 0x03, 0x30, 0x01, 0x00 });
+                    Pc(run, file, "-----BEGIN CERTIFICATE-----\n" + Regex.Replace(Certificate, ".{64}", "$0\n") + "\n-----END CERTIFICATE-----\n");
+                }
+
+                Run(run, target, "-S", "\\cf_download", option, Pc(run, file), "USB");
+
+                if (stored == null)
+                {
+                    Assert.Contains("File format is invalid.", File.ReadAllText(Path.Combine(run.Root, "DFMLog" + DateTime.Now.ToString("yyyyMMdd") + ".txt")));
+                    Assert.False(Directory.Exists(Hmi(run, "USB1/MQTT")));
                 }
                 else
                 {
-                    Pc(run, file, "-----BEGIN CERTIFICATE-----\nMAMwAQA=\n-----END CERTIFICATE-----\n");
+                    Assert.Contains("-----BEGIN CERTIFICATE-----\n" + Certificate.Substring(0, 64) + "\n", File.ReadAllText(Path.Combine(run.DeviceDir, stored)));
                 }
-
-                Run(run, "\\PLC", "-S", "\\cf_download", option, Pc(run, file), "USB");
-
-                Assert.Contains("-----BEGIN CERTIFICATE-----\nMAMwAQA=\n", File.ReadAllText(Plc(run, "sd/" + stored)));
             }
         }
 
