@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using DataFileManager.Globals.ResourceManagement;
 
 namespace DataFileManager
 {
@@ -26,7 +27,8 @@ namespace DataFileManager
 
             this.Text = productName;
             this.lblProductName.Text = productName;
-            this.lblVersion.Text = "Version " + assembly.GetName().Version.ToString();
+            this.lblVersion.Text = XMLResourceManager.Default.GetMLString("VERSION_0", "Version:") + " " + assembly.GetName().Version.ToString();
+            this.btnOK.Text = XMLResourceManager.Default.GetMLString("OK_0", "OK");
         }
 
         private void InitializeComponent()
@@ -49,7 +51,6 @@ namespace DataFileManager
             this.btnOK.Location = new Point(200, 85);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size(80, 24);
-            this.btnOK.Text = "OK";
 
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnOK;

@@ -28,6 +28,9 @@ namespace DataFileManager
 
             XMLResourceManager res = XMLResourceManager.Default;
             this.Text = res.GetMLString("DATA_FILE_MANAGER_0", "Data File Manager");
+            this.chkEnableLog.Text = res.GetMLString("COMMAND_LINE_LOG_CHK", "Write the command-line run history to a log file");
+            this.lblFolder.Text = res.GetMLString("LOG_FOLDER_0", "Log folder:");
+            this.btnOK.Text = res.GetMLString("OK_0", "OK");
             this.btnCancel.Text = res.GetMLString("CANCEL_0", "Cancel");
 
             // A missing key reads as disabled, and a missing folder as the user's Documents
@@ -96,13 +99,11 @@ namespace DataFileManager
             this.chkEnableLog.Location = new Point(15, 15);
             this.chkEnableLog.Name = "chkEnableLog";
             this.chkEnableLog.TabIndex = 0;
-            this.chkEnableLog.Text = "Write the command-line run history to a log file";
             this.chkEnableLog.CheckedChanged += new EventHandler(this.chkEnableLog_CheckedChanged);
 
             this.lblFolder.AutoSize = true;
             this.lblFolder.Location = new Point(15, 48);
             this.lblFolder.Name = "lblFolder";
-            this.lblFolder.Text = "Log folder:";
 
             this.txtFolderPath.Location = new Point(90, 45);
             this.txtFolderPath.Name = "txtFolderPath";
@@ -120,7 +121,6 @@ namespace DataFileManager
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size(80, 24);
             this.btnOK.TabIndex = 3;
-            this.btnOK.Text = "OK";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
 
             this.btnCancel.DialogResult = DialogResult.Cancel;

@@ -27,7 +27,9 @@ namespace DataFileManager
 
             XMLResourceManager res = XMLResourceManager.Default;
             this.Text = res.GetMLString("DATA_FILE_MANAGER_0", "Data File Manager");
+            this.lblUser.Text = res.GetMLString("IDS_USER", "User") + ":";
             this.lblPassword.Text = res.GetMLString("IDS_PASSWORD", "Password") + ":";
+            this.btnOK.Text = res.GetMLString("OK_0", "OK");
             this.btnCancel.Text = res.GetMLString("CANCEL_0", "Cancel");
 
             this.User = string.Empty;
@@ -109,7 +111,6 @@ namespace DataFileManager
             this.lblUser.AutoSize = true;
             this.lblUser.Location = new Point(15, 18);
             this.lblUser.Name = "lblUser";
-            this.lblUser.Text = "User:";
 
             this.cmbUser.Location = new Point(100, 15);
             this.cmbUser.MaxLength = 32;
@@ -133,7 +134,6 @@ namespace DataFileManager
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size(80, 24);
             this.btnOK.TabIndex = 2;
-            this.btnOK.Text = "OK";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
 
             this.btnCancel.DialogResult = DialogResult.Cancel;
