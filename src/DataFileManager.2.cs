@@ -428,7 +428,7 @@ namespace DataFileManager
                             CommandPath = tmpCommandLineArray[fileIndex];
                             CommandConnection = tmpCommandLineArray[fileIndex + 1];
                         }
-                        else if (Directory.Exists(tmpCommandLineArray[fileIndex + 1]) && CommandOptions[0] == "SFDF")
+                        else if (CommandOptions[0] == "SFDF" && Directory.Exists(tmpCommandLineArray[fileIndex + 1]))
                         {
                             // The argument must start with "/SD", and the source path is whatever
                             // follows it. An argument shorter than 3 characters throws and yields
