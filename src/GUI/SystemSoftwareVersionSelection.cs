@@ -40,6 +40,7 @@ namespace DataFileManager.GUI
             this.InitializeComponent();
             XMLResourceManager res = XMLResourceManager.Default;
             this.Text = res.GetMLString("SYSTEM_DOWNLOAD_UPGRADE_CUSTOM_0", "Custom");
+            this.btnOK.Text = res.GetMLString("OK_0", "OK");
             this.btnCancel.Text = res.GetMLString("CANCEL_0", "Cancel");
         }
 
@@ -124,6 +125,7 @@ namespace DataFileManager.GUI
                 this.rows.Add(row);
             }
             this.table.ResumeLayout(true);
+            this.ClientSize = new Size(Math.Max(this.ClientSize.Width, this.table.PreferredSize.Width), this.ClientSize.Height);
         }
 
         /// <summary>
@@ -182,7 +184,6 @@ namespace DataFileManager.GUI
             this.btnOK.Location = new Point(214, 290);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size(80, 24);
-            this.btnOK.Text = "OK";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
 
             this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;

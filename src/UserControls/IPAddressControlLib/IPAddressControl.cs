@@ -129,9 +129,9 @@ namespace DataFileManager.UserControls.IPAddressControlLib
             this.BackColor = this.Enabled ? SystemColors.Window : SystemColors.Control;
         }
 
-        protected override void OnSizeChanged(EventArgs e)
+        protected override void OnLayout(LayoutEventArgs e)
         {
-            base.OnSizeChanged(e);
+            base.OnLayout(e);
             this.LayoutFields();
         }
 
