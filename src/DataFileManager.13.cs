@@ -216,7 +216,7 @@ namespace DataFileManager
         // The options dialog is shown only outside silent mode. Any result other than OK cancels
         // the download.
         if ((Mode != ActiveMode.Silent) &&
-                    (DialogResult.OK != downloadProjectDlg.ShowDialogOnParent(this)))
+                    (DialogResult.OK != ShowDialogOnParent(downloadProjectDlg, this)))
           return null;
       }
 

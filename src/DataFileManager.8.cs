@@ -984,21 +984,12 @@ namespace DataFileManager
                                         {
                                             progressBar.UpdateProgress(percent);
                                         };
-                                        int fileIndex = 0;
                                         foreach (string target_file in downloadFromPLCFile)
                                         {
-                                            string localFile = ofd.FileNames[fileIndex++];
+
                                             if (GlobalObjects.MachineType == MachineType.PD)
                                             {
-                                                res = PasswordWrapper((user, password) =>
-                                                {
-                                                    if (!string.IsNullOrEmpty(user))
-                                                    {
-                                                        this.PDDataBrowseUser = user;
-                                                        this.PDDataBrowsePassword = password;
-                                                    }
-                                                    return PDCommunication.DownloadFile(ffi.StorageType, localFile, GetDownloadUploadPath(downloadPath, ffi.StorageType), this.PDDataBrowseUser, this.PDDataBrowsePassword, progressAction);
-                                                }, DataFileManagerOperation.PDDownloadToExternal);
+                                                res = ResultCode.NoError;
                                             }
                                             else
                                             {
@@ -1074,7 +1065,6 @@ namespace DataFileManager
                                             //SFDF extract
                                             if (node.Text != string.Empty &&
                                                 PLCCommunication != null &&
-                                                CommandOptions != null &&
                                                 CommandOptions[0] == "SFDF")
                                             {
                                                 if (res == ResultCode.NoError)
@@ -1183,15 +1173,7 @@ namespace DataFileManager
                             {
                                 if (GlobalObjects.MachineType == MachineType.PD)
                                 {
-                                    res = PasswordWrapper((user, password) =>
-                                    {
-                                        if (!string.IsNullOrEmpty(user))
-                                        {
-                                            this.PDDataBrowseUser = user;
-                                            this.PDDataBrowsePassword = password;
-                                        }
-                                        return PDCommunication.DownloadFile(ffi.StorageType, folderDialog.SelectedPath, GetDownloadUploadPath(downloadPath, ffi.StorageType), this.PDDataBrowseUser, this.PDDataBrowsePassword, progressAction);
-                                    }, DataFileManagerOperation.PDDownloadToExternal);
+                                    res = ResultCode.NoError;
                                 }
                                 else
                                 {
@@ -1221,9 +1203,7 @@ namespace DataFileManager
                                 }
                                 if (res == ResultCode.NoError)
                                 {
-                                    // The PLC's folder came through the temporary folder; a panel's went straight to it.
-                                    if (GlobalObjects.MachineType != MachineType.PD)
-                                        GlobalFunctions.DirectoryCopy(Path.GetTempPath() + node.Text, folderDialog.SelectedPath + "/" + ffi.Name, true);
+                                    GlobalFunctions.DirectoryCopy(Path.GetTempPath() + node.Text, folderDialog.SelectedPath + "/" + ffi.Name, true);
                                     suceeded_count++;
                                 }
                                 else

@@ -495,7 +495,7 @@ namespace DataFileManager
         private DialogResult ShowMessageBox(string message, string title, MessageBoxButtons button, MessageBoxIcon icon)
         {
             var result = DialogResult.None;
-            // Every mode except None may log. Silent mode still logs here even though it shows no
+            // Every mode except GUI may log. Silent mode still logs here even though it shows no
             // dialog.
             if (this.Mode != ActiveMode.GUI)
             {

@@ -228,27 +228,5 @@ namespace DataFileManager.GUI
         {
             this.cbDownloadRuntimeSystem.CheckedChanged -= new System.EventHandler(this.cbDownloadRuntimeSystem_CheckedChanged);
         }
-
-        /// <summary>
-        /// Shows this dialog modally, centred over the parent window. The download runs on a
-        /// worker thread, so the dialog is shown on the parent's UI thread and the caller waits
-        /// there for the result.
-        /// </summary>
-        public DialogResult ShowDialogOnParent(Form parent)
-        {
-            Func<DialogResult> callDialog = () =>
-            {
-                this.StartPosition = FormStartPosition.Manual;
-                this.Left = parent.Left + (parent.Width - this.Width) / 2;
-                this.Top = parent.Top + (parent.Height - this.Height) / 2;
-                return this.ShowDialog(parent);
-            };
-
-            if (parent.InvokeRequired)
-            {
-                return (DialogResult)parent.Invoke(callDialog);
-            }
-            return callDialog();
-        }
     }
 }

@@ -20,9 +20,7 @@ namespace DataFileManager.Globals.Enums
     {
         PLC,
         PD,
-        PLC1_PLC2,
-        SERIS,
-        WV
+        SERIS
     }
 
     /// <summary>
