@@ -35,7 +35,7 @@ namespace DataFileManager
         /// <summary>
         /// Runs on a worker thread. It connects, dispatches one command by its case-insensitive
         /// name, waits for it to finish, and then decides in the finally block whether to close the
-        /// form. PLC1_PLC2 targets skip the target-information read and the series checks that PD
+        /// form. PLC targets skip the target-information read and the series checks that PD
         /// targets go through.
         /// </summary>
         private void MainProcessHander()

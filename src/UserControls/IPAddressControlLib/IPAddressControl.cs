@@ -135,12 +135,6 @@ namespace DataFileManager.UserControls.IPAddressControlLib
             this.LayoutFields();
         }
 
-        protected override void OnFontChanged(EventArgs e)
-        {
-            base.OnFontChanged(e);
-            this.LayoutFields();
-        }
-
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
