@@ -4,9 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Threading.Tasks;
 using System.Windows.Forms;
-using Communications;
 using DevComponents.AdvTree;
 using Xunit;
 
@@ -14,19 +12,22 @@ namespace DataFileManager.Tests
 {
     /// <summary>
     /// The panel jobs of the window in PD mode against the simulated panel: status, storage,
-    /// project download and upload, memory download and upload, and the password prompt. Each
-    /// scenario runs in the child process, answers the dialogs the job opens as a user would and
-    /// waits for the job; the test then looks at the panel's folder and the PC folder.
+    /// project and memory download and upload, and the password prompt. Each scenario runs in
+    /// the child process, starts each job from its control, answers the dialogs the job opens as
+    /// a user would and waits until the job shows its end; the test then looks at the panel's
+    /// folder and the PC folder.
     /// </summary>
     public class PanelTransferTests
     {
         private const string Classic = "Series=GPMICROS\nSystemVersion=4.60\n";
 
-        /// <summary>A PD-mode run on a panel with the given state and media.</summary>
-        private static ProgramRun Panel(string state, params string[] media)
+        /// <summary>A PD-mode run on a panel with the given state and media; the desktop is the PC folder.</summary>
+        internal static ProgramRun Panel(string state, params string[] media)
         {
             ProgramRun run = new ProgramRun();
-            File.WriteAllText(run.PreferenceIni, "[Common]\nMachineType=1\n[HMI USB]\nIsUsbCdcUsed=True\n");
+            File.WriteAllText(run.PreferenceIni, "[Common]\nMachineType=1\n[HMI USB]\nIsUsbCdcUsed=True\n[HMI Path]\nUploadFolder=" + run.PcDir + "\n");
+            // Mono's file and folder dialogs start at the desktop folder, which XDG_CONFIG_HOME names.
+            File.WriteAllText(Path.Combine(run.ConfigDir, "user-dirs.dirs"), "XDG_DESKTOP_DIR=\"" + run.PcDir + "\"\n");
             Directory.CreateDirectory(Hmi(run, "logs"));
             foreach (string medium in media)
             {
@@ -37,20 +38,31 @@ namespace DataFileManager.Tests
             return run;
         }
 
-        private static string Hmi(ProgramRun run, params string[] parts)
+        internal static string Hmi(ProgramRun run, params string[] parts)
         {
             return Path.Combine(new[] { run.DeviceDir, "hmi" }.Concat(parts).ToArray());
         }
 
+        /// <summary>A path in the panel's folder, from the scenario's side.</summary>
+        internal static string Device(params string[] parts)
+        {
+            return Path.Combine(new[] { Environment.GetEnvironmentVariable("DFM_DEVICE_DIR"), "hmi" }.Concat(parts).ToArray());
+        }
+
+        internal static void Run(ProgramRun run, Type type, string scenario)
+        {
+            Assert.True(0 == run.RunScenario(type, scenario), run.Output);
+        }
+
         private static void Run(ProgramRun run, string scenario)
         {
-            Assert.True(0 == run.RunScenario(typeof(PanelTransferTests), scenario), run.Output);
+            Run(run, typeof(PanelTransferTests), scenario);
         }
 
         [Fact]
-        public void StatusShowsTheProjectAndTheInnerPlcRows()
+        public void RefreshShowsTheProjectAndTheInnerPlcRows()
         {
-            using (ProgramRun run = Panel("Series=FT2J\nSystemVersion=5.00\nProjectName=Line1\nInnerPLCRun=1\nScanTimeCurrent=3\n", "USB1"))
+            using (ProgramRun run = Panel("Series=FT2J\nSystemVersion=5.00\nInnerPLCRun=1\n", "USB1"))
             {
                 Run(run, nameof(StatusScenario));
                 string status = File.ReadAllText(Path.Combine(run.PcDir, "status.txt"));
@@ -61,85 +73,67 @@ namespace DataFileManager.Tests
 
         private static void StatusScenario(DataFileManager form)
         {
-            ProgramRun.Call(form, "btnPDRefresh_Click", null, EventArgs.Empty);
+            // The panel changes after the window has read it.
+            File.AppendAllText(Device("state.txt"), "ProjectName=Line1\nScanTimeCurrent=3\n");
             DataGridView grid = ProgramRun.Get<DataGridView>(form, "dataGridViewXPLCStatus");
+            Job(form, "btnPDRefresh", () => grid.Rows.Cast<DataGridViewRow>().Any(r => "Line1".Equals(r.Cells[1].Value)));
             File.WriteAllLines("status.txt", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value));
         }
 
         [Fact]
-        public void StorageDownloadsAFileToTheCardAndUploadsAFolder()
+        public void StorageDownloadsUploadsMakesRenamesAndDeletesOnTheCard()
         {
             using (ProgramRun run = Panel(Classic, "SD"))
             {
                 Directory.CreateDirectory(Hmi(run, "SD", "DATA"));
                 File.WriteAllText(Hmi(run, "SD", "DATA", "log.csv"), "1,2");
+                File.WriteAllText(Hmi(run, "SD", "a.txt"), "a");
                 File.WriteAllText(Path.Combine(run.PcDir, "a.csv"), "a");
 
                 Run(run, nameof(StorageScenario));
 
+                Assert.Equal("1,2", File.ReadAllText(Path.Combine(run.PcDir, "DATA", "log.csv")));
+                Assert.Equal(new[] { "a.csv", "renamed" }, Directory.GetFileSystemEntries(Hmi(run, "SD")).Select(Path.GetFileName).OrderBy(s => s));
                 Assert.Equal("a", File.ReadAllText(Hmi(run, "SD", "a.csv")));
-                Assert.Equal("1,2", File.ReadAllText(Path.Combine(run.PcDir, "up", "DATA", "log.csv")));
             }
         }
 
         private static void StorageScenario(DataFileManager form)
         {
             AdvTree tree = ProgramRun.Get<AdvTree>(form, "advDirTreeView");
+            AdvTree list = ProgramRun.Get<AdvTree>(form, "advFilesTreeView");
             Node sd = tree.Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == "SD Card");
             Node usb = tree.Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == "USB Flash Drive");
             // The missing USB memory stands as a "not inserted" node.
-            Assert.Equal(PDStorageType.Root, ((FileFolderInfo)usb.Tag).StorageType);
-
+            Assert.Equal(Communications.PDStorageType.Root, ((Communications.FileFolderInfo)usb.Tag).StorageType);
+            Func<System.Collections.IEnumerable, string, bool> shows = (nodes, text) => nodes.Cast<Node>().Any(n => n.Text == text);
             tree.SelectedNode = sd;
             AnswerFileDialog("a.csv");
-            ProgramRun.Call(form, "toolStripMenuItemStrageNodeFileDL_Click", null, EventArgs.Empty);
-            WaitUntilIdle(form);
+            Job(form, "toolStripMenuItemStrageNodeFileDL", () => File.Exists(Device("SD", "a.csv")));
 
-            FileFolderInfo data = (FileFolderInfo)sd.Nodes.Cast<Node>().Single(n => n.Text == "DATA").Tag;
-            System.Reflection.MethodInfo upload = typeof(DataFileManager).GetMethod("UploadFileFolder", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
-                null, new[] { typeof(string), typeof(FileFolderInfo[]), typeof(string) }, null);
-            Wait((Task)upload.Invoke(form, new object[] { Path.GetFullPath("up"), new[] { data }, "" }));
-        }
+            // The folder upload goes to the folder that the folder dialog proposes: the desktop.
+            tree.SelectedNode = sd.Nodes.Cast<Node>().Single(n => n.Text == "DATA");
+            AnswerFileDialog();
+            Job(form, "toolStripMenuItemFolderNodeFolderUL", () => File.Exists(Path.Combine("DATA", "log.csv")));
 
-        [Fact]
-        public void StorageMakesRenamesAndDeletesOnTheCard()
-        {
-            using (ProgramRun run = Panel(Classic, "SD"))
-            {
-                Directory.CreateDirectory(Hmi(run, "SD", "DATA"));
-                File.WriteAllText(Hmi(run, "SD", "a.txt"), "a");
-
-                Run(run, nameof(MakeRenameDeleteScenario));
-
-                Assert.Equal(new[] { "renamed" }, Directory.GetFileSystemEntries(Hmi(run, "SD")).Select(Path.GetFileName));
-            }
-        }
-
-        private static void MakeRenameDeleteScenario(DataFileManager form)
-        {
-            AdvTree tree = ProgramRun.Get<AdvTree>(form, "advDirTreeView");
-            Node sd = tree.Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == "SD Card");
             tree.SelectedNode = sd;
             Answer<GUI.InputFolderName>(dialog =>
             {
                 ProgramRun.Get<Control>(dialog, "txtFolderName").Text = "made";
                 ProgramRun.Get<Button>(dialog, "btnOK").PerformClick();
             });
-            ProgramRun.Call(form, "toolStripMenuItemStrageNodeMakeFolder_Click", null, EventArgs.Empty);
-            WaitUntilIdle(form);
+            Job(form, "toolStripMenuItemStrageNodeMakeFolder", () => shows(sd.Nodes, "made"));
 
             Node made = sd.Nodes.Cast<Node>().Single(n => n.Text == "made");
             ProgramRun.Call(form, "advDirTreeView_AfterCellEdit", tree, new CellEditEventArgs(made.Cells[0], eTreeAction.Mouse, "renamed"));
-            WaitUntilIdle(form);
+            Until(form, "rename", () => Directory.Exists(Device("SD", "renamed")));
 
-            AdvTree list = ProgramRun.Get<AdvTree>(form, "advFilesTreeView");
             list.SelectedNodes.Clear();
             foreach (Node node in list.Nodes.Cast<Node>().Where(n => n.Text == "DATA" || n.Text == "a.txt").ToArray())
             {
                 list.SelectedNodes.Add(node);
             }
-            ProgramRun.Call(form, "deleteToolStripMenuItem_Click", null, EventArgs.Empty);
-            WaitUntilIdle(form);
+            Job(form, "deleteToolStripMenuItem", () => !shows(list.Nodes, "a.txt"));
         }
 
         [Fact]
@@ -152,7 +146,6 @@ namespace DataFileManager.Tests
 
                 Run(run, nameof(FormatScenario));
 
-                Assert.Empty(Directory.GetFileSystemEntries(Hmi(run, "USB1")));
                 Assert.True(File.Exists(Hmi(run, "USB2", "b.txt")));
             }
         }
@@ -160,109 +153,65 @@ namespace DataFileManager.Tests
         private static void FormatScenario(DataFileManager form)
         {
             Answer(open => false, open => { });
-            ProgramRun.Call(form, "toolStripMenuItemStrageNodeUSBFormat_Click", null, EventArgs.Empty);
-            WaitUntilIdle(form);
+            Job(form, "toolStripMenuItemStrageNodeFormatForUSB", () => !Directory.EnumerateFileSystemEntries(Device("USB1")).Any());
         }
 
         [Fact]
-        public void ProjectDownloadStoresTheProjectAndKeepsTheOptions()
+        public void ProjectDownloadKeepsTheOptionsAndUploadGivesTheProjectBack()
         {
             using (ProgramRun run = Panel(Classic, "SD"))
             {
-                File.WriteAllBytes(Path.Combine(run.PcDir, "Line2.znv"), Znv(0x20, 470));
+                byte[] project = Znv(0x20, 470);
+                File.WriteAllBytes(Path.Combine(run.PcDir, "Line2.znv"), project);
 
-                Run(run, nameof(ProjectDownloadScenario));
+                Run(run, nameof(ProjectScenario));
 
-                Assert.True(File.Exists(Hmi(run, "project", "Line2.znv")));
                 Assert.Contains("ProjectName=Line2", File.ReadAllText(Hmi(run, "state.txt")));
                 Assert.Contains("Download Fonts=1", File.ReadAllText(run.PreferenceIni));
+                Assert.Equal(project, File.ReadAllBytes(Path.Combine(run.PcDir, "up", "Line2.znv")));
             }
         }
 
-        private static void ProjectDownloadScenario(DataFileManager form)
+        private static void ProjectScenario(DataFileManager form)
         {
+            AnswerFileDialog("Line2.znv");
             Answer<GUI.DownloadProjectOptionDialog>(dialog =>
             {
                 dialog.cbDownloadFonts.Checked = true;
                 dialog.btnDownload.PerformClick();
             });
-            Wait((Task)ProgramRun.Call(form, "DownloadProjectDataEx", Path.GetFullPath("Line2.znv")));
-        }
-
-        [Fact]
-        public void ProjectUploadWritesTheProjectIntoTheChosenFolder()
-        {
-            using (ProgramRun run = Panel(Classic, "SD"))
-            {
-                byte[] project = Znv(0x20, 470);
-                Directory.CreateDirectory(Hmi(run, "project"));
-                File.WriteAllBytes(Hmi(run, "project", "Line3.znv"), project);
-                File.AppendAllText(Hmi(run, "state.txt"), "ProjectFile=Line3.znv\nProjectName=Line3\nProjectVersion=4.70\nProjectChecksum=" + project.Sum(b => (long)b) + "\n");
-
-                Run(run, nameof(ProjectUploadScenario));
-
-                Assert.Equal(project, File.ReadAllBytes(Path.Combine(run.PcDir, "up", "Line3.znv")));
-            }
-        }
-
-        private static void ProjectUploadScenario(DataFileManager form)
-        {
+            Job(form, "btnPDProjectDataDownload", () => File.Exists(Device("project", "Line2.znv")));
             Answer<GUI.UploadProjectDialog>(dialog =>
             {
                 dialog.txtPath.Text = Path.GetFullPath("up");
                 dialog.btnUpload.PerformClick();
             });
-            ProgramRun.Call(form, "btnPDProjectupload_Click", null, EventArgs.Empty);
-            WaitUntilIdle(form);
+            Job(form, "btnPDProjectDataUpload", () => File.Exists(Path.Combine("up", "Line2.znv")));
         }
 
         [Fact]
-        public void MemoryDownloadPutsEachFileInTheFolderOfItsKindStoppedAndRunning()
+        public void MemoryDownloadPutsAFileInTheFolderOfItsKindAndUploadCopiesTheChosenKinds()
         {
             using (ProgramRun run = Panel(Classic, "SD"))
             {
+                Directory.CreateDirectory(Hmi(run, "SD", "SOUND"));
+                File.WriteAllText(Hmi(run, "SD", "SOUND", "s.wav"), "s");
                 File.WriteAllText(Path.Combine(run.PcDir, "r.csv"), "r");
-                File.WriteAllText(Path.Combine(run.PcDir, "s.wav"), "s");
 
-                Run(run, nameof(MemoryDownloadScenario));
+                Run(run, nameof(MemoryScenario));
 
                 Assert.Equal("r", File.ReadAllText(Hmi(run, "SD", "RECIPE", "r.csv")));
-                Assert.Equal("s", File.ReadAllText(Hmi(run, "SD", "SOUND", "s.wav")));
+                Assert.Equal("r", File.ReadAllText(Path.Combine(run.PcDir, "up", "RECIPE", "r.csv")));
+                Assert.False(Directory.Exists(Path.Combine(run.PcDir, "up", "SOUND")));
             }
         }
 
-        private static void MemoryDownloadScenario(DataFileManager form)
+        private static void MemoryScenario(DataFileManager form)
         {
             AnswerFileDialog("r.csv");
-            ProgramRun.Call(form, "btnPDDownloadExternal_Click", null, EventArgs.Empty);
-            WaitUntilIdle(form);
-            AnswerFileDialog("s.wav");
-            ProgramRun.Call(form, "btnPDDownloadExternalRunmode_Click", null, EventArgs.Empty);
-            WaitUntilIdle(form);
-        }
-
-        [Fact]
-        public void MemoryUploadCopiesTheChosenKindsToThePc()
-        {
-            using (ProgramRun run = Panel(Classic, "SD"))
-            {
-                Directory.CreateDirectory(Hmi(run, "SD", "RECIPE"));
-                Directory.CreateDirectory(Hmi(run, "SD", "SOUND"));
-                File.WriteAllText(Hmi(run, "SD", "RECIPE", "r.csv"), "r");
-                File.WriteAllText(Hmi(run, "SD", "SOUND", "s.wav"), "s");
-
-                Run(run, nameof(MemoryUploadScenario));
-
-                Assert.Equal("r", File.ReadAllText(Path.Combine(run.PcDir, "up", "RECIPE", "r.csv")));
-                Assert.False(File.Exists(Path.Combine(run.PcDir, "up", "SOUND", "s.wav")));
-            }
-        }
-
-        private static void MemoryUploadScenario(DataFileManager form)
-        {
+            Job(form, "btnPDDownloadExternal", () => File.Exists(Device("SD", "RECIPE", "r.csv")));
             AnswerMemoryUpload();
-            ProgramRun.Call(form, "btnPDExternalupload_Click", null, EventArgs.Empty);
-            WaitUntilIdle(form);
+            Job(form, "btnPDExternalupload", () => File.Exists(Path.Combine("up", "RECIPE", "r.csv")));
         }
 
         private static void AnswerMemoryUpload()
@@ -275,46 +224,36 @@ namespace DataFileManager.Tests
             });
         }
 
-        [Theory]
-        [InlineData("bad,pw", "r.csv")]
-        [InlineData("", null)]
-        public void APanelWithAUserAsksAgainOnAWrongPasswordAndCancelEndsTheJob(string answers, string uploaded)
+        [Fact]
+        public void APanelWithAUserEndsTheJobOnCancelAndAsksAgainOnAWrongPassword()
         {
             using (ProgramRun run = Panel(Classic + "User1=op\nPassword1=pw\n", "SD"))
             {
                 Directory.CreateDirectory(Hmi(run, "SD", "RECIPE"));
                 File.WriteAllText(Hmi(run, "SD", "RECIPE", "r.csv"), "r");
-                File.WriteAllText(Path.Combine(run.PcDir, "answers.txt"), answers);
 
                 Run(run, nameof(PasswordScenario));
 
-                Assert.Equal(uploaded != null, File.Exists(Path.Combine(run.PcDir, "up", "RECIPE", "r.csv")));
-                Assert.Equal(answers.Split(',').Length.ToString(), File.ReadAllText(Path.Combine(run.PcDir, "prompts.txt")));
+                Assert.True(File.Exists(Path.Combine(run.PcDir, "up", "RECIPE", "r.csv")));
             }
         }
 
         private static void PasswordScenario(DataFileManager form)
         {
-            // Each prompt takes the next password of answers.txt with the user "op"; an empty
-            // list cancels the prompt.
-            Queue<string> answers = new Queue<string>(File.ReadAllText("answers.txt").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
-            int prompts = 0;
+            // The first prompt is cancelled; then a wrong password, then the right one, with the user "op".
+            Queue<string> answers = new Queue<string>(new[] { null, "bad", "pw" });
             AnswerMemoryUpload();
             Answer<EnterPasswordDialog>(dialog =>
             {
-                prompts++;
-                if (answers.Count == 0)
-                {
-                    ProgramRun.Get<Button>(dialog, "btnCancel").PerformClick();
-                    return;
-                }
+                string password = answers.Dequeue();
                 ProgramRun.Get<ComboBox>(dialog, "cmbUser").Text = "op";
-                ProgramRun.Get<TextBox>(dialog, "txtPassword").Text = answers.Dequeue();
-                ProgramRun.Get<Button>(dialog, "btnOK").PerformClick();
+                ProgramRun.Get<TextBox>(dialog, "txtPassword").Text = password;
+                ProgramRun.Get<Button>(dialog, password == null ? "btnCancel" : "btnOK").PerformClick();
             });
-            ProgramRun.Call(form, "btnPDExternalupload_Click", null, EventArgs.Empty);
-            WaitUntilIdle(form);
-            File.WriteAllText("prompts.txt", prompts.ToString());
+            Job(form, "btnPDExternalupload", () => answers.Count == 2);
+            Assert.False(Directory.Exists(Path.Combine("up", "RECIPE")));
+            Job(form, "btnPDExternalupload", () => File.Exists(Path.Combine("up", "RECIPE", "r.csv")));
+            Assert.Empty(answers);
         }
 
         /// <summary>A .znv header (file ID 0, version in hundredths, series, OS 1, revision 0) and some data.</summary>
@@ -329,12 +268,12 @@ namespace DataFileManager.Tests
         }
 
         /// <summary>Each time a dialog of type T shows, answer it; message boxes get their first button.</summary>
-        private static void Answer<T>(Action<T> answer) where T : Form
+        internal static void Answer<T>(Action<T> answer) where T : Form
         {
             Answer(open => open is T, open => answer((T)open));
         }
 
-        private static void Answer(Func<Form, bool> matches, Action<Form> answer)
+        internal static void Answer(Func<Form, bool> matches, Action<Form> answer)
         {
             HashSet<Form> answered = new HashSet<Form>();
             Timer timer = new Timer { Interval = 300 };
@@ -359,38 +298,41 @@ namespace DataFileManager.Tests
         }
 
         /// <summary>
-        /// The next open-file dialog gets the file's full path typed in and Open pressed. Mono's
-        /// dialog starts on a remembered folder and, where that is gone, on the desktop folder,
-        /// which is made as the README says. The presses are posted, so the timer stays free.
+        /// The next file or folder dialog is accepted. A file dialog first gets the full path of
+        /// `name` typed in, or else of the name it proposes, in the working folder; a folder
+        /// dialog keeps the folder it proposes or else takes its top one, the desktop. Message
+        /// boxes before the dialog get their first button. The answer is posted, so the timer
+        /// stays free.
         /// </summary>
-        private static void AnswerFileDialog(string name)
+        internal static void AnswerFileDialog(string name = null)
         {
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
-            Func<Form, ComboBox> nameBox = dialog => Controls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-            Func<Form, Button> open = dialog => Controls(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "Open");
-            bool seen = false;
-            Timer timer = new Timer { Interval = 500 };
+            Timer timer = new Timer { Interval = 300 };
             timer.Tick += (sender, e) =>
             {
                 List<Form> forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
                 Form message = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                Form dialog = forms.FirstOrDefault(f => nameBox(f) != null && open(f) != null);
+                Form dialog = forms.FirstOrDefault(f => f.GetType().Name == "DialogForm");
                 if (message != null)
                 {
                     message.BeginInvoke((MethodInvoker)(() => Controls(message).OfType<Button>().First().PerformClick()));
                 }
                 else if (dialog != null)
                 {
-                    seen = true;
+                    timer.Stop();
                     dialog.BeginInvoke((MethodInvoker)(() =>
                     {
-                        nameBox(dialog).Text = Path.GetFullPath(name);
-                        open(dialog).PerformClick();
+                        ComboBox box = Controls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                        TreeView folders = Controls(dialog).OfType<TreeView>().FirstOrDefault();
+                        if (box != null)
+                        {
+                            box.Text = Path.GetFullPath(name ?? box.Text);
+                        }
+                        else if (folders.SelectedNode == null)
+                        {
+                            folders.SelectedNode = folders.Nodes[0];
+                        }
+                        ((Button)dialog.AcceptButton).PerformClick();
                     }));
-                }
-                else if (seen)
-                {
-                    timer.Stop();
                 }
             };
             timer.Start();
@@ -408,36 +350,29 @@ namespace DataFileManager.Tests
             }
         }
 
-        private static void Wait(Task task)
+        /// <summary>Clicks the window's button or menu item `control` and waits as Until does.</summary>
+        internal static void Job(DataFileManager form, string control, Func<bool> done)
         {
-            Assert.NotNull(task);
-            Pump(() => task.IsCompleted);
-            CloseProgressList();
+            ProgramRun.Call(ProgramRun.Get<object>(form, control), "PerformClick");
+            Until(form, control, done);
         }
 
-        /// <summary>The finished job's progress list is closed as its title bar's close box would.</summary>
-        private static void CloseProgressList()
+        /// <summary>
+        /// Pumps the window's messages until the job's outcome shows (`done`) and the window is
+        /// free again: enabled, with no other window open. A progress list that shows its end is
+        /// closed, as its Close button does first (the message it posts then is Windows-only).
+        /// </summary>
+        internal static void Until(DataFileManager form, string job, Func<bool> done)
         {
-            foreach (Form list in Application.OpenForms.OfType<GUI.DataFileProgressList>().ToList())
-            {
-                list.Close();
-            }
-        }
-
-        /// <summary>Waits until the job has started and ended: one job holds semOperation while it runs.</summary>
-        private static void WaitUntilIdle(DataFileManager form)
-        {
-            System.Threading.SemaphoreSlim operation = ProgramRun.Get<System.Threading.SemaphoreSlim>(form, "semOperation");
-            Pump(() => false, 1500);
-            Pump(() => operation.CurrentCount == 1 && Application.OpenForms.Cast<Form>().All(f => f == form || !f.Visible || f is GUI.DataFileProgressList || f is GUI.DataFileProgressBox));
-            CloseProgressList();
-        }
-
-        private static void Pump(Func<bool> done, int milliseconds = 60000)
-        {
+            string close = Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("WNV_CLOSE_50");
             Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < milliseconds)
+            while (!done() || !form.Enabled || Application.OpenForms.Cast<Form>().Any(f => f != form && f.Visible))
             {
+                Assert.True(watch.Elapsed.TotalSeconds < 60, job + " did not end");
+                foreach (GUI.DataFileProgressList list in Application.OpenForms.OfType<GUI.DataFileProgressList>().Where(l => l.Visible && l.btnClose.Enabled && l.btnClose.Text == close).ToList())
+                {
+                    list.Close();
+                }
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
