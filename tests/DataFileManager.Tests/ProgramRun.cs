@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -152,7 +154,7 @@ namespace DataFileManager.Tests
             Application.SetCompatibleTextRenderingDefault(false);
             // The Load handler opens the communication settings dialog; it is answered with OK,
             // as a user takes the settings that the test wrote into Preference.ini.
-            Timer answer = new Timer { Interval = 200 };
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
             answer.Tick += (sender, e) =>
             {
                 foreach (Form open in Application.OpenForms)
@@ -179,6 +181,7 @@ namespace DataFileManager.Tests
             {
                 try
                 {
+                    Settle();
                     method.Invoke(null, new object[] { form });
                     exitCode = 0;
                 }
@@ -190,6 +193,26 @@ namespace DataFileManager.Tests
             };
             Application.Run(form);
             return exitCode;
+        }
+
+        /// <summary>
+        /// Keeps the message loop going until the window's jobs (Load's root listing, a pressed
+        /// button's transfer) have ended. Each runs on the thread pool and shows its progress box
+        /// and messages through this loop, so the jobs are over when a work item queued now has
+        /// run (those queued before it have started) and no worker is busy.
+        /// </summary>
+        public static void Settle()
+        {
+            Task mark = Task.Factory.StartNew(() => { });
+            int free, max, ports;
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+                ThreadPool.GetAvailableThreads(out free, out ports);
+                ThreadPool.GetMaxThreads(out max, out ports);
+            }
+            while (!mark.IsCompleted || free < max);
         }
 
         /// <summary>
