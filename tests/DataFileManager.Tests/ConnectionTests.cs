@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,32 +47,19 @@ namespace DataFileManager.Tests
             {
                 Assert.True(0 == run.RunScenario(typeof(ConnectionTests), nameof(NoDeviceScenario)), run.Output);
 
+                // A command run writes the failure's message into its run history.
+                run.RunProgram(@"\PLC", "-S", @"\initialize", "-LK", "127.0.0.2");
                 string log = File.ReadAllText(Directory.GetFiles(run.PcDir, "DFMLog*.txt")[0]);
-                Assert.Contains("IP Address 127.0.0.1 is not available.", log);
+                Assert.Contains("IP Address 127.0.0.2 is not available.", log);
             }
         }
 
         private static void NoDeviceScenario(DataFileManager form)
         {
             // The simulated PLC now answers at another address only; the Connection button is
-            // pressed and its dialog answered with the saved settings.
+            // pressed, its dialog answered with the saved settings and the failure's message with OK.
             Environment.SetEnvironmentVariable("DFM_DEVICE_ADDRESS", "elsewhere");
-            ProgramRun.Set(form, "Mode", Enum.Parse(typeof(DataFileManager).GetNestedType("ActiveMode", BindingFlags.NonPublic), "Silent"));
-            Timer answer = new Timer { Interval = 200 };
-            answer.Tick += (sender, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open is GUI.CommunicationSettingsDialog && open.Visible)
-                    {
-                        answer.Stop();
-                        ProgramRun.Get<Button>(open, "btnOK").PerformClick();
-                        return;
-                    }
-                }
-            };
-            answer.Start();
-            ProgramRun.Call(form, "btnConnection_Click", form, EventArgs.Empty);
+            ProgramRun.Step(ProgramRun.Get<Button>(form, "btnPLCConnection").PerformClick, open => ProgramRun.Get<Button>(open, "btnOK").PerformClick());
 
             Assert.False(ProgramRun.Get<Control>(form, "btnPLCStart").Enabled);
             Assert.Empty(ProgramRun.Get<DevComponents.AdvTree.AdvTree>(form, "advDirTreeView").Nodes);

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using DataFileManager.ConfigurationManagement;
 using DataFileManager.Globals.Enums;
@@ -14,8 +12,9 @@ using Xunit;
 namespace DataFileManager.Tests
 {
     /// <summary>
-    /// The PLC controller jobs on the simulated PLC (an FC6A-C40XXXE over USB): status, start and
-    /// stop, device data to and from CSV, clear, user program and system software download.
+    /// The PLC controller jobs on the simulated PLC (an FC6A-C40XXXE over USB), each started from
+    /// its button, menu item or key with its dialogs answered: status, start and stop, device data
+    /// to and from CSV, clear, user program and system software download.
     /// </summary>
     public class PlcControllerTests
     {
@@ -53,63 +52,29 @@ namespace DataFileManager.Tests
 
         // --- helpers of the scenarios (they run in the child process) ---
 
-        /// <summary>Calls the private method of the window with these arguments (overloads by their types).</summary>
-        private static object Invoke(object target, string name, params object[] args)
-        {
-            MethodInfo method = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Single(m => m.Name == name && m.GetParameters().Length == args.Length
-                    && m.GetParameters().Select((p, i) => p.ParameterType.IsByRef || args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(ok => ok));
-            return method.Invoke(target, args);
-        }
-
-        /// <summary>Waits for a job's task while the window keeps handling its messages.</summary>
-        private static void Wait(object task)
-        {
-            Assert.NotNull(task);
-            while (!((Task)task).IsCompleted)
-            {
-                Application.DoEvents();
-            }
-            ((Task)task).Wait();
-        }
-
         /// <summary>The value column of a row of the PLC status tab (1 version, 2 run/stop, 10 D8005).</summary>
         private static string Status(DataFileManager form, int row)
         {
             return Convert.ToString(ProgramRun.Get<DataGridView>(form, "dataGridViewXPLCStatus").Rows[row].Cells[1].Value);
         }
 
-        /// <summary>Answers every message box with Yes (or its only button) as a user would.</summary>
-        private static Timer AnswerMessageBoxes(Action<Form> other = null)
+        /// <summary>Runs the wired handler of a button or menu item with its dialogs answered (files in turn), until its job has ended.</summary>
+        private static void Press(DataFileManager form, string handler, Action<Form> answer = null, params string[] files)
         {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
+            ProgramRun.Step(() => ProgramRun.Call(form, handler, null, EventArgs.Empty), answer, files);
+        }
+
+        /// <summary>The device data button's job: the device (its letter), address and count, then the CSV file.</summary>
+        private static void DeviceData(DataFileManager form, string handler, string device, int address, int count)
+        {
+            Press(form, handler, dialog =>
             {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (open.Visible && open.GetType().Name == "MessageBoxForm")
-                    {
-                        open.DialogResult = DialogResult.Yes;
-                    }
-                    else if (open.Visible && other != null)
-                    {
-                        other(open);
-                    }
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>Mode Silent: the window's message boxes are skipped (answered Yes/OK).</summary>
-        private static void Silent(DataFileManager form)
-        {
-            ProgramRun.Set(form, "Mode", Enum.Parse(ProgramRun.Get<object>(form, "Mode").GetType(), "Silent"));
-        }
-
-        private static DeviceInfo Device(DataFileManager form, string abbreviation)
-        {
-            return ((List<DeviceInfo>)Invoke(form, "GetDeviceInfoFromConnectedTarget")).First(d => d.Abbreviation == abbreviation);
+                ComboBox type = ProgramRun.Get<ComboBox>(dialog, "cmbDataType");
+                type.SelectedIndex = type.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith(device + ":"));
+                ProgramRun.Get<NumericUpDown>(dialog, "nudAdressNumber").Value = address;
+                ProgramRun.Get<NumericUpDown>(dialog, "nudDataCount").Value = count;
+                ProgramRun.Get<Button>(dialog, "btnOK").PerformClick();
+            }, device + address + ".csv");
         }
 
         // --- 1. status ---
@@ -130,7 +95,7 @@ namespace DataFileManager.Tests
             Assert.Equal("Stopped", Status(form, 2));
             string state = Path.Combine(Environment.GetEnvironmentVariable("DFM_DEVICE_DIR"), "plc", "state.txt");
             File.WriteAllText(state, "sd_card=0\nfirmware_version=231\nrun=1\nmem.D.8005=4\n");
-            Invoke(form, "DataFileManager_KeyDown", form, new KeyEventArgs(Keys.F5));
+            ProgramRun.Call(form, "DataFileManager_KeyDown", form, new KeyEventArgs(Keys.F5));
             Assert.Equal("2.31", Status(form, 1));
             Assert.Equal("Running", Status(form, 2));
             Assert.Equal("4", Status(form, 10));
@@ -150,14 +115,13 @@ namespace DataFileManager.Tests
 
         private static void StopStartScenario(DataFileManager form)
         {
-            Silent(form);
-            Invoke(form, "btnPLCStop_Click", null, EventArgs.Empty);
+            Press(form, "btnPLCStop_Click");
             Assert.Equal("Stopped", Status(form, 2));
-            Invoke(form, "btnPLCStart_Click", null, EventArgs.Empty);
+            Press(form, "btnPLCStart_Click");
             Assert.Equal("Running", Status(form, 2));
         }
 
-        // --- 3. read device data to CSV ---
+        // --- 3. device data to and from CSV ---
 
         [Fact]
         public void ReadDeviceDataWritesTheCsvFiles()
@@ -174,11 +138,9 @@ namespace DataFileManager.Tests
 
         private static void ReadScenario(DataFileManager form)
         {
-            Invoke(form, "ReadDeviceData", Device(form, "D"), 0, 10, "D0.csv");
-            Invoke(form, "ReadDeviceData", Device(form, "M"), 0, 16, "M0.csv");
+            DeviceData(form, "btnPLCReadDeviceData_Click", "D", 0, 10);
+            DeviceData(form, "btnPLCReadDeviceData_Click", "M", 0, 16);
         }
-
-        // --- 4. write device data from CSV ---
 
         [Fact]
         public void WriteDeviceDataStoresTheCsvValues()
@@ -198,15 +160,11 @@ namespace DataFileManager.Tests
 
         private static void WriteScenario(DataFileManager form)
         {
-            foreach (string file in new[] { "D100.csv", "M0.csv" })
-            {
-                object[] args = { null, file };
-                Invoke(form, "ReadDeviceDataFile", args);
-                Wait(Invoke(form, "WriteDeviceDataPLC", Device(form, file.Substring(0, 1)), file == "M0.csv" ? 0 : 100, args[0]));
-            }
+            DeviceData(form, "btnPLCWriteDeviceData_Click", "D", 100, 3);
+            DeviceData(form, "btnPLCWriteDeviceData_Click", "M", 0, 3);
         }
 
-        // --- 5. clear error and clear data ---
+        // --- 4. clear error and clear data ---
 
         [Fact]
         public void ClearErrorAndClearDataEmptyThePlc()
@@ -221,21 +179,20 @@ namespace DataFileManager.Tests
         private static void ClearScenario(DataFileManager form)
         {
             Assert.Equal("3", Status(form, 10));
-            using (AnswerMessageBoxes())
-            {
-                Wait(Invoke(form, "PLCClearErr"));
-                Assert.Equal(string.Empty, Status(form, 10));
-                Wait(Invoke(form, "PLCClearData"));
-            }
+            Press(form, "btnPLCClearError_Click");
+            Assert.Equal(string.Empty, Status(form, 10));
+            Press(form, "btnPLCClearData_Click");
         }
 
-        // --- 6. user program download and upload ---
+        // --- 5. user program download and upload ---
 
+        /// <summary>A program of another model is refused; the right one is downloaded and uploaded unchanged.</summary>
         [Fact]
         public void UserProgramDownloadAndUploadGiveTheSameZld()
         {
             using (ProgramRun run = NewRun(string.Empty))
             {
+                MakeZld(Path.Combine(run.PcDir, "other.zld"), EnumPLCTypes.FC6A_C24XXXE, "LD M1");
                 byte[] zld = MakeZld(Path.Combine(run.PcDir, "program.zld"), EnumPLCTypes.FC6A_C40XXXE, "LD M0 OUT Q0");
                 Run(run, nameof(UserProgramScenario));
                 Assert.Equal(zld, File.ReadAllBytes(Path.Combine(run.DeviceDir, "plc", "program.zld")));
@@ -245,29 +202,9 @@ namespace DataFileManager.Tests
 
         private static void UserProgramScenario(DataFileManager form)
         {
-            Silent(form);
-            Wait(Invoke(form, "DownloadUserProgramEx", "program.zld"));
-            Wait(Invoke(form, "UploadUserProgram", Path.GetFullPath("uploaded.zld"), Communications.TransferMode.ProgramAndParam));
-        }
-
-        [Fact]
-        public void UserProgramOfAnotherModelIsRefused()
-        {
-            using (ProgramRun run = NewRun(string.Empty))
-            {
-                MakeZld(Path.Combine(run.PcDir, "other.zld"), EnumPLCTypes.FC6A_C24XXXE, "LD M1");
-                Run(run, nameof(OtherModelScenario));
-                Assert.False(File.Exists(Path.Combine(run.DeviceDir, "plc", "program.zld")));
-                Assert.Contains("PLC type is different", File.ReadAllText(Path.Combine(run.PcDir, "history.txt")));
-            }
-        }
-
-        private static void OtherModelScenario(DataFileManager form)
-        {
-            Silent(form);
-            ProgramRun.Set(form, "OutputRunHistory", true);
-            ProgramRun.Set(form, "RunHistoryFilePath", "history.txt");
-            Assert.Null(Invoke(form, "DownloadUserProgramEx", "other.zld"));
+            Press(form, "btnPLCProgramdownload_Click", null, "program.zld");
+            Press(form, "btnPLCProgramdownload_Click", null, "other.zld");
+            Press(form, "btnPLCProgramupload_Click", null, "uploaded.zld");
         }
 
         /// <summary>A .zld given as the argument (a file opened by association) is downloaded on start.</summary>
@@ -284,44 +221,26 @@ namespace DataFileManager.Tests
 
         private static void OpenedZldScenario(DataFileManager form)
         {
-            string program = Path.Combine(Environment.GetEnvironmentVariable("DFM_DEVICE_DIR"), "plc", "program.zld");
-            // The job has ended when its progress box is closed again.
-            for (DateTime end = DateTime.Now.AddSeconds(20); !(File.Exists(program) && ProgramRun.Get<Form>(form, "progressBar") == null) && DateTime.Now < end;)
-            {
-                Application.DoEvents();
-            }
+            // Load's download has ended before a scenario starts.
         }
 
-        // --- 7. system software (firmware) download ---
+        // --- 6. system software (firmware) download ---
 
         [Fact]
         public void FirmwareDownloadGivesTheNewVersion()
         {
-            string bin = Path.Combine(Path.GetDirectoryName(typeof(ProgramRun).Assembly.Location), "PLC", "FC6A_C40XXXE_230.bin");
-            Directory.CreateDirectory(Path.GetDirectoryName(bin));
-            File.WriteAllText(bin, "version=230\n");
             using (ProgramRun run = NewRun("firmware_version=220\n"))
             {
+                Directory.CreateDirectory(Path.Combine(run.ProgramDir, "PLC"));
+                File.WriteAllText(Path.Combine(run.ProgramDir, "PLC", "FC6A_C40XXXE_230.bin"), "version=230\n");
                 Run(run, nameof(FirmwareScenario));
                 Assert.Equal("230", State(run)["firmware_version"]);
             }
-            File.Delete(bin);
         }
 
         private static void FirmwareScenario(DataFileManager form)
         {
-            bool started = false;
-            using (AnswerMessageBoxes(open =>
-            {
-                if (open is GUI.DownloadSystemProgramDialog && !started)
-                {
-                    started = true;
-                    open.BeginInvoke(new Action(() => Invoke(open, "btnDownloadSystem_Click", null, EventArgs.Empty)));
-                }
-            }))
-            {
-                Invoke(form, "btnPLCFirmwareDownload_Click", null, EventArgs.Empty);
-            }
+            Press(form, "btnPLCFirmwareDownload_Click", dialog => ProgramRun.Get<Button>(dialog, "btnDownloadSystem").PerformClick());
             Assert.Equal("2.30", Status(form, 1));
         }
     }

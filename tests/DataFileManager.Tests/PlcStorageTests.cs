@@ -1,11 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
-using Communications;
 using DevComponents.AdvTree;
 using Xunit;
 
@@ -33,33 +29,23 @@ namespace DataFileManager.Tests
             }
         }
 
-        /// <summary>Waits for the root load of Load, makes the run silent and selects the SD card node.</summary>
+        /// <summary>Selects the SD card node that Load's root listing made.</summary>
         private static AdvTree Start(DataFileManager form)
         {
             AdvTree tree = ProgramRun.Get<AdvTree>(form, "advDirTreeView");
-            WaitFor(form, () => tree.Nodes.Count > 0 && tree.Nodes[0].Nodes.Count > 0);
-            PropertyInfo mode = typeof(DataFileManager).GetProperty("Mode", BindingFlags.Instance | BindingFlags.NonPublic);
-            mode.SetValue(form, Enum.Parse(mode.PropertyType, "Silent"));
-            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            ProgramRun.Step(() => tree.SelectedNode = tree.Nodes[0].Nodes[0]);
             return tree;
-        }
-
-        /// <summary>Keeps the window's message loop going until done holds and no job holds the device.</summary>
-        private static void WaitFor(DataFileManager form, Func<bool> done)
-        {
-            SemaphoreSlim sem = ProgramRun.Get<SemaphoreSlim>(form, "semOperation");
-            DateTime until = DateTime.Now.AddSeconds(30);
-            while (!done() || sem.CurrentCount == 0)
-            {
-                Assert.True(DateTime.Now < until, "The job did not end.");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         private static string[] ListNames(DataFileManager form)
         {
             return ProgramRun.Get<AdvTree>(form, "advFilesTreeView").Nodes.Cast<Node>().Select(n => n.Text).ToArray();
+        }
+
+        /// <summary>Runs the wired handler with its dialogs answered, until its job has ended.</summary>
+        private static void Press(DataFileManager form, string handler, Action<Form> answer = null, params string[] paths)
+        {
+            ProgramRun.Step(() => ProgramRun.Call(form, handler, null, EventArgs.Empty), answer, paths);
         }
 
         [Fact]
@@ -73,8 +59,8 @@ namespace DataFileManager.Tests
 
             ComboBox address = ProgramRun.Get<ComboBox>(form, "cmbAddressBox");
             address.Text = "/SD/sub1";
-            ProgramRun.Call(form, "cmbAddressBox_KeyPress", address, new KeyPressEventArgs((char)Keys.Enter));
-            WaitFor(form, () => ListNames(form).SequenceEqual(new[] { "c.txt" }));
+            ProgramRun.Step(() => ProgramRun.Call(form, "cmbAddressBox_KeyPress", address, new KeyPressEventArgs((char)Keys.Enter)));
+            Assert.Equal(new[] { "c.txt" }, ListNames(form));
             Assert.Equal("/SD/sub1", address.Text);
         }
 
@@ -88,9 +74,10 @@ namespace DataFileManager.Tests
             File.WriteAllText(Path.Combine("fold", "inner", "f.txt"), "folder file");
             File.WriteAllBytes("d.bin", new byte[] { 1, 2, 3, 250 });
             DataObject drop = new DataObject(DataFormats.FileDrop, new[] { Path.GetFullPath("d.bin"), Path.GetFullPath("fold") });
-            ProgramRun.Call(form, "advFilesTreeView_DragDrop", null, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-            WaitFor(form, () => ListNames(form).Contains("d.bin") && ListNames(form).Contains("fold"));
+            ProgramRun.Step(() => ProgramRun.Call(form, "advFilesTreeView_DragDrop", null, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)));
 
+            Assert.Contains("d.bin", ListNames(form));
+            Assert.Contains("fold", ListNames(form));
             Assert.Equal(new byte[] { 1, 2, 3, 250 }, File.ReadAllBytes(Path.Combine(Card, "d.bin")));
             Assert.Equal("folder file", File.ReadAllText(Path.Combine(Card, "fold", "inner", "f.txt")));
         }
@@ -101,34 +88,43 @@ namespace DataFileManager.Tests
         private static void UploadScenario(DataFileManager form)
         {
             Start(form);
-            FileFolderInfo[] items = ProgramRun.Get<AdvTree>(form, "advFilesTreeView").Nodes.Cast<Node>()
-                .Select(n => (FileFolderInfo)n.Tag).Where(i => i.Name != "b.txt").ToArray();
-            // The step after the folder dialog of the Upload button.
-            MethodInfo uploadTo = typeof(DataFileManager).GetMethod("UploadFileFolder", BindingFlags.Instance | BindingFlags.NonPublic,
-                null, new[] { typeof(string), typeof(FileFolderInfo[]), typeof(string) }, null);
-            Task upload = (Task)uploadTo.Invoke(form, new object[] { Path.GetFullPath("up"), items, "" });
-            WaitFor(form, () => upload.IsCompleted);
+            Directory.CreateDirectory("up");
+            AdvTree list = ProgramRun.Get<AdvTree>(form, "advFilesTreeView");
+            list.SelectedNodes.Clear();
+            foreach (Node node in list.Nodes.Cast<Node>().Where(n => n.Text != "b.txt").ToArray())
+            {
+                list.SelectedNodes.Add(node);
+            }
+            Press(form, "btnPLCFileupload_Click", null, "up");
 
             Assert.Equal(File.ReadAllBytes(Path.Combine(Card, "a.bin")), File.ReadAllBytes(Path.Combine("up", "a.bin")));
             Assert.Equal("inner", File.ReadAllText(Path.Combine("up", "sub1", "c.txt")));
             Assert.False(File.Exists(Path.Combine("up", "b.txt")));
         }
 
+        /// <summary>A folder is made; renaming it to a name the card has is refused, another name is taken; then deleted with a file.</summary>
         [Fact]
         public void FolderIsMadeRenamedAndDeletedWithAFile() => Run(nameof(MakeRenameDeleteScenario));
 
         private static void MakeRenameDeleteScenario(DataFileManager form)
         {
             AdvTree tree = Start(form);
-            AnswerFolderName("made");
-            ProgramRun.Call(form, "toolStripMenuItemStrageNodeMakeFolder_Click", null, EventArgs.Empty);
-            WaitFor(form, () => ListNames(form).Contains("made"));
+            Press(form, "toolStripMenuItemStrageNodeMakeFolder_Click", dialog =>
+            {
+                ProgramRun.Get<Control>(dialog, "txtFolderName").Text = "made";
+                ProgramRun.Get<Button>(dialog, "btnOK").PerformClick();
+            });
+            Assert.Contains("made", ListNames(form));
             Assert.True(Directory.Exists(Path.Combine(Card, "made")));
 
             Node made = tree.Nodes[0].Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == "made");
-            CellEditEventArgs edit = new CellEditEventArgs(made.Cells[0], eTreeAction.Mouse, "renamed");
-            ProgramRun.Call(form, "advDirTreeView_AfterCellEdit", tree, edit);
-            Assert.False(edit.Cancel);
+            foreach (string name in new[] { "b.txt", "renamed" })
+            {
+                CellEditEventArgs edit = new CellEditEventArgs(made.Cells[0], eTreeAction.Mouse, name);
+                ProgramRun.Step(() => ProgramRun.Call(form, "advDirTreeView_AfterCellEdit", tree, edit));
+                Assert.Equal(name == "b.txt", edit.Cancel);
+            }
+            Assert.Equal("hello", File.ReadAllText(Path.Combine(Card, "b.txt")));
             Assert.True(Directory.Exists(Path.Combine(Card, "renamed")));
             Assert.False(Directory.Exists(Path.Combine(Card, "made")));
 
@@ -138,24 +134,10 @@ namespace DataFileManager.Tests
             {
                 list.SelectedNodes.Add(node);
             }
-            ProgramRun.Call(form, "deleteToolStripMenuItem_Click", null, EventArgs.Empty);
-            WaitFor(form, () => !Directory.Exists(Path.Combine(Card, "sub1")) && !File.Exists(Path.Combine(Card, "b.txt")));
+            Press(form, "deleteToolStripMenuItem_Click");
+            Assert.False(Directory.Exists(Path.Combine(Card, "sub1")));
+            Assert.False(File.Exists(Path.Combine(Card, "b.txt")));
             Assert.True(File.Exists(Path.Combine(Card, "a.bin")));
-        }
-
-        [Fact]
-        public void RenameToAnExistingNameIsRefused() => Run(nameof(RenameToExistingScenario));
-
-        private static void RenameToExistingScenario(DataFileManager form)
-        {
-            AdvTree tree = Start(form);
-            Node sub1 = tree.Nodes[0].Nodes[0].Nodes[0];
-            CellEditEventArgs edit = new CellEditEventArgs(sub1.Cells[0], eTreeAction.Mouse, "b.txt");
-            ProgramRun.Call(form, "advDirTreeView_AfterCellEdit", tree, edit);
-
-            Assert.True(edit.Cancel);
-            Assert.True(File.Exists(Path.Combine(Card, "sub1", "c.txt")));
-            Assert.Equal("hello", File.ReadAllText(Path.Combine(Card, "b.txt")));
         }
 
         [Fact]
@@ -164,28 +146,8 @@ namespace DataFileManager.Tests
         private static void FormatScenario(DataFileManager form)
         {
             Start(form);
-            ProgramRun.Call(form, "btnPLCFormatSDCard_Click", null, EventArgs.Empty);
-            WaitFor(form, () => Directory.GetFileSystemEntries(Card).Length == 0);
-        }
-
-        /// <summary>Types the name into the InputFolderName dialog when it opens and presses OK.</summary>
-        private static void AnswerFolderName(string name)
-        {
-            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
-            answer.Tick += (sender, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open is GUI.InputFolderName && open.Visible)
-                    {
-                        answer.Stop();
-                        ProgramRun.Get<Control>(open, "txtFolderName").Text = name;
-                        ProgramRun.Get<Button>(open, "btnOK").PerformClick();
-                        return;
-                    }
-                }
-            };
-            answer.Start();
+            ProgramRun.Step(ProgramRun.Get<Button>(form, "btnPLCFormatSDCard").PerformClick);
+            Assert.Empty(Directory.GetFileSystemEntries(Card));
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -26,6 +28,8 @@ namespace DataFileManager.Tests
             Directory.CreateDirectory(DeviceDir);
             Directory.CreateDirectory(SettingsDir);
             Directory.CreateDirectory(PcDir);
+            Directory.CreateDirectory(ProgramDir);
+            Process.Start("cp", "-rs " + Quote(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "/.") + " " + Quote(ProgramDir)).WaitForExit();
         }
 
         public string Root { get; }
@@ -41,6 +45,12 @@ namespace DataFileManager.Tests
 
         public string PcDir => Path.Combine(Root, "pc");
 
+        /// <summary>
+        /// The folder that the program runs from: links to the build's files, and where a test
+        /// puts a file that the program looks for next to its exe (the PLC firmware).
+        /// </summary>
+        public string ProgramDir => Path.Combine(Root, "program");
+
         public string Output { get; private set; }
 
         /// <summary>Runs DataFileManager.exe with the arguments; returns its exit code.</summary>
@@ -49,19 +59,10 @@ namespace DataFileManager.Tests
             return Run(typeof(DataFileManager).Assembly.Location, null, args);
         }
 
-        /// <summary>
-        /// Starts the window as Program.Main does (no arguments, so an interactive run) in a child
-        /// process and calls the static method `name` of `type` with it; 0 when it returned.
-        /// </summary>
-        public int RunScenario(Type type, string name)
-        {
-            return Run(Assembly.GetExecutingAssembly().Location, type.FullName + "." + name, new string[0]);
-        }
-
         private int Run(string exe, string scenario, string[] args)
         {
             ProcessStartInfo info = new ProcessStartInfo("mono");
-            info.Arguments = Quote(exe);
+            info.Arguments = Quote(Path.Combine(ProgramDir, Path.GetFileName(exe)));
             foreach (string arg in args)
             {
                 info.Arguments += " " + Quote(arg);
@@ -72,6 +73,9 @@ namespace DataFileManager.Tests
             info.WorkingDirectory = PcDir;
             info.EnvironmentVariables["DFM_DEVICE_DIR"] = DeviceDir;
             info.EnvironmentVariables["XDG_CONFIG_HOME"] = ConfigDir;
+            // Mono's dialogs keep their state under the home, and its folder dialog finds a folder
+            // under it.
+            info.EnvironmentVariables["HOME"] = Root;
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             info.EnvironmentVariables[ScenarioVariable] = scenario ?? string.Empty;
             using (Process process = Process.Start(info))
@@ -153,28 +157,9 @@ namespace DataFileManager.Tests
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // The Load handler opens the communication settings dialog; it is answered with OK,
-            // as a user takes the settings that the test wrote into Preference.ini.
-            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
-            answer.Tick += (sender, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open is GUI.CommunicationSettingsDialog && open.Visible)
-                    {
-                        answer.Stop();
-                        Get<Button>(open, "btnOK").PerformClick();
-                        return;
-                    }
-                    // A message box before that dialog (the download question of a file opened
-                    // by association, which connects without it) is answered Yes.
-                    if (open.GetType().Name == "MessageBoxForm" && open.Visible)
-                    {
-                        open.DialogResult = DialogResult.Yes;
-                        return;
-                    }
-                }
-            };
-            answer.Start();
+            // as a user takes the settings that the test wrote into Preference.ini (and Yes to the
+            // download question of a file opened by association).
+            System.Windows.Forms.Timer answer = Answer(open => Get<Button>(open, "btnOK").PerformClick());
             DataFileManager form = new DataFileManager();
             int exitCode = 1;
             form.Shown += (sender, e) =>
@@ -182,6 +167,7 @@ namespace DataFileManager.Tests
                 try
                 {
                     Settle();
+                    answer.Dispose();
                     method.Invoke(null, new object[] { form });
                     exitCode = 0;
                 }
@@ -216,8 +202,73 @@ namespace DataFileManager.Tests
         }
 
         /// <summary>
-        /// As RunScenario, with command-line arguments for the child (the program reads them from
-        /// the process, as a command run gets them).
+        /// Takes a user's step (a press, a key, a drop) with its dialogs answered as Answer does,
+        /// and waits until the jobs that it started have ended.
+        /// </summary>
+        public static void Step(Action step, Action<Form> answer = null, params string[] paths)
+        {
+            using (Answer(answer, paths))
+            {
+                step();
+                Settle();
+            }
+        }
+
+        /// <summary>
+        /// Answers the dialogs as a user would, each as it shows, until the timer is disposed: a
+        /// file or folder dialog gets the full path of the next of the paths and its Open, Save or
+        /// OK pressed, a message box its first button (OK or Yes), any other dialog goes to answer.
+        /// </summary>
+        private static System.Windows.Forms.Timer Answer(Action<Form> answer, params string[] paths)
+        {
+            Queue<string> next = new Queue<string>(paths);
+            HashSet<Form> answered = new HashSet<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && answered.Add(f)).ToArray())
+                {
+                    open.VisibleChanged += (s, a) => answered.Remove(open);
+                    open.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        if (open.GetType().Name == "MessageBoxForm")
+                        {
+                            Controls(open).OfType<Button>().First().PerformClick();
+                        }
+                        else if (open.GetType().Name == "DialogForm")
+                        {
+                            // Mono's dialogs: the name box of a file dialog, the tree of a folder dialog.
+                            Control box = Controls(open).First(c => c.GetType().Name == "FolderBrowserTreeView" || c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown);
+                            box.GetType().GetProperty(box is ComboBox ? "Text" : "SelectedPath").SetValue(box, Path.GetFullPath(next.Dequeue()));
+                            ((Button)open.AcceptButton).PerformClick();
+                        }
+                        else
+                        {
+                            answer(open);
+                        }
+                    }));
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control inner in Controls(child))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Starts the window as Program.Main does (no arguments: an interactive run; arguments:
+        /// the program reads them from the process) in a child process and calls the static
+        /// method `name` of `type` with it; 0 when it returned.
         /// </summary>
         public int RunScenario(Type type, string name, params string[] args)
         {
