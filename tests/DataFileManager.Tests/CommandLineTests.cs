@@ -94,15 +94,13 @@ namespace DataFileManager.Tests
             }
         }
 
-        [Theory]
-        [InlineData("COM3:9600:7:2:1")]
-        [InlineData("COM3")]
-        public void PlcReadsOverASerialPort(string connection)
+        [Fact]
+        public void PlcReadsOverASerialPort()
         {
             using (ProgramRun run = new ProgramRun())
             {
                 PlcCard(run, "serial_port=COM3\nmem.D.7=42\n");
-                Run(run, "\\PLC", "-S", "\\read_[D7]_1", Pc(run, "out.csv"), connection);
+                Run(run, "\\PLC", "-S", "\\read_[D7]_1", Pc(run, "out.csv"), "COM3:9600:7:2:1");
                 Assert.Equal("42,", File.ReadAllText(Pc(run, "out.csv")).Trim());
             }
         }

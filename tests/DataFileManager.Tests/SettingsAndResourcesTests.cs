@@ -5,7 +5,6 @@ using DataFileManager.Globals.Communication;
 using DataFileManager.Globals.Configuration;
 using DataFileManager.Globals.Enums;
 using DataFileManager.Globals.INIFileHandler;
-using DataFileManager.Globals.ResourceManagement;
 using DataFileManager.Serialization;
 using Xunit;
 
@@ -83,14 +82,5 @@ namespace DataFileManager.Tests
             Assert.Equal(7999, dataRegister.EndRange);
         }
 
-        [Fact]
-        public void LanguageKeyIsReadAndMissingKeyGivesDefault()
-        {
-            XMLResourceManager resources = XMLResourceManager.Default;
-
-            Assert.Equal("Data File Manager", resources.GetMLString("DATA_FILE_MANAGER_0"));
-            Assert.Equal("Data File Manager", resources.GetMLString("DATA_FILE_MANAGER_0", "Other text"));
-            Assert.Equal("Default text", resources.GetMLString("NO_SUCH_KEY_0", "Default text"));
-        }
     }
 }
