@@ -186,24 +186,28 @@ namespace DataFileManager.Tests
 
         // --- 5. user program download and upload ---
 
-        /// <summary>A program of another model is refused; the right one is downloaded and uploaded unchanged.</summary>
+        /// <summary>The program is downloaded and uploaded unchanged; one of another model is refused with its message.</summary>
         [Fact]
         public void UserProgramDownloadAndUploadGiveTheSameZld()
         {
             using (ProgramRun run = NewRun(string.Empty))
             {
-                MakeZld(Path.Combine(run.PcDir, "other.zld"), EnumPLCTypes.FC6A_C24XXXE, "LD M1");
                 byte[] zld = MakeZld(Path.Combine(run.PcDir, "program.zld"), EnumPLCTypes.FC6A_C40XXXE, "LD M0 OUT Q0");
                 Run(run, nameof(UserProgramScenario));
-                Assert.Equal(zld, File.ReadAllBytes(Path.Combine(run.DeviceDir, "plc", "program.zld")));
                 Assert.Equal(zld, File.ReadAllBytes(Path.Combine(run.PcDir, "uploaded.zld")));
+
+                // A command run writes the refusal's message into its run history.
+                MakeZld(Path.Combine(run.PcDir, "other.zld"), EnumPLCTypes.FC6A_C24XXXE, "LD M1");
+                File.WriteAllText(run.PreferenceIni, "[Common]\nCommandLineLog Enable=1\nCommandLineLog SavedFolderPath=" + run.PcDir + "\n");
+                run.RunProgram(@"\PLC", "-S", @"\download", "-C", Path.Combine(run.PcDir, "other.zld"), "USB");
+                Assert.Equal(zld, File.ReadAllBytes(Path.Combine(run.DeviceDir, "plc", "program.zld")));
+                Assert.Contains("PLC type is different", File.ReadAllText(Directory.GetFiles(run.PcDir, "DFMLog*.txt")[0]));
             }
         }
 
         private static void UserProgramScenario(DataFileManager form)
         {
             Press(form, "btnPLCProgramdownload_Click", null, "program.zld");
-            Press(form, "btnPLCProgramdownload_Click", null, "other.zld");
             Press(form, "btnPLCProgramupload_Click", null, "uploaded.zld");
         }
 
