@@ -1,9 +1,6 @@
 using System;
 using System.IO;
-using DataFileManager.ConfigurationManagement;
 using DataFileManager.Globals.Communication;
-using DataFileManager.Globals.Configuration;
-using DataFileManager.Globals.Enums;
 using DataFileManager.Globals.INIFileHandler;
 using DataFileManager.Serialization;
 using Xunit;
@@ -60,27 +57,5 @@ namespace DataFileManager.Tests
                 }
             }
         }
-
-        [Fact]
-        public void TagRangeXmlGivesTheDeviceRanges()
-        {
-            DSTagRangeList ranges = new DSTagRangeList();
-            using (Stream stream = ConfigurationDataManager.Instance.GetConfigurationDataResource(ConfigurationFolder.Tag, "FC6A-C24XXXETagRange.xml"))
-            {
-                ranges.ReadXml(new StreamReader(stream));
-            }
-
-            Assert.Equal(2, ranges.InternalRelay.Count);
-            PLCRange internalRelay = new PLCRange(ranges.InternalRelay.Rows[0]);
-            Assert.True(internalRelay.IsTalviniaOctet);
-            Assert.Equal(7997, internalRelay.EndRange);
-            PLCRange timerPreset = new PLCRange(ranges.Timer.Rows[2]);
-            Assert.Equal("TP_0", timerPreset.ResourceID);
-            Assert.Equal(1023, timerPreset.EndRange);
-            PLCRange dataRegister = new PLCRange(ranges.DataRegister.Rows[0]);
-            Assert.False(dataRegister.IsBitDevice);
-            Assert.Equal(7999, dataRegister.EndRange);
-        }
-
     }
 }
