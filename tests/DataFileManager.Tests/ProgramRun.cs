@@ -24,6 +24,10 @@ namespace DataFileManager.Tests
 
         public ProgramRun()
         {
+            // The test process holds a connection to the display (Mono opens it for the first
+            // control): with none, the X server resets each time a child closes the last one, and
+            // a child that connects meanwhile finds no display or hangs.
+            new Control().Dispose();
             Root = Path.Combine(Path.GetTempPath(), "dfm-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DeviceDir);
             Directory.CreateDirectory(SettingsDir);
