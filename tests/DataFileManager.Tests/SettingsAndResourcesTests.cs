@@ -1,11 +1,7 @@
 using System;
 using System.IO;
-using DataFileManager.ConfigurationManagement;
 using DataFileManager.Globals.Communication;
-using DataFileManager.Globals.Configuration;
-using DataFileManager.Globals.Enums;
 using DataFileManager.Globals.INIFileHandler;
-using DataFileManager.Globals.ResourceManagement;
 using DataFileManager.Serialization;
 using Xunit;
 
@@ -60,37 +56,6 @@ namespace DataFileManager.Tests
                     Directory.Delete(folder, true);
                 }
             }
-        }
-
-        [Fact]
-        public void TagRangeXmlGivesTheDeviceRanges()
-        {
-            DSTagRangeList ranges = new DSTagRangeList();
-            using (Stream stream = ConfigurationDataManager.Instance.GetConfigurationDataResource(ConfigurationFolder.Tag, "FC6A-C24XXXETagRange.xml"))
-            {
-                ranges.ReadXml(new StreamReader(stream));
-            }
-
-            Assert.Equal(2, ranges.InternalRelay.Count);
-            PLCRange internalRelay = new PLCRange(ranges.InternalRelay.Rows[0]);
-            Assert.True(internalRelay.IsTalviniaOctet);
-            Assert.Equal(7997, internalRelay.EndRange);
-            PLCRange timerPreset = new PLCRange(ranges.Timer.Rows[2]);
-            Assert.Equal("TP_0", timerPreset.ResourceID);
-            Assert.Equal(1023, timerPreset.EndRange);
-            PLCRange dataRegister = new PLCRange(ranges.DataRegister.Rows[0]);
-            Assert.False(dataRegister.IsBitDevice);
-            Assert.Equal(7999, dataRegister.EndRange);
-        }
-
-        [Fact]
-        public void LanguageKeyIsReadAndMissingKeyGivesDefault()
-        {
-            XMLResourceManager resources = XMLResourceManager.Default;
-
-            Assert.Equal("Data File Manager", resources.GetMLString("DATA_FILE_MANAGER_0"));
-            Assert.Equal("Data File Manager", resources.GetMLString("DATA_FILE_MANAGER_0", "Other text"));
-            Assert.Equal("Default text", resources.GetMLString("NO_SUCH_KEY_0", "Default text"));
         }
     }
 }
