@@ -297,7 +297,7 @@ namespace DataFileManager.Tests
                     {
                         answered.Add(open);
                         File.AppendAllText("messages.txt", ProgramRun.Get<string>(open, "msgbox_text") + "\n");
-                        Controls(open).OfType<Button>().First().PerformClick();
+                        ProgramRun.Controls(open).OfType<Button>().First().PerformClick();
                     }
                 }
             };
@@ -321,15 +321,15 @@ namespace DataFileManager.Tests
                 Form dialog = forms.FirstOrDefault(f => f.GetType().Name == "DialogForm");
                 if (message != null)
                 {
-                    message.BeginInvoke((MethodInvoker)(() => Controls(message).OfType<Button>().First().PerformClick()));
+                    message.BeginInvoke((MethodInvoker)(() => ProgramRun.Controls(message).OfType<Button>().First().PerformClick()));
                 }
                 else if (dialog != null)
                 {
                     timer.Stop();
                     dialog.BeginInvoke((MethodInvoker)(() =>
                     {
-                        ComboBox box = Controls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                        TreeView folders = Controls(dialog).OfType<TreeView>().FirstOrDefault();
+                        ComboBox box = ProgramRun.Controls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                        TreeView folders = ProgramRun.Controls(dialog).OfType<TreeView>().FirstOrDefault();
                         if (box != null)
                         {
                             box.Text = Path.GetFullPath(name ?? box.Text);
@@ -343,18 +343,6 @@ namespace DataFileManager.Tests
                 }
             };
             timer.Start();
-        }
-
-        private static IEnumerable<Control> Controls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in Controls(child))
-                {
-                    yield return grandChild;
-                }
-            }
         }
 
         /// <summary>Clicks the window's button or menu item `control` and waits as Until does.</summary>

@@ -58,16 +58,10 @@ namespace DataFileManager.Tests
             return Convert.ToString(ProgramRun.Get<DataGridView>(form, "dataGridViewXPLCStatus").Rows[row].Cells[1].Value);
         }
 
-        /// <summary>Runs the wired handler of a button or menu item with its dialogs answered (files in turn), until its job has ended.</summary>
-        private static void Press(DataFileManager form, string handler, Action<Form> answer = null, params string[] files)
-        {
-            ProgramRun.Step(() => ProgramRun.Call(form, handler, null, EventArgs.Empty), answer, files);
-        }
-
         /// <summary>The device data button's job: the device (its letter), address and count, then the CSV file.</summary>
         private static void DeviceData(DataFileManager form, string handler, string device, int address, int count)
         {
-            Press(form, handler, dialog =>
+            ProgramRun.Press(form, handler, dialog =>
             {
                 ComboBox type = ProgramRun.Get<ComboBox>(dialog, "cmbDataType");
                 type.SelectedIndex = type.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith(device + ":"));
@@ -115,9 +109,9 @@ namespace DataFileManager.Tests
 
         private static void StopStartScenario(DataFileManager form)
         {
-            Press(form, "btnPLCStop_Click");
+            ProgramRun.Press(form, "btnPLCStop_Click");
             Assert.Equal("Stopped", Status(form, 2));
-            Press(form, "btnPLCStart_Click");
+            ProgramRun.Press(form, "btnPLCStart_Click");
             Assert.Equal("Running", Status(form, 2));
         }
 
@@ -179,9 +173,9 @@ namespace DataFileManager.Tests
         private static void ClearScenario(DataFileManager form)
         {
             Assert.Equal("3", Status(form, 10));
-            Press(form, "btnPLCClearError_Click");
+            ProgramRun.Press(form, "btnPLCClearError_Click");
             Assert.Equal(string.Empty, Status(form, 10));
-            Press(form, "btnPLCClearData_Click");
+            ProgramRun.Press(form, "btnPLCClearData_Click");
         }
 
         // --- 5. user program download and upload ---
@@ -207,8 +201,8 @@ namespace DataFileManager.Tests
 
         private static void UserProgramScenario(DataFileManager form)
         {
-            Press(form, "btnPLCProgramdownload_Click", null, "program.zld");
-            Press(form, "btnPLCProgramupload_Click", null, "uploaded.zld");
+            ProgramRun.Press(form, "btnPLCProgramdownload_Click", null, "program.zld");
+            ProgramRun.Press(form, "btnPLCProgramupload_Click", null, "uploaded.zld");
         }
 
         /// <summary>A .zld given as the argument (a file opened by association) is downloaded on start.</summary>
@@ -235,8 +229,6 @@ namespace DataFileManager.Tests
         {
             using (ProgramRun run = NewRun("firmware_version=220\n"))
             {
-                Directory.CreateDirectory(Path.Combine(run.ProgramDir, "PLC"));
-                File.WriteAllText(Path.Combine(run.ProgramDir, "PLC", "FC6A_C40XXXE_230.bin"), "version=230\n");
                 Run(run, nameof(FirmwareScenario));
                 Assert.Equal("230", State(run)["firmware_version"]);
             }
@@ -244,7 +236,7 @@ namespace DataFileManager.Tests
 
         private static void FirmwareScenario(DataFileManager form)
         {
-            Press(form, "btnPLCFirmwareDownload_Click", dialog => ProgramRun.Get<Button>(dialog, "btnDownloadSystem").PerformClick());
+            ProgramRun.Press(form, "btnPLCFirmwareDownload_Click", dialog => ProgramRun.Get<Button>(dialog, "btnDownloadSystem").PerformClick());
             Assert.Equal("2.30", Status(form, 1));
         }
     }

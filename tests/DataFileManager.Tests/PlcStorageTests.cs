@@ -42,12 +42,6 @@ namespace DataFileManager.Tests
             return ProgramRun.Get<AdvTree>(form, "advFilesTreeView").Nodes.Cast<Node>().Select(n => n.Text).ToArray();
         }
 
-        /// <summary>Runs the wired handler with its dialogs answered, until its job has ended.</summary>
-        private static void Press(DataFileManager form, string handler, Action<Form> answer = null, params string[] paths)
-        {
-            ProgramRun.Step(() => ProgramRun.Call(form, handler, null, EventArgs.Empty), answer, paths);
-        }
-
         [Fact]
         public void BrowseShowsTheCardAndAFolderTypedInTheAddressBox() => Run(nameof(BrowseScenario));
 
@@ -95,7 +89,7 @@ namespace DataFileManager.Tests
             {
                 list.SelectedNodes.Add(node);
             }
-            Press(form, "btnPLCFileupload_Click", null, "up");
+            ProgramRun.Press(form, "btnPLCFileupload_Click", null, "up");
 
             Assert.Equal(File.ReadAllBytes(Path.Combine(Card, "a.bin")), File.ReadAllBytes(Path.Combine("up", "a.bin")));
             Assert.Equal("inner", File.ReadAllText(Path.Combine("up", "sub1", "c.txt")));
@@ -109,7 +103,7 @@ namespace DataFileManager.Tests
         private static void MakeRenameDeleteScenario(DataFileManager form)
         {
             AdvTree tree = Start(form);
-            Press(form, "toolStripMenuItemStrageNodeMakeFolder_Click", dialog =>
+            ProgramRun.Press(form, "toolStripMenuItemStrageNodeMakeFolder_Click", dialog =>
             {
                 ProgramRun.Get<Control>(dialog, "txtFolderName").Text = "made";
                 ProgramRun.Get<Button>(dialog, "btnOK").PerformClick();
@@ -134,7 +128,7 @@ namespace DataFileManager.Tests
             {
                 list.SelectedNodes.Add(node);
             }
-            Press(form, "deleteToolStripMenuItem_Click");
+            ProgramRun.Press(form, "deleteToolStripMenuItem_Click");
             Assert.False(Directory.Exists(Path.Combine(Card, "sub1")));
             Assert.False(File.Exists(Path.Combine(Card, "b.txt")));
             Assert.True(File.Exists(Path.Combine(Card, "a.bin")));

@@ -32,8 +32,6 @@ namespace DataFileManager.Tests
             Directory.CreateDirectory(DeviceDir);
             Directory.CreateDirectory(SettingsDir);
             Directory.CreateDirectory(PcDir);
-            Directory.CreateDirectory(ProgramDir);
-            Process.Start("cp", "-rs " + Quote(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "/.") + " " + Quote(ProgramDir)).WaitForExit();
         }
 
         public string Root { get; }
@@ -49,12 +47,6 @@ namespace DataFileManager.Tests
 
         public string PcDir => Path.Combine(Root, "pc");
 
-        /// <summary>
-        /// The folder that the program runs from: links to the build's files, and where a test
-        /// puts a file that the program looks for next to its exe (the PLC firmware).
-        /// </summary>
-        public string ProgramDir => Path.Combine(Root, "program");
-
         public string Output { get; private set; }
 
         /// <summary>Runs DataFileManager.exe with the arguments; returns its exit code.</summary>
@@ -66,7 +58,7 @@ namespace DataFileManager.Tests
         private int Run(string exe, string scenario, string[] args)
         {
             ProcessStartInfo info = new ProcessStartInfo("mono");
-            info.Arguments = Quote(Path.Combine(ProgramDir, Path.GetFileName(exe)));
+            info.Arguments = Quote(exe);
             foreach (string arg in args)
             {
                 info.Arguments += " " + Quote(arg);
@@ -110,24 +102,11 @@ namespace DataFileManager.Tests
             return info.Invoke(target, args);
         }
 
-        /// <summary>Reads or sets a private field or property of the window.</summary>
+        /// <summary>Reads a private field or property of the window.</summary>
         public static T Get<T>(object target, string name)
         {
             FieldInfo field = target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             return (T)(field != null ? field.GetValue(target) : target.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target));
-        }
-
-        public static void Set(object target, string name, object value)
-        {
-            FieldInfo field = target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (field != null)
-            {
-                field.SetValue(target, value);
-            }
-            else
-            {
-                target.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
-            }
         }
 
         public void Dispose()
@@ -218,6 +197,12 @@ namespace DataFileManager.Tests
             }
         }
 
+        /// <summary>Runs the wired handler of a button or menu item as Step does.</summary>
+        public static void Press(DataFileManager form, string handler, Action<Form> answer = null, params string[] paths)
+        {
+            Step(() => Call(form, handler, null, EventArgs.Empty), answer, paths);
+        }
+
         /// <summary>
         /// Answers the dialogs as a user would, each as it shows, until the timer is disposed: a
         /// file or folder dialog gets the full path of the next of the paths and its Open, Save or
@@ -257,7 +242,7 @@ namespace DataFileManager.Tests
             return timer;
         }
 
-        private static IEnumerable<Control> Controls(Control parent)
+        internal static IEnumerable<Control> Controls(Control parent)
         {
             foreach (Control child in parent.Controls)
             {
