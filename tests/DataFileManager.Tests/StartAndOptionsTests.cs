@@ -25,6 +25,7 @@ namespace DataFileManager.Tests
                 { @"\PLC \initialize -E COM2:19200:8:1:2 pass-pw", "True Normal PLC - | COM2:19200:8:Odd:2 /pw" },
                 { @"\PLC \cf_download -U a.csv ./b*.csv USB", "True Normal PLC a.csv,b1.csv | USB /" },
                 { @"\PLC \cf_initialize -L-R-T COM4:BLUETOOTH", "True Normal PLC - | COM4:115200:7:None:1 /" },
+                { @"\PLC \cf_upload -L USB", "True Normal PLC - | USB /" },
                 { @"\PLC shared.ini", "True GUI PLC shared.ini |" },
                 { @"\HMI \download -CR-CF -RN proj.znv USB user-op pass-pw", "True Normal PD proj.znv | USB op/pw" },
                 { @"\normal \initialize -ALL 127.0.0.1:2600 pass-pw", "True Normal PD - | Ethernet:2600 /pw" },
