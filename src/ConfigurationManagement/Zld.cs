@@ -108,17 +108,18 @@ namespace DataFileManager.ConfigurationManagement
         }
 
         /// <summary>
-        /// CRC-16-CCITT (polynomial 0x1021, start value 0xFFFF).
+        /// The CRC of CMTFile.CalculateCRCccitt: a reflected CRC-16/CCITT, polynomial 0x8408, start
+        /// value 0, low bit first. The CRC of no bytes is 0, as the literal 0 of a missing file.
         /// </summary>
         public ushort CalculateCRCccitt(byte[] byteArray)
         {
-            ushort crc = 0xFFFF;
+            ushort crc = 0;
             foreach (byte b in byteArray)
             {
-                crc ^= (ushort)(b << 8);
+                crc ^= b;
                 for (int bit = 0; bit < 8; bit++)
                 {
-                    crc = (crc & 0x8000) != 0 ? (ushort)((crc << 1) ^ 0x1021) : (ushort)(crc << 1);
+                    crc = (crc & 1) != 0 ? (ushort)((crc >> 1) ^ 0x8408) : (ushort)(crc >> 1);
                 }
             }
             return crc;

@@ -186,9 +186,11 @@ namespace DataFileManager.Tests
         {
             using (ProgramRun run = NewRun(string.Empty))
             {
-                byte[] zld = MakeZld(Path.Combine(run.PcDir, "program.zld"), EnumPLCTypes.FC6A_C40XXXE, "LD M0 OUT Q0");
+                byte[] zld = MakeZld(Path.Combine(run.PcDir, "program.zld"), EnumPLCTypes.FC6A_C40XXXE, "123456789");
                 Run(run, nameof(UserProgramScenario));
                 Assert.Equal(zld, File.ReadAllBytes(Path.Combine(run.PcDir, "uploaded.zld")));
+                // The code's CRC (byte 32) is the comment file's CRC (CMTFile) of "123456789".
+                Assert.Equal(0x2189, BitConverter.ToUInt16(zld, 32));
 
                 // A command run writes the refusal's message into its run history.
                 MakeZld(Path.Combine(run.PcDir, "other.zld"), EnumPLCTypes.FC6A_C24XXXE, "LD M1");
