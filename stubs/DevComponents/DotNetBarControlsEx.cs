@@ -167,6 +167,17 @@ namespace DevComponents.DotNetBar.Controls
     public class DataGridViewX : DataGridView
     {
         public eScrollBarAppearance ScrollBarAppearance { get; set; }
+
+        /// <summary>A click on the check box of a DataGridViewCheckBoxXColumn sets the cell's value
+        /// at once (CellValueChanged), and the cell then shows its value again.</summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellContentClick(e);
+            if (e.ColumnIndex >= 0 && this.Columns[e.ColumnIndex] is DataGridViewCheckBoxXColumn)
+            {
+                this.EndEdit();
+            }
+        }
     }
 
     public class DataGridViewCheckBoxXColumn : DataGridViewCheckBoxColumn
