@@ -626,10 +626,10 @@ namespace DataFileManager.GUI
                     SubnetMask = tempSetSubnetMask,
                     DefaultGateWay = tempSetDefaultGateway,
                     SetPortNumber = tempSetPortNo,
-                    IsChangeIP = tempIsIPaddressChanged == "true" ? true : false,
-                    IsChangeSubnetMask = tempIsSubnetMaskChanged == "true" ? true : false,
-                    IsChangeDefaultGateway = tempIsDefaultGatewayChanged == "true" ? true : false,
-                    IsChangePort = tempIsPortNoChanged == "true" ? true : false,
+                    IsChangeIP = tempIsIPaddressChanged == "True" ? true : false,
+                    IsChangeSubnetMask = tempIsSubnetMaskChanged == "True" ? true : false,
+                    IsChangeDefaultGateway = tempIsDefaultGatewayChanged == "True" ? true : false,
+                    IsChangePort = tempIsPortNoChanged == "True" ? true : false,
                     IpSetting = tempIsIPSetting,
                    
                 };

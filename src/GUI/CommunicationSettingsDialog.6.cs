@@ -222,6 +222,8 @@ namespace DataFileManager.GUI
                     // The chosen row is stored as the file's 1-based "Current Row", as the target
                     // list dialog does, so the next start reads the same target.
                     new CommunicationDataSerializer(PDIPAddressIniPath).WriteValue(Path.GetFileName(PDIPAddressIniPath), "Other Settings", "Current Row", (GlobalObjects.SelectedIpNo + 1).ToString());
+                    // The download takes the chosen entry's change settings from here, as the start reads them.
+                    GlobalObjects.PDCommSettings.EthernetComm = new CommunicationDataSerializer(PDIPAddressIniPath).ReadIPAddress(PDIPAddressIniPath, GlobalObjects.PDCommSettings.EthernetComm, true);
                     if (cmbNetworkAdapter.SelectedItem != null)
                     {
                         GlobalFunctions.PreferenceIni.WriteValue("HMI Ethernet", "Network Adapter", cmbNetworkAdapter.SelectedItem.ToString());
@@ -420,9 +422,10 @@ namespace DataFileManager.GUI
                     dlg.SelectedRow = GlobalObjects.SelectedIpNo;
                     if (dlg.ShowDialog(this) == DialogResult.OK)
                     {
-                        // The dialog has replaced KeepIPAddressData; the grid is rebuilt from it
-                        // with the chosen row checked.
+                        // The dialog has replaced KeepIPAddressData and the file; the grid is rebuilt
+                        // from it with the chosen row checked, and the chosen entry's settings are taken.
                         GlobalObjects.SelectedIpNo = dlg.SelectedRow;
+                        GlobalObjects.PDCommSettings.EthernetComm = new CommunicationDataSerializer(PDIPAddressIniPath).ReadIPAddress(PDIPAddressIniPath, GlobalObjects.PDCommSettings.EthernetComm, true);
                         SetIPAddressPortNo();
                     }
                 }

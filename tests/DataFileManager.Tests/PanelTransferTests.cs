@@ -163,10 +163,15 @@ namespace DataFileManager.Tests
             {
                 byte[] project = Znv(0x20, 470);
                 File.WriteAllBytes(Path.Combine(run.PcDir, "Line2.znv"), project);
+                File.WriteAllText(Path.Combine(run.SettingsDir, "PDIPAddress.ini"), "[Other Settings]\nCurrent Row=1\nEntry Number=1\n[IP Address Settings 1]\nIP Address=127.0.0.1\n"
+                    + "Set IP Address=127.0.0.9\nSet Subnet Mask=255.0.0.0\nSet Default Gateway=0.0.0.0\nChange IPAddress=True\nIP Setting Type=Do not change\n");
 
                 Run(run, nameof(ProjectScenario));
 
-                Assert.Contains("ProjectName=Line2", File.ReadAllText(Hmi(run, "state.txt")));
+                string state = File.ReadAllText(Hmi(run, "state.txt"));
+                Assert.Contains("ProjectName=Line2", state);
+                Assert.Contains("ProjectIPAddress=127.0.0.9", state);
+                Assert.Contains("ProjectPort=2800", state);
                 Assert.Contains("Download Fonts=1", File.ReadAllText(run.PreferenceIni));
                 Assert.Equal(project, File.ReadAllBytes(Path.Combine(run.PcDir, "up", "Line2.znv")));
             }
@@ -174,6 +179,28 @@ namespace DataFileManager.Tests
 
         private static void ProjectScenario(DataFileManager form)
         {
+            // The saved target, which changes the panel's IP, is edited in the target list to change
+            // its port too, then chosen on the Ethernet tab.
+            ProgramRun.Step(ProgramRun.Get<Button>(form, "btnPDConnection").PerformClick, open =>
+            {
+                if (open is GUI.CommunicationSettingsDialog)
+                {
+                    ProgramRun.Call(open, "btnEthernet_Click", null, EventArgs.Empty);
+                    ProgramRun.Get<Button>(open, "btnPDTargetList").PerformClick();
+                }
+                else if (open is GUI.TargetIPAddressDialog)
+                {
+                    ((GUI.TargetIPAddressDialog)open).btnEdit.PerformClick();
+                }
+                else
+                {
+                    ProgramRun.Get<CheckBox>(open, "checkPortNo").Checked = true;
+                    ProgramRun.Get<DevComponents.Editors.IntegerInput>(open, "nudPortNo").Value = 2800;
+                }
+                ProgramRun.Get<Button>(open, "btnOK").PerformClick();
+            });
+            // After the download has changed the panel's settings the dialog opens again; it is taken as it is.
+            Answer<GUI.CommunicationSettingsDialog>(dialog => ProgramRun.Get<Button>(dialog, "btnOK").PerformClick());
             AnswerFileDialog("Line2.znv");
             Answer<GUI.DownloadProjectOptionDialog>(dialog =>
             {
