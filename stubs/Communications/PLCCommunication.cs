@@ -20,7 +20,8 @@
 //     slot<n>=<id>:<version>  the expansion module in slot n (1-based); also hmi_module, master_module,
 //                             slave<n>, bluetooth<n> in the same form; a missing key is an empty place
 //     mem.<op>.<address>=<value>   device memory (op M, R, TP, CP, D; bit devices keep one byte per
-//                             point); D8005/D8006 are the error codes, D8056 the battery voltage (mV)
+//                             point; M addresses end in 0-7, M7 is followed by M10); D8005/D8006 are
+//                             the error codes, D8056 the battery voltage (mV)
 // A firmware file gives its version by a "version=<n>" (and "revision=<n>") line in its text, or
 // else by the last number in its file name; the PLC then reports that version.
 // It answers over Ethernet only at SimulatedDevice.Address (any port) and always over USB.
@@ -660,10 +661,21 @@ namespace Communications
                 data = new byte[count];
                 for (int i = 0; i < count; i++)
                 {
-                    data[i] = (byte)s.GetInt("mem." + name + "." + (address + i), 0);
+                    data[i] = (byte)s.GetInt("mem." + name + "." + PointAddress(name, address, i), 0);
                 }
             }
             return ResultCode.Succeeded;
+        }
+
+        /// <summary>The address of the i-th point from address; M is numbered eight to a ten (M7, M10).</summary>
+        private static int PointAddress(string name, int address, int i)
+        {
+            if (name != "M")
+            {
+                return address + i;
+            }
+            int index = address / 10 * 8 + address % 10 + i;
+            return index / 8 * 10 + index % 8;
         }
 
         private static int DefaultWord(string name, int address)
@@ -687,7 +699,7 @@ namespace Communications
             int[] values = isWord ? Helper.ConvertByteToUshort(data).Select(w => (int)w).ToArray() : data.Select(b => (int)b).ToArray();
             for (int i = 0; i < values.Length; i++)
             {
-                string key = "mem." + name + "." + (address + i);
+                string key = "mem." + name + "." + PointAddress(name, address, i);
                 if (values[i] == 0 && DefaultWord(name, address + i) == 0)
                 {
                     s.Remove(key);

@@ -12,9 +12,10 @@ using Xunit;
 namespace DataFileManager.Tests
 {
     /// <summary>
-    /// The PLC controller jobs on the simulated PLC (an FC6A-C40XXXE over USB), each started from
-    /// its button, menu item or key with its dialogs answered: status, start and stop, device data
-    /// to and from CSV, clear, user program and system software download.
+    /// The PLC controller jobs on the simulated PLC (an FC6A-C40XXXE over USB, device data read also
+    /// on an FC5A-D12), each started from its button, menu item or key with its dialogs answered:
+    /// status, start and stop, device data to and from CSV, clear, user program and system software
+    /// download.
     /// </summary>
     public class PlcControllerTests
     {
@@ -117,10 +118,12 @@ namespace DataFileManager.Tests
 
         // --- 3. device data to and from CSV ---
 
-        [Fact]
-        public void ReadDeviceDataWritesTheCsvFiles()
+        [Theory]
+        [InlineData("")]
+        [InlineData("model=FC5A_D12\n")]
+        public void ReadDeviceDataWritesTheCsvFiles(string model)
         {
-            using (ProgramRun run = NewRun("mem.D.0=11\nmem.D.9=65535\nmem.M.1=1\nmem.M.15=1\n"))
+            using (ProgramRun run = NewRun(model + "mem.D.0=11\nmem.D.9=65535\nmem.M.1=1\nmem.M.17=1\n"))
             {
                 Run(run, nameof(ReadScenario));
                 Assert.Equal(new[] { "11,", "0,", "0,", "0,", "0,", "0,", "0,", "0,", "0,", "65535," }, File.ReadAllLines(Path.Combine(run.PcDir, "D0.csv")));
