@@ -1038,58 +1038,45 @@ namespace DataFileManager
 		private void FillNode(bool isSD, string loadPath, ref FileFolderInfo[] files, ref FileFolderInfo[] dirs, bool isOpenAllowed = false)
 		{
 			Node storageNode = this.GetStorageNode(isSD);
-			if (storageNode == null)
+			// A path the device does not have lists nothing and changes nothing.
+			if (storageNode == null || dirs == null)
 			{
 				return;
 			}
 
 			var entries = new List<FileFolderInfo>();
-			entries.AddRange(dirs ?? new FileFolderInfo[0]);
+			entries.AddRange(dirs);
 			entries.AddRange(files ?? new FileFolderInfo[0]);
 
 			this.Invoke((MethodInvoker)(() =>
 			{
-				this.AdvTreeViewBeginUpdate(this.advDirTreeView);
-				try
+				// The folders along loadPath that the tree lacks are made under their parents.
+				Node loaded = storageNode;
+				string folderPath = "/";
+				foreach (string name in loadPath.Split(new[] { '/', '\\' }, StringSplitOptions.RemoveEmptyEntries))
 				{
-					// Parents come before their children when the folders are taken by path length.
-					foreach (FileFolderInfo dir in entries.Where(i => i.Type != FileFolderType.File).OrderBy(i => NormalizeNodePath(i.FolderPath + i.Name).Length))
+					Node next = loaded.Nodes.Cast<Node>().FirstOrDefault(n => string.Compare(n.Text, name, true) == 0);
+					if (next == null)
 					{
-						Node parent = this.FindNodeByPath(storageNode, dir.FolderPath) ?? storageNode;
-						if (!this.IsNodeAllreadyExist(parent, dir.Name) && !this.IsFileNameSizeExceed(dir.Name))
+						next = new Node()
 						{
-							parent.Nodes.Add(new Node()
-							{
-								Tag = dir,
-								Text = dir.Name,
-								Image = global::DataFileManager.Properties.Resources.FolderClosed,
-								ImageExpanded = global::DataFileManager.Properties.Resources.FolderOpen,
-								ContextMenu = this.contextMenuStripFolderNode
-							});
-						}
-						if (isOpenAllowed)
-						{
-							parent.Expand();
-						}
+							Tag = new FileFolderInfo(FileFolderType.Folder, folderPath, name) { StorageType = ((FileFolderInfo)storageNode.Tag).StorageType },
+							Text = name,
+							Image = global::DataFileManager.Properties.Resources.FolderClosed,
+							ImageExpanded = global::DataFileManager.Properties.Resources.FolderOpen,
+							ContextMenu = this.contextMenuStripFolderNode
+						};
+						loaded.Nodes.Add(next);
 					}
-
-				}
-				finally
-				{
-					this.AdvTreeViewEndUpdate(this.advDirTreeView);
+					loaded = next;
+					folderPath += name + "/";
 				}
 
-				// The loaded folder and each folder below it keep the entries found directly in
-				// them, as LoadDirectories does.
-				Node loaded = this.FindNodeByPath(storageNode, loadPath);
-				if (loaded != null)
-				{
-					this.CacheFileList(loaded, entries);
-					this.RefreshFileTreeViewList(((FileFolderInfo)loaded.Tag).FileList);
-					this.tabControlInfo.SelectedTabIndex = (int)TabPageLayout.ExternalMemory;
-					this.advDirTreeView.SelectedNode = loaded;
-					this.UpdateAddressCombo(loadPath);
-				}
+				this.CacheFileList(loaded, entries, isOpenAllowed);
+				this.RefreshFileTreeViewList(((FileFolderInfo)loaded.Tag).FileList);
+				this.tabControlInfo.SelectedTabIndex = (int)TabPageLayout.ExternalMemory;
+				this.advDirTreeView.SelectedNode = loaded;
+				this.UpdateAddressCombo(loadPath);
 			}));
 		}
 
@@ -1103,16 +1090,14 @@ namespace DataFileManager
 		}
 
 		/// <summary>
-		/// The storage node under the device node: index 0 is SD and index 1 is USB.
+		/// The storage node under the device node, found by the storage type its FileFolderInfo
+		/// holds: SDCard (a PLC's card keeps the default type until the card is checked) or
+		/// USBCard. A node without its medium (Root) is not found.
 		/// </summary>
 		private Node GetStorageNode(bool isSD)
 		{
-			int index = isSD ? 0 : 1;
-			if (this.advDirTreeView.Nodes.Count == 0 || this.advDirTreeView.Nodes[0].Nodes.Count <= index)
-			{
-				return null;
-			}
-			return this.advDirTreeView.Nodes[0].Nodes[index];
+			var types = isSD ? new[] { PDStorageType.None, PDStorageType.SDCard } : new[] { PDStorageType.USBCard };
+			return this.advDirTreeView.Nodes.Count == 0 ? null : this.advDirTreeView.Nodes[0].Nodes.Cast<Node>().FirstOrDefault(n => n.Tag is FileFolderInfo info && types.Contains(info.StorageType));
 		}
 
 		/// <summary>
@@ -1141,18 +1126,23 @@ namespace DataFileManager
 		}
 
 		/// <summary>
-		/// Give every folder node at or below node the entries whose folder it is
+		/// Fill node and every folder below it, as LoadDirectories does, with the entries whose
+		/// folder it is: folder nodes that the entries no longer have go.
 		/// </summary>
-		private void CacheFileList(Node node, List<FileFolderInfo> entries)
+		private void CacheFileList(Node node, List<FileFolderInfo> entries, bool isOpenAllowed)
 		{
 			if (node.Tag is FileFolderInfo info)
 			{
 				string path = NormalizeNodePath(info.FolderPath + info.Name);
-				info.FileList = entries.Where(i => string.Compare(NormalizeNodePath(i.FolderPath), path, true) == 0).ToArray();
+				this.LoadDirectories(node, entries.Where(i => string.Compare(NormalizeNodePath(i.FolderPath), path, true) == 0).ToArray());
+			}
+			if (isOpenAllowed && node.Nodes.Count > 0)
+			{
+				node.Expand();
 			}
 			foreach (Node child in node.Nodes)
 			{
-				this.CacheFileList(child, entries);
+				this.CacheFileList(child, entries, isOpenAllowed);
 			}
 		}
 

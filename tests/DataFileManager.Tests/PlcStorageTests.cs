@@ -52,11 +52,25 @@ namespace DataFileManager.Tests
             Assert.Equal(new[] { "sub1", "a.bin", "b.txt" }, ListNames(form));
 
             ComboBox address = ProgramRun.Get<ComboBox>(form, "cmbAddressBox");
-            address.Text = "/SD/sub1";
-            ProgramRun.Step(() => ProgramRun.Call(form, "cmbAddressBox_KeyPress", address, new KeyPressEventArgs((char)Keys.Enter)));
-            Assert.Equal(new[] { "c.txt" }, ListNames(form));
+            Action<string> type = path =>
+            {
+                address.Text = path;
+                ProgramRun.Step(() => ProgramRun.Call(form, "cmbAddressBox_KeyPress", address, new KeyPressEventArgs((char)Keys.Enter)));
+            };
+            // Made after the start, two levels below the loaded card; then X goes from the card.
+            Directory.CreateDirectory(Path.Combine(Card, "sub1", "B", "C", "X"));
+            File.WriteAllText(Path.Combine(Card, "sub1", "B", "f.txt"), "f");
+            type("/SD/sub1/B");
+            Assert.Equal(new[] { "C", "f.txt" }, ListNames(form));
+            Assert.Equal("sub1(B(C(X())))", Folders(tree.Nodes[0].Nodes[0]));
+            Directory.Delete(Path.Combine(Card, "sub1", "B", "C", "X"));
+            type("/SD/sub1");
+            Assert.Equal(new[] { "B", "c.txt" }, ListNames(form));
+            Assert.Equal("sub1(B(C()))", Folders(tree.Nodes[0].Nodes[0]));
             Assert.Equal("/SD/sub1", address.Text);
         }
+
+        private static string Folders(Node node) => string.Join(" ", node.Nodes.Cast<Node>().Select(n => n.Text + "(" + Folders(n) + ")"));
 
         [Fact]
         public void DroppedFileAndFolderAreDownloadedToTheCard() => Run(nameof(DownloadScenario));
