@@ -768,6 +768,9 @@ namespace DataFileManager
                 {
                     folderPath = ffi.FolderPath + ffi.Name; 
                 }
+                // The device lists a path that names no medium from the medium probed last, so the
+                // selected folder's own medium is probed again, as a node click does.
+                _ = (ffi.StorageType == PDStorageType.SDCard) ? IsSDCardPD() : IsUSBCardPD();
                 LoadFileFolderList(folderPath, advDirTreeView.SelectedNode);
             }
         }

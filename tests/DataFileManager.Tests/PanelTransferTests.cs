@@ -134,6 +134,12 @@ namespace DataFileManager.Tests
                 list.SelectedNodes.Add(node);
             }
             Job(form, "deleteToolStripMenuItem", () => !shows(list.Nodes, "a.txt"));
+
+            // Refresh lists the card's folder, not the same-named one on a USB memory now inserted (USB1).
+            Directory.CreateDirectory(Device("USB1", "renamed"));
+            ProgramRun.Call(form, "advDirTreeView_NodeClick", tree, new TreeNodeMouseEventArgs(tree.SelectedNode = sd.Nodes.Cast<Node>().Single(n => n.Text == "renamed")));
+            File.WriteAllText(Device("SD", "renamed", "new.csv"), "3");
+            Job(form, "btnPDRefresh", () => shows(list.Nodes, "new.csv"));
         }
 
         [Fact]
