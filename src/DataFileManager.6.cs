@@ -641,12 +641,13 @@ namespace DataFileManager {
         }
 
         /// <summary>
-        /// A node that already has children is expanded and rebuilt from its cached listing. A node
-        /// without children uses its cached listing if that listing is non-empty. Otherwise it asks
-        /// the device for the folder contents, which is a slower round trip.
+        /// A node that already has children and a cached listing is expanded and rebuilt from it. A
+        /// node without children uses its cached listing if that listing is non-empty. Otherwise
+        /// (also a folder made along a typed address) it asks the device for the folder contents,
+        /// which is a slower round trip.
         /// </summary>
         void RefreshTreeViewNodeAfterDirSelection(Node parent, EnumFileOperation fileOperation) {
-            if (parent.Nodes.Count > 0) {
+            if (parent.Nodes.Count > 0 && (parent.Tag as FileFolderInfo)?.FileList != null) {
                 this.ExpandNode(parent);
                 FileFolderInfo parentInfo = parent.Tag as FileFolderInfo;
                 if (parentInfo != null) {

@@ -63,6 +63,9 @@ namespace DataFileManager.Tests
             type("/SD/sub1/B");
             Assert.Equal(new[] { "C", "f.txt" }, ListNames(form));
             Assert.Equal("sub1(B(C(X())))", Folders(tree.Nodes[0].Nodes[0]));
+            // sub1 clicked after the typed path below it shows its own content.
+            ProgramRun.Step(() => ProgramRun.Call(form, "advDirTreeView_NodeClick", tree, new TreeNodeMouseEventArgs(tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0])));
+            Assert.Equal(new[] { "B", "c.txt" }, ListNames(form));
             Directory.Delete(Path.Combine(Card, "sub1", "B", "C", "X"));
             type("/SD/sub1");
             Assert.Equal(new[] { "B", "c.txt" }, ListNames(form));
