@@ -35,17 +35,26 @@ namespace DataFileManager.ConfigurationManagement
             bool hasCodFile = false;
             bool hasCmtFile = false;
 
-            // File bytes are appended in list order, while the header writes records as cod first,
+            // File bytes are appended in the same order as the header writes records: cod first,
             // then cmt, then the rest.
             for (int i = 0; i < fileList.Count; i++)
             {
                 ZLDFileInfo target = fileList[i];
-                binaryData.AddRange(target.FileBinaryData);
                 if (target.FiletypeID == ZLDFileTypeID.codfile)
                     hasCodFile = true;
                 else if (target.FiletypeID == ZLDFileTypeID.cmtfile)
                     hasCmtFile = true;
             }
+
+            foreach (ZLDFileInfo item in fileList)
+                if (item.FiletypeID == ZLDFileTypeID.codfile)
+                    binaryData.AddRange(item.FileBinaryData);
+            foreach (ZLDFileInfo item in fileList)
+                if (item.FiletypeID == ZLDFileTypeID.cmtfile)
+                    binaryData.AddRange(item.FileBinaryData);
+            foreach (ZLDFileInfo item in fileList)
+                if (item.FiletypeID != ZLDFileTypeID.codfile && item.FiletypeID != ZLDFileTypeID.cmtfile)
+                    binaryData.AddRange(item.FileBinaryData);
 
             byte[] alreadybytes = binaryData.ToArray();
             // The cod and cmt records are always present. When the caller supplies neither, a
