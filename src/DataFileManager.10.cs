@@ -119,7 +119,7 @@ namespace DataFileManager
         /// <summary>
         /// Maps the Linux device roots "/exmem/A" and "/exmem/B" to the localized USB1 and USB2
         /// names. For example, "/exmem/A/log/a.csv" becomes "/USB1/log/a.csv" when the name is
-        /// "USB1". Paths shorter than the 8-character prefix are returned unchanged.
+        /// "USB1". Other paths are returned unchanged.
         /// </summary>
         string ConvertPathForLinux(string path)
         {
@@ -136,6 +136,10 @@ namespace DataFileManager
                 else if (sysRoot.Equals("/exmem/B"))
                 {
                     tempPath = "/" + XMLResourceManager.Default.GetMLString("USB2_HG2J_0", "USB2");
+                }
+                else
+                {
+                    return tempPath;
                 }
 
                 tempPath = tempPath + path.Substring("/exmem/A".Length);
