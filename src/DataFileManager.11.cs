@@ -630,7 +630,7 @@ namespace DataFileManager
                     
                     if (filefolderList[i].FileList != null)
                     {
-                        retVal.AddRange(GetFilePath(filefolderList[i].FileList));
+                        retVal.AddRange(GetFilePath(filefolderList[i].FileList, includeFolder));
                     }
                 }
             }
