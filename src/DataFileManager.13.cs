@@ -645,6 +645,8 @@ namespace DataFileManager
         catch (Exception ex)
         {
           CommonClasses.DataClasses.ErrorLogHandler.ErrorLogHandler.Instance.AddErrorLog(new CommonClasses.DataClasses.ErrorLogHandler.ErrorLog(ex.Message, ex.StackTrace, Globals.Enums.ErrorType.Exception));
+          isChangeNetwork = false;
+          progressList.Add(Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("DOWNLOAD_0", "Download"), Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("WNV_FAILED_50", "Failed."), -1);
         }
         finally
         {
