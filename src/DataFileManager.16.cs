@@ -278,15 +278,11 @@ namespace DataFileManager
                                 }
                                 // Work out how many files of the failed entry were not
                                 // transferred. completeCount counts every file that reached 100%,
-                                // so subtracting the files of all earlier entries leaves the count
-                                // finished inside entry i. For example, with entries of 3 and 5
-                                // files and a failure in the second after completeCount reached 5,
-                                // 5 - 3 = 2 finished, so 5 - 2 = 3 failed.
-                                int fileCountCompletedLastFolder = completeCount;
-                                for (int j = 0; j < i; j++)
-                                {
-                                    fileCountCompletedLastFolder -= tmpFileFullPath[j].Length;
-                                }
+                                // so subtracting the files of the earlier entries already
+                                // downloaded leaves the count finished inside entry i. For example,
+                                // with entries of 3 and 5 files and a failure in the second after
+                                // completeCount reached 5, 5 - 3 = 2 finished, so 5 - 2 = 3 failed.
+                                int fileCountCompletedLastFolder = completeCount - downloadedCount;
                                 // The value is reused to hold the files still pending, not the
                                 // ones finished.
                                 fileCountCompletedLastFolder = tmpFileFullPath[i].Length - fileCountCompletedLastFolder;
