@@ -110,9 +110,13 @@ namespace DataFileManager
                             }
                             else
                             {
-								// uint.Parse throws on non-hex text. The finally block below still
-								// closes the progress dialog and releases semOperation.
-								uint tmpPwd = uint.Parse( CommandPassword, System.Globalization.NumberStyles.HexNumber );
+								// Non-hex text is reported as a failed protection removal.
+								uint tmpPwd;
+								if ( !uint.TryParse( CommandPassword, System.Globalization.NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmpPwd ) )
+								{
+									this.ShowMessageBox( XMLResourceManager.Default.GetMLString( "IDS_PasswordError03", "Program protect cancel is failed." ), XMLResourceManager.Default.GetMLString( "IDS_MESSAGE_102", "Error" ), MessageBoxButtons.OK, MessageBoxIcon.Error );
+									return;
+								}
 
 								// (ushort)tmpPwd keeps only the low 16 bits, so any hex digits
 								// beyond four are dropped.
@@ -383,7 +387,12 @@ namespace DataFileManager
                             }
                             else
                             {
-								uint tmpPwd = uint.Parse( CommandPassword, System.Globalization.NumberStyles.HexNumber );
+								uint tmpPwd;
+								if ( !uint.TryParse( CommandPassword, System.Globalization.NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmpPwd ) )
+								{
+									this.ShowMessageBox( XMLResourceManager.Default.GetMLString( "IDS_PasswordError03", "Program protect cancel is failed." ), XMLResourceManager.Default.GetMLString( "IDS_MESSAGE_102", "Error" ), MessageBoxButtons.OK, MessageBoxIcon.Error );
+									return;
+								}
 
 								// (ushort)tmpPwd keeps only the low 16 bits, so any hex digits
 								// beyond four are dropped. For example, "1234" gives 0x12 and then
@@ -816,8 +825,8 @@ namespace DataFileManager
 		}
 
 		/// <summary>
-		/// The .zld file is uploaded on a background thread. This thread never closes the progress
-		/// dialog or releases semOperation, so both stay held after it ends.
+		/// The .zld file is uploaded on a background thread. This thread closes the progress
+		/// dialog and releases semOperation when it ends.
 		/// </summary>
 		private void UploadZLDFromPLC()
 		{
@@ -827,6 +836,8 @@ namespace DataFileManager
 			{
 				Thread.CurrentThread.CurrentCulture = GlobalFunctions.ConvertCurrentCulture(Thread.CurrentThread);
 				semOperation.Wait();
+			  try
+			  {
 
 				this.ShowProgressBarDialog( DataFileManagerOperation.UploadUserProgram );
 
@@ -871,6 +882,12 @@ namespace DataFileManager
 						this.ShowPLCErrorMessage( ulReturn, DataFileManagerOperation.UploadUserProgram );
 					}
 				}
+			  }
+			  finally
+			  {
+				this.CloseProgressBarDialog();
+				semOperation.Release();
+			  }
 			}
 			);
 
