@@ -348,12 +348,12 @@ namespace DataFileManager
                                         // that token.
                                         break;
                                     }
-                                    // A wildcard becomes a regex by replacing "*" with ".*". Other
-                                    // regex characters are not escaped, and the pattern is not
-                                    // anchored. For example, "a*.zld" becomes "a.*.zld", which
-                                    // also matches "xa1bzld" because "." matches any character.
+                                    // A wildcard becomes a regex by escaping the name and turning
+                                    // "*" into ".*". The pattern is anchored at both ends, so
+                                    // "a*.zld" matches only names that start with "a" and end
+                                    // with ".zld".
                                     string searchRule =
-                                        Path.GetFileName(tmpCommandLineArray[CommandSilentOption + fileIndexCount]).Replace("*", ".*");
+                                        "^" + Regex.Escape(Path.GetFileName(tmpCommandLineArray[CommandSilentOption + fileIndexCount])).Replace("\\*", ".*") + "$";
                                     foreach (string tmp in Directory.GetFiles(soureceDirectory))
                                     {
                                         if (Regex.IsMatch(Path.GetFileName(tmp), searchRule, RegexOptions.IgnoreCase))
@@ -1051,7 +1051,7 @@ namespace DataFileManager
                                     {
                                         break;
                                     }
-                                    string searchRule = Path.GetFileName(tmpCommandLineArray[CommandSilentOption + fileIndexCount]).Replace("*", ".*");
+                                    string searchRule = "^" + Regex.Escape(Path.GetFileName(tmpCommandLineArray[CommandSilentOption + fileIndexCount])).Replace("\\*", ".*") + "$";
                                     foreach (string tmp in Directory.GetFiles(soureceDirectory))
                                     {
                                         if (Regex.IsMatch(Path.GetFileName(tmp), searchRule, RegexOptions.IgnoreCase))

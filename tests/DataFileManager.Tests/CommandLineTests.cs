@@ -133,8 +133,10 @@ namespace DataFileManager.Tests
                 PlcCard(run);
                 Pc(run, "a1.csv", "a1");
                 Pc(run, "a2.csv", "a2");
+                Pc(run, "ba.csv", "ba");
                 Run(run, "\\PLC", "-S", "\\cf_download", "-U", Path.Combine(run.PcDir, "a*.csv"), "USB");
                 Assert.True(File.Exists(Plc(run, "sd/FCDATA01/PROGRAM/a2.csv")));
+                Assert.False(File.Exists(Plc(run, "sd/FCDATA01/PROGRAM/ba.csv")));
 
                 Directory.CreateDirectory(Pc(run, "up"));
                 Run(run, "\\PLC", "-S", "\\cf_upload", "-L-T", Pc(run, "up"), "USB");
