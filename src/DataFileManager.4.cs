@@ -393,7 +393,7 @@ namespace DataFileManager
                 // embedded ZNV data; any other path is opened directly as a ZNV file. Either way
                 // the stream is disposed with the reader, and a missing file or short stream ends
                 // up in the catch as a false result.
-                using (Stream readStream = projectFilePath.EndsWith(".ZNX", true, CultureInfo.CurrentCulture) ? ExtractZNVDataFromZNX(projectFilePath): new FileStream(projectFilePath, FileMode.Open))
+                using (Stream readStream = projectFilePath.EndsWith(".ZNX", true, CultureInfo.CurrentCulture) ? ExtractZNVDataFromZNX(projectFilePath): new FileStream(projectFilePath, FileMode.Open, FileAccess.Read))
                 {
                     using (BinaryReader binaryReader = new BinaryReader(readStream))
                     {
