@@ -84,9 +84,12 @@ namespace DataFileManager
                         {
                             // This runs only after success in Normal mode. The old directory view
                             // no longer matches the card, so it is reset to the root "/".
-                            ClearDirandFileTreeView();
-                            advDirTreeView.SelectedIndex = 0;
-                            UpdateAddressCombo("/");
+                            this.Invoke((MethodInvoker)delegate
+                            {
+                                ClearDirandFileTreeView();
+                                advDirTreeView.SelectedIndex = 0;
+                                UpdateAddressCombo("/");
+                            });
 
                              // This code runs on a worker thread, so the tab change is marshalled
                              // to the control's thread.
