@@ -66,7 +66,7 @@ namespace DataFileManager.GUI
         private void SetIPAddressPortNo()
         {
             // The handler is detached while the grid is rebuilt, so rebinding does not raise
-            // edits, and it is reattached at the end. The early return below skips the reattach.
+            // edits, and it is reattached at the end. The early return below also reattaches it.
             this.dgvTargetList.CellValueChanged -= dgvTargetList_CellValueChanged;
             if (this.cmbNetworkAdapter.SelectedItem != null)
             {
@@ -87,6 +87,7 @@ namespace DataFileManager.GUI
                         MessageBox.Show(temp, temp1, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.DialogResult = DialogResult.None;
                         this.cmbNetworkAdapter.Focus();
+                        this.dgvTargetList.CellValueChanged += dgvTargetList_CellValueChanged;
                         return;
                     }
                 }
