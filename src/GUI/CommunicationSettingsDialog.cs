@@ -188,10 +188,11 @@ namespace DataFileManager.GUI
             var stopBits = commSettings.SerialComm.StopBits;
             cmbStopBits.SelectedIndex = cmbStopBits.FindString(stopBits.ToString(), 0);
 
-            // A port-only load returns here and skips the timeout, network, packet and Bluetooth
-            // fields as well as the flag restore below.
+            // A port-only load restores the flag and returns here, skipping the timeout, network,
+            // packet and Bluetooth fields.
             if (portSettingOnly)
             {
+                commSettings.SerialComm.IsUSBCdcUsed = commSettingsSerialCommIsUsbCdcUsed;
                 return;
             }
 
