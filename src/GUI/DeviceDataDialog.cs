@@ -375,7 +375,7 @@ namespace DataFileManager.GUI
                 // Limits are only recalculated while the count editor is enabled.
                 if (this.nudDataCount.Enabled)
                 {
-                    DeviceInfo selectedDevice = DeviceList[cmbDataType.SelectedIndex];
+                    DeviceInfo selectedDevice = getSelectedDevice();
                     int selectedDevMaxDataCount = calcDeviceDataMaxDataCount(selectedDevice, nudAdressNumber.Value);
 
                     setMaxFornudDataCount(selectedDevMaxDataCount, selectedDevice);
@@ -398,7 +398,7 @@ namespace DataFileManager.GUI
             {
                 if (this.nudDataCount.Enabled)
                 {
-                    DeviceInfo selectedDevice = DeviceList[cmbDataType.SelectedIndex];
+                    DeviceInfo selectedDevice = getSelectedDevice();
 
                     // Idec octet form calc handling
                     if (isDeviceInIdecOctetFormat(selectedDevice))
@@ -461,7 +461,7 @@ namespace DataFileManager.GUI
                     }
                 }
 
-                DeviceInfo selectedDevice = DeviceList[cmbDataType.SelectedIndex];
+                DeviceInfo selectedDevice = getSelectedDevice();
                 // The limit is computed from the device's Start, so the count editor first allows
                 // the device's full range.
                 int selectedDevMaxDataCount = calcDeviceDataMaxDataCount(selectedDevice, nudAdressNumber.MinValue);
@@ -511,6 +511,24 @@ namespace DataFileManager.GUI
         {
             // This counts every address from 0 through End. For example, End 99 gives 100.
             return device.End + 1;
+        }
+
+        /// <summary>
+        /// Device shown in the combo box
+        /// </summary>
+        /// <returns></returns>
+        private DeviceInfo getSelectedDevice()
+        {
+            if (Operation != DataFileManagerOperation.PDWriteDeviceData && Operation != DataFileManagerOperation.PDReadDeviceData)
+            {
+                foreach (DeviceInfo device in DeviceList)
+                {
+                    string key;
+                    if (TCEiniAtt.TryGetValue(device.Name, out key) && this.cmbDataType.Text == key)
+                        return device;
+                }
+            }
+            return DeviceList[cmbDataType.SelectedIndex];
         }
 
         /// <summary>
