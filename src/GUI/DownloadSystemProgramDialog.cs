@@ -203,9 +203,9 @@ namespace DataFileManager.GUI
             EnumCompareVersion compareRevisionCPU = GetVersionCompareStatus(plcRevision, selectCPURevision, isForceDownload);
 
             string plcFWVersionCPU = ConvertVerFormatFromIntToStr(plcVersion, plcRevision);
-            // Either a higher version or a higher revision is enough to download. When neither is
-            // higher, the skip reason comes from the version comparison.
-            if (compareVersionCPU == EnumCompareVersion.VersionUp || compareRevisionCPU == EnumCompareVersion.VersionUp)
+            // A higher version, or the same version with a higher revision, is enough to download.
+            // Otherwise the skip reason comes from the version comparison.
+            if (compareVersionCPU == EnumCompareVersion.VersionUp || (compareVersionCPU == EnumCompareVersion.VersionSame && compareRevisionCPU == EnumCompareVersion.VersionUp))
             {
                 if (FuncDownloadSystemProgramForSub(selectCPUVersion) == false)
                 {
@@ -1998,7 +1998,10 @@ namespace DataFileManager.GUI
                         {
                             this.Cursor = Cursors.WaitCursor;
                             this.Enabled = false;                            
-                            this.DownloadSystemProgram(CPUType.CPU_SUB, true);
+                            if (this.DownloadSystemProgram(CPUType.CPU_SUB, true) == null)
+                            {
+                                this.ResetControls();
+                            }
                         }
                         else
                         {
@@ -2750,6 +2753,9 @@ namespace DataFileManager.GUI
                                             "PLC cannot be stopped. Stop Input setting is enabled and the input is turned OFF.\n" +
                                             "Please check Function Area Settings and status for inputs of PLC.\n"),
                                             xmlResourceManager.GetMLString("SYSTEM_PROGRAM_DOWNLOAD_TITLE"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        downloadSuccessful = false;
+                                        this.isDownloadSuccessful = false;
+                                        return false;
                                     }
                                     else
                                     {
@@ -2806,6 +2812,8 @@ namespace DataFileManager.GUI
                                     this.isDownloadSuccessful = false;
                                 }
 
+                                downloadSuccessful = false;
+                                this.isDownloadSuccessful = false;
                                 return false;
                             };
                             // The check box, not forceDL, decides whether versions are compared.
