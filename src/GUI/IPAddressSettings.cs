@@ -138,7 +138,7 @@ namespace DataFileManager.GUI
 
       // The grid always keeps at least one row. The last remaining entry is blanked instead of
       // removed, which makes it the empty-list placeholder.
-      if (webServerUnitSettingsGrid.Rows.Count > 1)
+      if (webServerUnitSettingsGrid.Rows.Count > 1 && webServerUnitSettingsGrid.SelectedRows.Count > 0)
       {
         // After removal the next row shifts into this index, so selecting it moves the selection
         // to the following entry.
