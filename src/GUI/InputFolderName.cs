@@ -42,7 +42,7 @@ namespace DataFileManager.GUI
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            char[] invalidFileChars = Path.GetInvalidPathChars();            
+            char[] invalidFileChars = Path.GetInvalidFileNameChars();            
             if (txtFolderName.Text.Trim().Length == 0)
             {
                 MessageBox.Show(XMLResourceManager.Default.GetMLString("FOLDER_NAME_VALIDATION_ERROR_0", "Enter the folder name."),

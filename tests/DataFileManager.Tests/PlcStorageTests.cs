@@ -120,11 +120,18 @@ namespace DataFileManager.Tests
         private static void MakeRenameDeleteScenario(DataFileManager form)
         {
             AdvTree tree = Start(form);
+            bool refused = false;
             ProgramRun.Press(form, "toolStripMenuItemStrageNodeMakeFolder_Click", dialog =>
             {
-                ProgramRun.Get<Control>(dialog, "txtFolderName").Text = "made";
-                ProgramRun.Get<Button>(dialog, "btnOK").PerformClick();
+                // A name with a path separator is refused (its message answered) and the dialog stays.
+                foreach (string name in new[] { "a/b", "made" })
+                {
+                    ProgramRun.Get<Control>(dialog, "txtFolderName").Text = name;
+                    ProgramRun.Get<Button>(dialog, "btnOK").PerformClick();
+                    refused |= dialog.DialogResult == DialogResult.Retry;
+                }
             });
+            Assert.True(refused);
             Assert.Contains("made", ListNames(form));
             Assert.True(Directory.Exists(Path.Combine(Card, "made")));
 
