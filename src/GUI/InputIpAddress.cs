@@ -72,7 +72,8 @@ namespace DataFileManager.GUI
 
             // Check port no
             int portNo = -1;
-            int.TryParse(this.txtPortNo.Text, out portNo);
+            if (!int.TryParse(this.txtPortNo.Text, out portNo))
+                portNo = -1;
             if (string.IsNullOrEmpty(txtPortNo.Text) || portNo < InputIpAddress.minPortNo || portNo > InputIpAddress.maxPortNo)
             {
                 if(!string.IsNullOrEmpty(txtPortNo.Text))
