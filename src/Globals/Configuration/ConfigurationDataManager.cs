@@ -33,12 +33,12 @@ namespace DataFileManager.Globals.Configuration
         }
 
         /// <summary>
-        /// After this call, Instance keeps returning the same object and the constructor never runs
-        /// again, so the assembly is not reloaded.
+        /// After this call, the next Instance access builds a new object and reloads the assembly.
         /// </summary>
         public void ReleaseConfigurationDataAssembly()
         {
             configurationDataAssembly = null;
+            _instance = null;
         }
 
         public string GetConfigurationResourceName(ConfigurationFolder configurationFolder,string fileName)
