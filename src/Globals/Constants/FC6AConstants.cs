@@ -106,10 +106,10 @@ namespace DataFileManager.Globals.Constants
         public const int DataRegisterForIPAddressOfConnection4 = 8362;
         public const int DataRegisterForIPAddressOfConnection5 = 8366;
         /// <summary>
-        /// These entries break the four-register spacing used by connections 1 to 5.
+        /// These entries keep the four-register spacing used by connections 1 to 5.
         /// </summary>
-        public const int DataRegisterForIPAddressOfConnection6 = 8369;
-        public const int DataRegisterForIPAddressOfConnection7 = 8377;
+        public const int DataRegisterForIPAddressOfConnection6 = 8370;
+        public const int DataRegisterForIPAddressOfConnection7 = 8374;
         public const int DataRegisterForIPAddressOfConnection8 = 8378;
         public const int BatteryVoltageAddress = 8056;
         public const int DefaultFilterForAnalogInput = 10;
