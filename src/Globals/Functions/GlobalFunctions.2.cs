@@ -664,8 +664,7 @@ namespace DataFileManager.Globals.Functions
                 }
 
                 // Split keeps an empty final token when the string ends with ';'; the loop below
-                // stops one short of the last token, so input is expected to end with ';' or its
-                // last segment is dropped.
+                // skips only that empty final token, so a last segment without ';' is kept.
                 tokens = tagString.Split(seperator);
 
                 // String.Split always returns at least one element, so this branch is never taken
@@ -679,7 +678,7 @@ namespace DataFileManager.Globals.Functions
                 {
                     // Segments are rebuilt one by one, each followed by ';', so the order of the
                     // other tags is preserved and only tags starting with textType are replaced.
-                    for (int i = 0; i < tokens.Length - 1; i++)
+                    for (int i = 0; i < tokens.Length - (tokens[tokens.Length - 1].Length == 0 ? 1 : 0); i++)
                     {
                         if (tokens[i].StartsWith(textType))
                         {
