@@ -572,12 +572,11 @@ namespace DataFileManager.Globals.Functions
                         int tempTenth = (int)(allocationNumber % 100 / 10);					//tenth
                         int i = (int)(allocationNumber % 10);
 
-                        // numberOfWord is split into hundreds, tens and units in base 8 within
-                        // base 10. A numberOfWord of 8 or more still adds decimal tens, so
-                        // tempTenth can pass 2 by more than one step while only one carry is
-                        // applied below.
-                        tempHundred = tempHundred + (numberOfWord / 8 / 10);
-                        tempTenth = tempTenth + (numberOfWord / 8 % 10);
+                        // numberOfWord is split into hundreds, tens and units, with eight units
+                        // per ten and three tens per hundred. The tens are carried into the
+                        // hundreds below.
+                        tempHundred = tempHundred + (numberOfWord / 8 / 3);
+                        tempTenth = tempTenth + (numberOfWord / 8 % 3);
                         i = i + (numberOfWord % 8);
                         if (i > 7)
                         {
@@ -588,8 +587,8 @@ namespace DataFileManager.Globals.Functions
                         // carries to the hundred, giving 100.
                         if (tempTenth > 2)
                         {
-                            tempHundred++;
-                            tempTenth = tempTenth - 3;
+                            tempHundred = tempHundred + tempTenth / 3;
+                            tempTenth = tempTenth % 3;
                         }
 
                         allocationNumber = tempHundred * 100 + tempTenth * 10 + i;
@@ -796,7 +795,8 @@ namespace DataFileManager.Globals.Functions
 
                     if (ShouldBeInTalviniaOctalFormat(operandType))
                     {
-                        value = IntegerToTalviniaOctal(TalviniaOctalToInteger(uint.Parse(operand.Substring(numberStart))) - decrementValue);
+                        long octalValue = TalviniaOctalToInteger(uint.Parse(operand.Substring(numberStart)));
+                        value = (octalValue < decrementValue) ? 0 : IntegerToTalviniaOctal((uint)(octalValue - decrementValue));
                     }
                     else
                     {
@@ -1309,9 +1309,11 @@ namespace DataFileManager.Globals.Functions
 
                 foreach (string subFolder in Directory.GetDirectories(sourceFolder))
                 {
-                    // The recursive result is ignored, so a failure in a subfolder does not change
-                    // this method's return value.
-                    CopyFolder(subFolder, Path.Combine(destFolder, Path.GetFileName(subFolder)));
+                    // A failure in a subfolder makes this method return false.
+                    if (!CopyFolder(subFolder, Path.Combine(destFolder, Path.GetFileName(subFolder))))
+                    {
+                        return false;
+                    }
                 }
 
                 isCopied = true;
