@@ -102,9 +102,9 @@ namespace DataFileManager.Globals.Functions
                   // The touch model uses one file name as the ladder instruction set, the same one
                   // the ladder path uses as its instruction set.
                   plcInstructionSetFileNameOfLadder = "FT1A-Touch.xml";
-                  // Unlike the other FT1A cases, the touch model takes its instruction tag range
-                  // from its own tag range file, not from FT1AInstructionTagRange.xml.
-                  plcInstructionTangRangeFileName = "FT1A-TouchTagRange.xml";
+                  // Like the other FT1A cases, the touch model takes its instruction tag range
+                  // from FT1AInstructionTagRange.xml.
+                  plcInstructionTangRangeFileName = "FT1AInstructionTagRange.xml";
                   break;
   default:
                   // Non-FT1A types use the ladder configuration. In that path
@@ -361,17 +361,18 @@ namespace DataFileManager.Globals.Functions
                   currentPLC = "FC6A-C40XXXEJ";
                   break;
 
-              // The book FC6A cases assign neither the instruction set nor the instruction info
-              // file name, and the other FC6A cases leave the instruction set name unset. Those
-              // fields keep whatever an earlier call stored, so the loaded files depend on which
-              // PLC was configured before.
+              // The FC6A cases leave the instruction set name unset. That field keeps whatever an
+              // earlier call stored, so the loaded file depends on which PLC was configured
+              // before.
               case EnumPLCTypes.FC6A_D16XXCEE:
+                  plcInstructionInfoFileName = "FC6A-Brick-InstructionInfo.xml";
                   plcTagRangeFileName = "FC6A-D16XXCEETagRange.xml";
                   enumPLCTypes = EnumPLCTypes.FC6A_D16XXCEE;
                   currentPLC = "FC6A-D16XXCEE";
                   break;
 
               case EnumPLCTypes.FC6A_D32XXCEE:
+                  plcInstructionInfoFileName = "FC6A-Brick-InstructionInfo.xml";
                   plcTagRangeFileName = "FC6A-D32XXCEETagRange.xml";
                   enumPLCTypes = EnumPLCTypes.FC6A_D32XXCEE;
                   currentPLC = "FC6A-D32XXCEE";
