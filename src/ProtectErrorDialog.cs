@@ -213,9 +213,9 @@ namespace DataFileManager
                     return false;
                 }
 
-                for (int i = 0; i < password.Length - 1; i++)
+                for (int i = 0; i < password.Length; i++)
                 {
-                    if (!Char.IsDigit(password[i]))
+                    if (!Uri.IsHexDigit(password[i]))
                     {
                         MessageBox.Show(this.xmlResourceLoader.GetMLString("IDS_PasswordError02", "Password must be 4-digit hex decimal."),
                          this.xmlResourceLoader.GetMLString("IDS_MESSAGE_102", "Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
