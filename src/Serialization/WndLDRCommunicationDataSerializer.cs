@@ -131,6 +131,7 @@ namespace DataFileManager.Serialization
 
             INIFile communicationIniFile = INICollection.Instance.GetINIFile(iniFilePath);
 
+            communicationIniFile.WriteValue("USB", "COM Port", communicationSettings.SerialComm.COMPort);
             communicationIniFile.WriteValue("USB", "TimeOut", communicationSettings.SerialComm.TimeOut.ToString());
             communicationIniFile.WriteValue("USB", "Retry", communicationSettings.SerialComm.Retry.ToString());
             communicationIniFile.WriteValue("USB", "Network", communicationSettings.SerialComm.NetworkSelected == CommunicationSettings.NetWork.OneToOne ? OneToOne : OneToN);
