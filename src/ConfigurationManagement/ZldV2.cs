@@ -243,7 +243,6 @@ namespace DataFileManager.ConfigurationManagement
             for (int i = 0; i < fileList.Count; i++)
             {
                 ZLDFileInfo zldFileInfo = (ZLDFileInfo)fileList[i];
-                tmpList1.AddRange(zldFileInfo.FileBinaryData);
 
                 if (zldFileInfo.FiletypeID == ZLDFileTypeID.codfile)
                 {
@@ -258,6 +257,17 @@ namespace DataFileManager.ConfigurationManagement
                     bOLD = true;
                 }
             }
+
+            // The data follows the entries' order: code files, then comment files, then the rest.
+            foreach (ZLDFileInfo zldFileInfo in fileList)
+                if (zldFileInfo.FiletypeID == ZLDFileTypeID.codfile)
+                    tmpList1.AddRange(zldFileInfo.FileBinaryData);
+            foreach (ZLDFileInfo zldFileInfo in fileList)
+                if (zldFileInfo.FiletypeID == ZLDFileTypeID.cmtfile)
+                    tmpList1.AddRange(zldFileInfo.FileBinaryData);
+            foreach (ZLDFileInfo zldFileInfo in fileList)
+                if (zldFileInfo.FiletypeID != ZLDFileTypeID.codfile && zldFileInfo.FiletypeID != ZLDFileTypeID.cmtfile)
+                    tmpList1.AddRange(zldFileInfo.FileBinaryData);
             var encData = tmpList1.ToArray();
 
             // One entry per list item, plus one zero entry for each of the three kinds that is
@@ -291,9 +301,7 @@ namespace DataFileManager.ConfigurationManagement
 
 
             bCod = false;
-            // Entries are emitted by kind (code, comment, other), but encData keeps list order.
-            // Start addresses therefore match the data only if fileList already holds code files
-            // first, then comment files, then the rest.
+            // Entries are emitted by kind (code, comment, other), in the same order as encData.
             for (int i = 0; i < fileList.Count; i++)
             {
                 ZLDFileInfo zldFileInfo = (ZLDFileInfo)fileList[i];
