@@ -35,12 +35,12 @@ namespace DataFileManager
                     System.Threading.Thread.CurrentThread.CurrentCulture = GlobalFunctions.ConvertCurrentCulture(System.Threading.Thread.CurrentThread);
                     // Runs on a background thread so the wait below does not block the UI.
                     // Controls are touched only through Invoke.
-                    Task<Communications.ResultCode> uploadResult = this.DownloadFileFolder(downloadPath, ofd.FileNames);
-                    if (uploadResult != null)
+                    Task<Communications.ResultCode> downloadTask = this.DownloadFileFolder(downloadPath, ofd.FileNames);
+                    if (downloadTask != null)
                     {
                         // The Task is null-checked, but DownloadFileFolder always returns one.
-                        uploadResult.Wait();
-                        if (uploadResult.Result == Communications.ResultCode.NoError)
+                        downloadTask.Wait();
+                        if (downloadTask.Result == Communications.ResultCode.NoError)
                         {
                             this.LoadFileFolderList(downloadPath, node);
                             this.UpdateAddressCombo(downloadPath);
@@ -62,11 +62,11 @@ namespace DataFileManager
                 new System.Threading.Thread(() =>
                 {
                     System.Threading.Thread.CurrentThread.CurrentCulture = GlobalFunctions.ConvertCurrentCulture(System.Threading.Thread.CurrentThread);
-                    Task<Communications.ResultCode> uploadResult = this.DownloadFileFolder(downloadPath, new string[] { folderDialog.SelectedPath });
-                    if (uploadResult != null)
+                    Task<Communications.ResultCode> downloadTask = this.DownloadFileFolder(downloadPath, new string[] { folderDialog.SelectedPath });
+                    if (downloadTask != null)
                     {
-                        uploadResult.Wait();
-                        if (uploadResult.Result == Communications.ResultCode.NoError)
+                        downloadTask.Wait();
+                        if (downloadTask.Result == Communications.ResultCode.NoError)
                         {
                             this.LoadFileFolderList(downloadPath, node);
                             this.UpdateAddressCombo(downloadPath);
@@ -160,7 +160,7 @@ namespace DataFileManager
                     }
                     // Stays None when a panel has no selected node and is not a Linux device. None
                     // is not NoError, so that case takes the communication-error branch below.
-                    Communications.ResultCode uploadResult = Communications.ResultCode.None;
+                    Communications.ResultCode downloadResult = Communications.ResultCode.None;
                     if (GlobalObjects.MachineType != MachineType.PLC)
                     {
                         if (selectedInfo != null)
@@ -169,22 +169,22 @@ namespace DataFileManager
                             {
                                 storageType = Communications.PDStorageType.PDExternalMem;
                             }
-                            uploadResult = this.PDCommunication.GetFileList(storageType, dlPath, false, ref infos);
+                            downloadResult = this.PDCommunication.GetFileList(storageType, dlPath, false, ref infos);
                         }
                         else if (selectedInfo == null && Helper.IsLinuxSeries) // Current storage is linux device
                         {
-                            uploadResult = this.PDCommunication.GetFileList(Communications.PDStorageType.PDInternalMem, dlPath, false, ref infos);
+                            downloadResult = this.PDCommunication.GetFileList(Communications.PDStorageType.PDInternalMem, dlPath, false, ref infos);
                         }
                     }
                     else
                     {
-                        uploadResult = this.PLCCommunication.GetFileList(dlPath, false, out infos);
+                        downloadResult = this.PLCCommunication.GetFileList(dlPath, false, out infos);
                     }
 
 
                     // If the target folder cannot be listed, nothing is transferred and every
                     // collected local file is logged as failed.
-                    if (uploadResult == Communications.ResultCode.TransferFileError)
+                    if (downloadResult == Communications.ResultCode.TransferFileError)
                     {
                         this.ShowMessageBox(XMLResourceManager.Default.GetMLString("ERROR_DOWNLOAD_FILE_NOTFOUND_0", "Folder to download files is not found."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         errCount = totalCount;
@@ -193,7 +193,7 @@ namespace DataFileManager
                             failExtractionFilePath.AddRange(tmpFileFullPath[j]);
                         }
                     }
-                    else if (uploadResult != Communications.ResultCode.NoError)
+                    else if (downloadResult != Communications.ResultCode.NoError)
                     {
                         this.ShowMessageBox(XMLResourceManager.Default.GetMLString("COMMUNICATION_ERROR_OCCURS._0", "Communication error occurs."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         errCount = totalCount;
@@ -251,28 +251,28 @@ namespace DataFileManager
                                 };
                                 // PasswordWrapper receives the download action and the operation
                                 // type, and its result is taken as the outcome for this entry.
-                                uploadResult = PasswordWrapper(actionPDDownload, DataFileManagerOperation.PDDownloadToExternal);
+                                downloadResult = PasswordWrapper(actionPDDownload, DataFileManagerOperation.PDDownloadToExternal);
                             }
                             else
                             {
-                                uploadResult = this.PLCCommunication.DownloadFile(downloadList[i], dlPath, progress);
+                                downloadResult = this.PLCCommunication.DownloadFile(downloadList[i], dlPath, progress);
                             }
 
-                            if (uploadResult != Communications.ResultCode.NoError)
+                            if (downloadResult != Communications.ResultCode.NoError)
                             {
-                                if (uploadResult == Communications.ResultCode.TransferFileError)
+                                if (downloadResult == Communications.ResultCode.TransferFileError)
                                 {
                                     this.ShowMessageBox(XMLResourceManager.Default.GetMLString("ERROR_DOWNLOAD_FILE_NOTFOUND_0", "Folder to download files is not found."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
-                                else if (uploadResult == Communications.ResultCode.NotAvailableOperation)
+                                else if (downloadResult == Communications.ResultCode.NotAvailableOperation)
                                 {
                                     this.ShowMessageBox(XMLResourceManager.Default.GetMLString("THE_SD_MEMORY_CARD_IS_WRITE_PR_0", "The External Memory Device is write protected."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
-                                else if (uploadResult == Communications.ResultCode.Unsupported)
+                                else if (downloadResult == Communications.ResultCode.Unsupported)
                                 {
                                     this.ShowMessageBox(XMLResourceManager.Default.GetMLString("FW_NOT_SUPPORTED_HG", "Cannot access to the Operator interface.&#xA;Downloading the system software of version 4.55 or higher is required for access."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
-                                else if (uploadResult != Communications.ResultCode.Cancel && uploadResult != Communications.ResultCode.DataOperationFileReferencedAnotherProcess)
+                                else if (downloadResult != Communications.ResultCode.Cancel && downloadResult != Communications.ResultCode.DataOperationFileReferencedAnotherProcess)
                                 {
                                     this.ShowMessageBox(XMLResourceManager.Default.GetMLString("COMMUNICATION_ERROR_OCCURS._0", "Communication error occurs."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
@@ -358,7 +358,7 @@ namespace DataFileManager
                     }
                     // Returns the result of the last transfer attempted, or of the listing if no
                     // transfer ran.
-                    return uploadResult;
+                    return downloadResult;
                 }
                 catch (Exception ex)
                 {

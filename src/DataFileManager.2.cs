@@ -228,18 +228,18 @@ namespace DataFileManager
                         //upload [/option] <PATH> <CONNECTION>
                         CommandOptions = GetCommandOptions(tmpCommandLineArray, CommandSilentOption + 3, out fileIndex);
 
-                        // At least one option is required, and every option must be "P". CultOK
-                        // records that "P" was seen.
+                        // At least one option is required, and every option must be "P".
+                        // hasProgramOption records that "P" was seen.
                         if (0 == CommandOptions.Length)
                         {
                             return false;
                         }
-                        bool CultOK = false;
+                        bool hasProgramOption = false;
                         foreach (string optionchar in CommandOptions)
                         {
                             if (0 == string.Compare(optionchar, "P", true))
                             {
-                                CultOK = true;
+                                hasProgramOption = true;
                             }
                             // Any option other than "P" rejects the command, even when a "P" is
                             // also present.
@@ -248,7 +248,7 @@ namespace DataFileManager
                                 return false;
                             }
                         }
-                        if (!CultOK)
+                        if (!hasProgramOption)
                         {
                             return false;
                         }
@@ -924,7 +924,7 @@ namespace DataFileManager
                         }
                         // At least one of P, A, L, OP or ALL must be present. R, C and W are
                         // accepted only alongside one of these.
-                        bool cultReady = false;
+                        bool hasUploadTargetOption = false;
                         foreach (string optionchar in CommandOptions)
                         {
                             if (0 == string.Compare(optionchar, "P", true) ||
@@ -934,7 +934,7 @@ namespace DataFileManager
                                 0 == string.Compare(optionchar, "ALL", true)
                                 )
                             {
-                                cultReady = true;
+                                hasUploadTargetOption = true;
                             }
                             if (0 != string.Compare(optionchar, "P", true) &&
                                 0 != string.Compare(optionchar, "R", true) &&
@@ -949,7 +949,7 @@ namespace DataFileManager
                                 return false;
                             }
                         }
-                        if (!cultReady)
+                        if (!hasUploadTargetOption)
                         {
                             return false;
                         }

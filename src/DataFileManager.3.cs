@@ -590,9 +590,8 @@ namespace DataFileManager
                         // downloaded and an argument error is shown.
                         foreach (var path in CommandPaths)
                         {
-                            // Despite its name, invalidPath is true when the name is valid.
-                            var invalidPath = Helper.IsVaildFileOrFolderName(Path.GetFileName(path));
-                            if (!invalidPath)
+                            var isValidName = Helper.IsVaildFileOrFolderName(Path.GetFileName(path));
+                            if (!isValidName)
                             {
                                 isValidFileOrFolderName = false;
                                 break;

@@ -154,7 +154,7 @@ namespace DataFileManager
             {
                 // Only certificate and key types are checked before sending. INI files skip the
                 // check and go straight to the download.
-                int num = 0;
+                int transferAnswer = 0;
                 // Launching TLS verification, if failed, exit task
                 if (mqttCmdOptType == Communications.PLCMQTTorServerFunctionCmdOptType.MQTTCA ||
                     mqttCmdOptType == Communications.PLCMQTTorServerFunctionCmdOptType.MQTTCERT ||
@@ -256,19 +256,20 @@ namespace DataFileManager
                     }
                 }
                 
-                // The actual transfer runs only after every check has passed. execProcess then
-                // reports the result of the transfer.
-                num = this.PLCCommunication.HandleMQTTCertificateDownload(mqttCmdOptType, downloadFilePathName, out Communications.MQTTorServerFunctionStatus mqttStatus);
-                execProcess(mqttCmdOptType, num, mqttStatus);
+                // The actual transfer runs only after every check has passed.
+                // ReportMqttFileDownloadResult then reports the result of the transfer.
+                transferAnswer = this.PLCCommunication.HandleMQTTCertificateDownload(mqttCmdOptType, downloadFilePathName, out Communications.MQTTorServerFunctionStatus mqttStatus);
+                ReportMqttFileDownloadResult(mqttCmdOptType, transferAnswer, mqttStatus);
             });
         }
 
         /// <summary>
         /// Reports the end of an MQTT or server-function file download in the log window: one
         /// file sent when the device stored it, else one failed, which is also shown as a message.
-        /// num is the library's answer number for the transfer, status what the device did.
+        /// transferAnswer is the library's answer number for the transfer, status what the device
+        /// did.
         /// </summary>
-        private void execProcess(Communications.PLCMQTTorServerFunctionCmdOptType type, int num, Communications.MQTTorServerFunctionStatus status)
+        private void ReportMqttFileDownloadResult(Communications.PLCMQTTorServerFunctionCmdOptType type, int transferAnswer, Communications.MQTTorServerFunctionStatus status)
         {
             bool stored = status == Communications.MQTTorServerFunctionStatus.Stored;
             UpdateLogWindow(DataFileManagerOperation.DownloadUserProgram, stored ? 1 : 0, stored ? 0 : 1, stored ? new string[0] : new string[] { type.ToString() });

@@ -340,7 +340,7 @@ namespace DataFileManager.GUI
         private bool DoSearch()
         {
             bool isSearched = false;
-            if (!GetAvailableUDPPort())
+            if (!IsSearchPortInUse())
             {
                 ipSearchingResult = SearchMICRO();
                 isSearched = ipSearchingResult.Count > 0;
@@ -350,12 +350,12 @@ namespace DataFileManager.GUI
         }
 
         /// <summary>
-        /// check UDP port available.
+        /// Checks whether another socket already listens on the search port.
         /// </summary>
         /// <returns></returns>
-        public bool GetAvailableUDPPort()
+        public bool IsSearchPortInUse()
         {
-            bool UDIPAddressListStatus = false;
+            bool isPortInUse = false;
             IPGlobalProperties tProperties = IPGlobalProperties.GetIPGlobalProperties();
             foreach (IPEndPoint p in tProperties.GetActiveUdpListeners())
             {
@@ -363,12 +363,12 @@ namespace DataFileManager.GUI
                 // skipped.
                 if (p.Port == 52945)
                 {
-                    UDIPAddressListStatus = true;
+                    isPortInUse = true;
                     break;
                 }
             }
 
-            return UDIPAddressListStatus;
+            return isPortInUse;
         }
 
         /// <summary>
@@ -378,9 +378,9 @@ namespace DataFileManager.GUI
         public List<IPAddressSearchingCDC> SearchMICRO()
         {
             SendRequest();
-            var sendData = Receive();
+            var receivedData = Receive();
 
-            return AddRevDataToCDC(sendData);
+            return AddRevDataToCDC(receivedData);
         }
 
         /// <summary>
@@ -846,7 +846,7 @@ namespace DataFileManager.GUI
         private Dictionary<Tuple<string, string>, Tuple<uint, uint>> GetMICROAccessRange(List<string> addressList)
         {
             // UDP port 52945 must be not used by other application except this program,              
-            if (GetAvailableUDPPort())
+            if (IsSearchPortInUse())
             {
                 return null;
             }

@@ -748,11 +748,11 @@ namespace DataFileManager.GUI
                 listBoxConnTarget.Items.Clear();
                 if (d_type == 0) //PLC
                 {
-                    var fc6a = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_FT1APROLITE_0", "FT1A Pro/Lite");
+                    var ft1aProLite = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_FT1APROLITE_0", "FT1A Pro/Lite");
                     var ft1a24 = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_FT1A24_0", "FT1A-24");
                     var ft1a40 = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_FT1A40_0", "FT1A-40");
                     var ft1a48 = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_FT1A48_0", "FT1A-48");
-                    var fc6a_2 = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_FC6A_0", "FC6A Series");
+                    var fc6a = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_FC6A_0", "FC6A Series");
                     var fc5a = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_FC5A_0", "FC5A Series");
                     var fc5aD12 = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_FC5AD12_0", "FC5A-D12X1E");
                     var fc4a = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_FC4A_0", "FC4A Series");
@@ -762,15 +762,15 @@ namespace DataFileManager.GUI
                         case 0:
                             // Empty strings are added as spacer rows between model names. Code
                             // that reads the selection must skip them.
-                            listBoxConnTarget.Items.Add(fc6a_2);
-                            listBoxConnTarget.Items.Add("");
                             listBoxConnTarget.Items.Add(fc6a);
+                            listBoxConnTarget.Items.Add("");
+                            listBoxConnTarget.Items.Add(ft1aProLite);
                             listBoxConnTarget.Items.Add("");
                             listBoxConnTarget.Items.Add(fc5aD12);
                             break;
                         //* ethernet
                         case 1:
-                            listBoxConnTarget.Items.Add(fc6a_2);
+                            listBoxConnTarget.Items.Add(fc6a);
                             listBoxConnTarget.Items.Add("");
                             listBoxConnTarget.Items.Add(ft1a24);
                             listBoxConnTarget.Items.Add("");
@@ -782,7 +782,7 @@ namespace DataFileManager.GUI
                             break;
                         //* Serial
                         default:
-                            listBoxConnTarget.Items.Add(fc6a_2);
+                            listBoxConnTarget.Items.Add(fc6a);
                             listBoxConnTarget.Items.Add("");
                             listBoxConnTarget.Items.Add(ft1a24);
                             listBoxConnTarget.Items.Add("");
@@ -798,8 +798,8 @@ namespace DataFileManager.GUI
                 }
                 else if (d_type == 1) //PD
                 {
-                    var hg2j1j = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_FT2J1J_0", "FT2J/1J Series");
-                    var hg2j1j_s = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_HG2J1J_0", "HG2J/1J Series");
+                    var ft2j1j = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_FT2J1J_0", "FT2J/1J Series");
+                    var hg2j1j = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_HG2J1J_0", "HG2J/1J Series");
                     var hg5g_v = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_HG5G4G3G2G_V_0", "HG5G/4G/3G/2G-V Series");
                     var hg4g3g = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_HG4G3G_0", "HG4G/3G Series");
                     var hg2f5t = XMLResourceManager.Default.GetMLString("CONNECTION_TARGET_HG2G5F5T_0", "HG2G-5F/5T Series");
@@ -819,9 +819,9 @@ namespace DataFileManager.GUI
                         // Every d_port value other than 0 lists the Ethernet targets for the HMI,
                         // a longer list than USB that adds the two J/1J series first.
                         default:
-                            listBoxConnTarget.Items.Add(hg2j1j);
+                            listBoxConnTarget.Items.Add(ft2j1j);
                             listBoxConnTarget.Items.Add("");
-                            listBoxConnTarget.Items.Add(hg2j1j_s);
+                            listBoxConnTarget.Items.Add(hg2j1j);
                             listBoxConnTarget.Items.Add("");
                             listBoxConnTarget.Items.Add(hg5g_v);
                             listBoxConnTarget.Items.Add("");

@@ -143,10 +143,10 @@ namespace DataFileManager.GUI
 
                     // The flags travel as text into AddTargetList, which parses them back.
                     // bool.ToString gives "True" or "False", which Boolean.TryParse reads again.
-                    string usingDefaultItem = item.IsChangeIP.ToString();
-                    string usingSubnetDefaultItem = item.IsChangeSubnetMask.ToString();
-                    string usingGatewayDefaultItem = item.IsChangeDefaultGateway.ToString();
-                    string usingPortNoDefaultItem = item.IsChangePort.ToString();
+                    string changeIP = item.IsChangeIP.ToString();
+                    string changeSubnetMask = item.IsChangeSubnetMask.ToString();
+                    string changeDefaultGateway = item.IsChangeDefaultGateway.ToString();
+                    string changePortNo = item.IsChangePort.ToString();
 
                     string ipSetting = item.IpSetting;
                     // Entries are added in the same order as their rows. Edits stay in this list
@@ -154,7 +154,7 @@ namespace DataFileManager.GUI
                     // on OK.
                     this.addressListForDialog.Add(new WindOINV3.CDC.IPAddressDataWithChangeCDC(item));
 
-                    this.AddTargetList(ip, targetPortNo, usingDefaultItem, setIP, usingSubnetDefaultItem, setSubnet, usingGatewayDefaultItem, setDefaultGateway, usingPortNoDefaultItem, setPortNo, ipSetting);
+                    this.AddTargetList(ip, targetPortNo, changeIP, setIP, changeSubnetMask, setSubnet, changeDefaultGateway, setDefaultGateway, changePortNo, setPortNo, ipSetting);
                 }
 
                 // SelectedRow is set by the caller before the dialog is shown. If it is negative

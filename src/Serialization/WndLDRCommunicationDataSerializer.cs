@@ -18,7 +18,7 @@ namespace DataFileManager.Serialization
         private string talviniaFolderName;
         private string windLDRFolderName;
         private string iniFilePath;
-        private string TempFolderPath;
+        private string iniFolderPath;
 
         private const string OneToOne = "1To1";
         private const string OneToN = "1ToN";
@@ -29,7 +29,7 @@ namespace DataFileManager.Serialization
             this.iniFilePath = iniFilePath;
             // This holds the folder containing the INI file. The IP address fallback takes its
             // parent folder to find sibling program folders.
-            TempFolderPath = Path.GetDirectoryName(iniFilePath);
+            iniFolderPath = Path.GetDirectoryName(iniFilePath);
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace DataFileManager.Serialization
                     // Runs only when IPAddress.ini has no sections. The fallback files are looked
                     // for in sibling folders of the folder holding the INI file, one level above
                     // it, not inside it.
-                    var serializerWindLdrFolderName = Path.GetDirectoryName(TempFolderPath) + Path.DirectorySeparatorChar + "WindLDR";
+                    var serializerWindLdrFolderName = Path.GetDirectoryName(iniFolderPath) + Path.DirectorySeparatorChar + "WindLDR";
                     var serializerWindLDRFileName = serializerWindLdrFolderName + Path.DirectorySeparatorChar + "IPAddress.ini";
 
                     if (System.IO.File.Exists(serializerWindLDRFileName))
@@ -216,7 +216,7 @@ namespace DataFileManager.Serialization
                         ipAddressIniFile = iniCollection.GetINIFile(IPAddressFile);
                     }
 
-                    var serializerWindLdrNetFolderName = Path.GetDirectoryName(TempFolderPath) + Path.DirectorySeparatorChar + "WindLDR.NET";
+                    var serializerWindLdrNetFolderName = Path.GetDirectoryName(iniFolderPath) + Path.DirectorySeparatorChar + "WindLDR.NET";
                     var serializerWindLDRNETFileName = serializerWindLdrNetFolderName + Path.DirectorySeparatorChar + "IPAddress.ini";
 
                     // This check runs after the WindLDR copy, so if both folders hold an
