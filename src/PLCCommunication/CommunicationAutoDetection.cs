@@ -70,13 +70,13 @@ namespace DataFileManager.PLCCommunicationDetection
 			ushort stopBits;
 			totalCombinationTriedForPortNum = 0;
 			lblPort.Text = comportNoname;
-			int num = 0;
-			int num2 = 0;
-			num = totalNoOfDataBits * totalNoOfParity * totalNoOfStopBits * totalNoOfBaudRate;
-			num2 = 0;
-			while (num2 < num && !isAborted)
+			int combinationCount = 0;
+			int combinationIndex = 0;
+			combinationCount = totalNoOfDataBits * totalNoOfParity * totalNoOfStopBits * totalNoOfBaudRate;
+			combinationIndex = 0;
+			while (combinationIndex < combinationCount && !isAborted)
 			{
-				result = ExecuteSearchWithoutCOMport(num2, comportNoname, out baudRate, out dataBits, out parity, out stopBits);
+				result = ExecuteSearchWithoutCOMport(combinationIndex, comportNoname, out baudRate, out dataBits, out parity, out stopBits);
 				if (result)
 				{
 					GlobalObjects.PLCCommSettings.SerialComm.COMPort = comportNoname;
@@ -108,7 +108,7 @@ namespace DataFileManager.PLCCommunicationDetection
 				base.Update();
 				// Lets Cancel or closing the form set isAborted between tries.
 				Application.DoEvents();
-				num2++;
+				combinationIndex++;
 			}
 			Close();
 			return result;
@@ -118,10 +118,10 @@ namespace DataFileManager.PLCCommunicationDetection
 			IsFromCommand = fromCommand;
 			IsSilentMode = modesilent;
 			InitializeComponent();
-			XMLResourceManager @default = XMLResourceManager.Default;
-			parityNoneMultilingual = @default.GetMLString("NONE_0", "None");
-			parityEvenMultilingual = @default.GetMLString("IDS_EVEN", "Even");
-			parityOddMultilingual = @default.GetMLString("IDS_ODD", "Odd");
+			XMLResourceManager resources = XMLResourceManager.Default;
+			parityNoneMultilingual = resources.GetMLString("NONE_0", "None");
+			parityEvenMultilingual = resources.GetMLString("IDS_EVEN", "Even");
+			parityOddMultilingual = resources.GetMLString("IDS_ODD", "Odd");
 			MultiLanguage.Default.UpdateStrings(this);
 		}
 		/// <summary>
@@ -132,13 +132,13 @@ namespace DataFileManager.PLCCommunicationDetection
 		{
 			if (!IsFromCommand)
 			{
-				int num = 0;
-				int num2 = 0;
-				num = totalNoOfCOMPort * totalNoOfDataBits * totalNoOfParity * totalNoOfStopBits * totalNoOfBaudRate;
-				num2 = 0;
-				while (num2 < num && !isAborted)
+				int combinationCount = 0;
+				int combinationIndex = 0;
+				combinationCount = totalNoOfCOMPort * totalNoOfDataBits * totalNoOfParity * totalNoOfStopBits * totalNoOfBaudRate;
+				combinationIndex = 0;
+				while (combinationIndex < combinationCount && !isAborted)
 				{
-					isAutomaticDetectionSucceded = ExecuteSearch(num2);
+					isAutomaticDetectionSucceded = ExecuteSearch(combinationIndex);
 					if (isAutomaticDetectionSucceded)
 					{
 						// The settings saved here are the fields last set by ExecuteSearch, which
@@ -153,16 +153,17 @@ namespace DataFileManager.PLCCommunicationDetection
 						break;
 					}
 					Application.DoEvents();
-					num2++;
+					combinationIndex++;
 				}
 				// The failure message appears only when every combination was tried. A cancel, or
-				// a success that breaks out early, leaves num2 below num and shows nothing.
-				if (num2 >= num)
+				// a success that breaks out early, leaves combinationIndex below combinationCount
+				// and shows nothing.
+				if (combinationIndex >= combinationCount)
 				{
-					XMLResourceManager @default = XMLResourceManager.Default;
-					string mLString = @default.GetMLString("IDS_PLC_AutoCommunication_Fail_Message", "Automatic Detection Failed. Please check cabling, COM settings, and Communication mode in the Function Area Settings, and then try again.");
-					string mLString2 = @default.GetMLString("WINDLDR_0", "WINDLDR");
-					MessageBox.Show(mLString, mLString2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					XMLResourceManager resources = XMLResourceManager.Default;
+					string failMessage = resources.GetMLString("IDS_PLC_AutoCommunication_Fail_Message", "Automatic Detection Failed. Please check cabling, COM settings, and Communication mode in the Function Area Settings, and then try again.");
+					string title = resources.GetMLString("WINDLDR_0", "WINDLDR");
+					MessageBox.Show(failMessage, title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 				// Closing also raises FormClosing and FormClosed, which set isAborted.
 				Close();
@@ -176,44 +177,44 @@ namespace DataFileManager.PLCCommunicationDetection
 		/// </summary>
 		private bool ExecuteSearch(int index)
 		{
-			int num = totalCombinationTried++;
-			int num2;
+			int combinationIndex = totalCombinationTried++;
+			int remainder;
 			System.IO.Ports.Parity parity;
 			// The first 256*8*2*3 = 12288 tries use one stop bit and the rest use two. Together
 			// with the Shown loop limit this gives 24576 tries in all.
-			if (num >= totalNoOfCOMPort * totalNoOfBaudRate * totalNoOfDataBits * totalNoOfParity)
+			if (combinationIndex >= totalNoOfCOMPort * totalNoOfBaudRate * totalNoOfDataBits * totalNoOfParity)
 			{
 				stopBits = 2;
-				num2 = num - totalNoOfCOMPort * totalNoOfBaudRate * totalNoOfDataBits * totalNoOfParity;
+				remainder = combinationIndex - totalNoOfCOMPort * totalNoOfBaudRate * totalNoOfDataBits * totalNoOfParity;
 			}
 			else
 			{
 				stopBits = 1;
-				num2 = num;
+				remainder = combinationIndex;
 			}
 			// Parity is tried in the order Even, Odd, None. The stored code 0, 1 or 2 is cast to
 			// CommunicationSettings.Parity for the labels and the saved settings.
-			if (num2 >= totalNoOfCOMPort * totalNoOfBaudRate * totalNoOfDataBits * 2)
+			if (remainder >= totalNoOfCOMPort * totalNoOfBaudRate * totalNoOfDataBits * 2)
 			{
 				parity = System.IO.Ports.Parity.None;
 				this.parity = 2;
-				num2 -= totalNoOfCOMPort * totalNoOfBaudRate * totalNoOfDataBits * 2;
+				remainder -= totalNoOfCOMPort * totalNoOfBaudRate * totalNoOfDataBits * 2;
 			}
-			else if (num2 >= totalNoOfCOMPort * totalNoOfBaudRate * totalNoOfDataBits)
+			else if (remainder >= totalNoOfCOMPort * totalNoOfBaudRate * totalNoOfDataBits)
 			{
 				parity = System.IO.Ports.Parity.Odd;
 				this.parity = 1;
-				num2 -= totalNoOfCOMPort * totalNoOfBaudRate * totalNoOfDataBits;
+				remainder -= totalNoOfCOMPort * totalNoOfBaudRate * totalNoOfDataBits;
 			}
 			else
 			{
 				parity = System.IO.Ports.Parity.Even;
 				this.parity = 0;
 			}
-			if (num2 >= totalNoOfCOMPort * totalNoOfBaudRate)
+			if (remainder >= totalNoOfCOMPort * totalNoOfBaudRate)
 			{
 				dataBits = 8;
-				num2 -= totalNoOfCOMPort * totalNoOfBaudRate;
+				remainder -= totalNoOfCOMPort * totalNoOfBaudRate;
 			}
 			else
 			{
@@ -221,30 +222,30 @@ namespace DataFileManager.PLCCommunicationDetection
 			}
 			// Baud rates are tried in the order 9600, 115200, 57600, 38400, 19200, 4800, 2400,
 			// 1200, with 9600 first.
-			if (num2 >= totalNoOfCOMPort * 7)
+			if (remainder >= totalNoOfCOMPort * 7)
 			{
 				baudRate = 1200;
-				num2 -= totalNoOfCOMPort * 7;
+				remainder -= totalNoOfCOMPort * 7;
 			}
-			else if (num2 >= totalNoOfCOMPort * 6)
+			else if (remainder >= totalNoOfCOMPort * 6)
 			{
 				baudRate = 2400;
-				num2 -= totalNoOfCOMPort * 6;
+				remainder -= totalNoOfCOMPort * 6;
 			}
-			else if (num2 >= totalNoOfCOMPort * 5)
+			else if (remainder >= totalNoOfCOMPort * 5)
 			{
 				baudRate = 4800;
-				num2 -= totalNoOfCOMPort * 5;
+				remainder -= totalNoOfCOMPort * 5;
 			}
-			else if (num2 >= totalNoOfCOMPort * 4)
+			else if (remainder >= totalNoOfCOMPort * 4)
 			{
 				baudRate = 19200;
-				num2 -= totalNoOfCOMPort * 4;
+				remainder -= totalNoOfCOMPort * 4;
 			}
-			else if (num2 >= totalNoOfCOMPort * 3)
+			else if (remainder >= totalNoOfCOMPort * 3)
 			{
 				baudRate = 38400;
-				num2 -= totalNoOfCOMPort * 3;
+				remainder -= totalNoOfCOMPort * 3;
 				// An OpenNet controller skips 38400, 57600 and 115200. The try fails at once,
 				// before any label update or port access.
 				if (GlobalFunctions.PLCType == EnumPLCTypes.OpenNet)
@@ -252,19 +253,19 @@ namespace DataFileManager.PLCCommunicationDetection
 					return false;
 				}
 			}
-			else if (num2 >= totalNoOfCOMPort * 2)
+			else if (remainder >= totalNoOfCOMPort * 2)
 			{
 				baudRate = 57600;
-				num2 -= totalNoOfCOMPort * 2;
+				remainder -= totalNoOfCOMPort * 2;
 				if (GlobalFunctions.PLCType == EnumPLCTypes.OpenNet)
 				{
 					return false;
 				}
 			}
-			else if (num2 >= totalNoOfCOMPort)
+			else if (remainder >= totalNoOfCOMPort)
 			{
 				baudRate = 115200;
-				num2 -= totalNoOfCOMPort;
+				remainder -= totalNoOfCOMPort;
 				if (GlobalFunctions.PLCType == EnumPLCTypes.OpenNet)
 				{
 					return false;
@@ -276,8 +277,8 @@ namespace DataFileManager.PLCCommunicationDetection
 			}
 			if (m_SeekComPort)
 			{
-				// num2 is now 0..255 and becomes COM1..COM256.
-				ComPort = "COM" + ++num2;
+				// remainder is now 0..255 and becomes COM1..COM256.
+				ComPort = "COM" + ++remainder;
 			}
 			// Slower rates get longer reply timeouts: 400 ms at 1200 bps, 200 ms at 2400 bps, and
 			// 100 ms otherwise.
@@ -313,110 +314,110 @@ namespace DataFileManager.PLCCommunicationDetection
 			// try and Cancel can be clicked.
 			base.Update();
 			Application.DoEvents();
-			Communications.PLCCommunication pLCCommunication = new Communications.PLCCommunication();
-			pLCCommunication.InitializeConnection(ConnectionType.Serial, GlobalObjects.PLCCommSettings.GetDeviceNumber(), PLCType.independentFXA);
+			Communications.PLCCommunication plcCommunication = new Communications.PLCCommunication();
+			plcCommunication.InitializeConnection(ConnectionType.Serial, GlobalObjects.PLCCommSettings.GetDeviceNumber(), PLCType.independentFXA);
 			// Any result other than 1 means the port could not be set up with these settings, so
 			// move on to the next combination.
-			if (1 != (int)pLCCommunication.SetSerialSetting(ComPort, (BaudRate)baudRate, (dataBits != 7) ? Communications.DataBits.Eight : Communications.DataBits.Seven, parity, (stopBits == 1) ? System.IO.Ports.StopBits.One : System.IO.Ports.StopBits.Two, (int)timeOut, GlobalObjects.PLCCommSettings.SerialComm.PacketSizeNormalInBytes, (int)GlobalObjects.PLCCommSettings.SerialComm.TimeDelayBetweenPackets_Normal, GlobalObjects.PLCCommSettings.SerialComm.IsUseBlueTooth))
+			if (1 != (int)plcCommunication.SetSerialSetting(ComPort, (BaudRate)baudRate, (dataBits != 7) ? Communications.DataBits.Eight : Communications.DataBits.Seven, parity, (stopBits == 1) ? System.IO.Ports.StopBits.One : System.IO.Ports.StopBits.Two, (int)timeOut, GlobalObjects.PLCCommSettings.SerialComm.PacketSizeNormalInBytes, (int)GlobalObjects.PLCCommSettings.SerialComm.TimeDelayBetweenPackets_Normal, GlobalObjects.PLCCommSettings.SerialComm.IsUseBlueTooth))
 			{
 				return false;
 			}
-			PLCState pLCState = default(PLCState);
-			if (ResultCode.Ok != pLCCommunication.GetPLCState(ref pLCState))
+			PLCState plcState = default(PLCState);
+			if (ResultCode.Ok != plcCommunication.GetPLCState(ref plcState))
 			{
 				return false;
 			}
 			// The controller type read back is stored globally. Later OpenNet checks in these
 			// searches depend on it.
-			GlobalFunctions.PLCType = GlobalFunctions.GetEnumPLCFromPLCTypeCharacter((int)pLCState.PLCType);
+			GlobalFunctions.PLCType = GlobalFunctions.GetEnumPLCFromPLCTypeCharacter((int)plcState.PLCType);
 			return true;
 		}
 		private bool ExecuteSearchWithoutCOMport(int index, string comPort, out int baudRate, out ushort dataBits, out ushort parity, out ushort stopBits)
 		{
 			// Same decoding as ExecuteSearch but without the port digit: 8*2*3*2 = 96
 			// combinations. For example, 20 gives stop bits 1, Odd parity, 7 data bits, 19200 bps.
-			int num = totalCombinationTriedForPortNum++;
-			uint num2 = 0u;
-			int num3;
-			if (num >= totalNoOfBaudRate * totalNoOfDataBits * totalNoOfParity)
+			int combinationIndex = totalCombinationTriedForPortNum++;
+			uint timeoutMsec = 0u;
+			int remainder;
+			if (combinationIndex >= totalNoOfBaudRate * totalNoOfDataBits * totalNoOfParity)
 			{
 				stopBits = 2;
-				num3 = num - totalNoOfBaudRate * totalNoOfDataBits * totalNoOfParity;
+				remainder = combinationIndex - totalNoOfBaudRate * totalNoOfDataBits * totalNoOfParity;
 			}
 			else
 			{
 				stopBits = 1;
-				num3 = num;
+				remainder = combinationIndex;
 			}
-			System.IO.Ports.Parity parity2;
-			if (num3 >= totalNoOfBaudRate * totalNoOfDataBits * 2)
+			System.IO.Ports.Parity serialParity;
+			if (remainder >= totalNoOfBaudRate * totalNoOfDataBits * 2)
 			{
-				parity2 = System.IO.Ports.Parity.None;
+				serialParity = System.IO.Ports.Parity.None;
 				parity = 2;
-				num3 -= totalNoOfBaudRate * totalNoOfDataBits * 2;
+				remainder -= totalNoOfBaudRate * totalNoOfDataBits * 2;
 			}
-			else if (num3 >= totalNoOfBaudRate * totalNoOfDataBits)
+			else if (remainder >= totalNoOfBaudRate * totalNoOfDataBits)
 			{
-				parity2 = System.IO.Ports.Parity.Odd;
+				serialParity = System.IO.Ports.Parity.Odd;
 				parity = 1;
-				num3 -= totalNoOfBaudRate * totalNoOfDataBits;
+				remainder -= totalNoOfBaudRate * totalNoOfDataBits;
 			}
 			else
 			{
-				parity2 = System.IO.Ports.Parity.Even;
+				serialParity = System.IO.Ports.Parity.Even;
 				parity = 0;
 			}
-			if (num3 >= totalNoOfBaudRate)
+			if (remainder >= totalNoOfBaudRate)
 			{
 				dataBits = 8;
-				num3 -= totalNoOfBaudRate;
+				remainder -= totalNoOfBaudRate;
 			}
 			else
 			{
 				dataBits = 7;
 			}
-			if (num3 >= 7)
+			if (remainder >= 7)
 			{
 				baudRate = 1200;
-				num3 -= 7;
+				remainder -= 7;
 			}
-			else if (num3 >= 6)
+			else if (remainder >= 6)
 			{
 				baudRate = 2400;
-				num3 -= 6;
+				remainder -= 6;
 			}
-			else if (num3 >= 5)
+			else if (remainder >= 5)
 			{
 				baudRate = 4800;
-				num3 -= 5;
+				remainder -= 5;
 			}
-			else if (num3 >= 4)
+			else if (remainder >= 4)
 			{
 				baudRate = 19200;
-				num3 -= 4;
+				remainder -= 4;
 			}
-			else if (num3 >= 3)
+			else if (remainder >= 3)
 			{
 				baudRate = 38400;
-				num3 -= 3;
+				remainder -= 3;
 				if (GlobalFunctions.PLCType == EnumPLCTypes.OpenNet)
 				{
 					return false;
 				}
 			}
-			else if (num3 >= 2)
+			else if (remainder >= 2)
 			{
 				baudRate = 57600;
-				num3 -= 2;
+				remainder -= 2;
 				if (GlobalFunctions.PLCType == EnumPLCTypes.OpenNet)
 				{
 					return false;
 				}
 			}
-			else if (num3 >= 1)
+			else if (remainder >= 1)
 			{
 				baudRate = 115200;
-				num3--;
+				remainder--;
 				if (GlobalFunctions.PLCType == EnumPLCTypes.OpenNet)
 				{
 					return false;
@@ -428,28 +429,28 @@ namespace DataFileManager.PLCCommunicationDetection
 			}
 			if (baudRate == 1200)
 			{
-				num2 = timeout1200bpsInMsec;
+				timeoutMsec = timeout1200bpsInMsec;
 			}
 			else if (baudRate == 2400)
 			{
-				num2 = timeout2400bpsInMsec;
+				timeoutMsec = timeout2400bpsInMsec;
 			}
 			else
 			{
-				num2 = timeoutNormalInMsec;
+				timeoutMsec = timeoutNormalInMsec;
 			}
-			Communications.PLCCommunication pLCCommunication = new Communications.PLCCommunication();
-			pLCCommunication.InitializeConnection(ConnectionType.Serial, GlobalObjects.PLCCommSettings.GetDeviceNumber(), PLCType.independentFXA);
-			if (1 != (int)pLCCommunication.SetSerialSetting(comPort, (BaudRate)baudRate, (dataBits != 7) ? Communications.DataBits.Eight : Communications.DataBits.Seven, parity2, (stopBits == 1) ? System.IO.Ports.StopBits.One : System.IO.Ports.StopBits.Two, (int)num2, GlobalObjects.PLCCommSettings.SerialComm.PacketSizeNormalInBytes, (int)GlobalObjects.PLCCommSettings.SerialComm.TimeDelayBetweenPackets_Normal, GlobalObjects.PLCCommSettings.SerialComm.IsUseBlueTooth))
+			Communications.PLCCommunication plcCommunication = new Communications.PLCCommunication();
+			plcCommunication.InitializeConnection(ConnectionType.Serial, GlobalObjects.PLCCommSettings.GetDeviceNumber(), PLCType.independentFXA);
+			if (1 != (int)plcCommunication.SetSerialSetting(comPort, (BaudRate)baudRate, (dataBits != 7) ? Communications.DataBits.Eight : Communications.DataBits.Seven, serialParity, (stopBits == 1) ? System.IO.Ports.StopBits.One : System.IO.Ports.StopBits.Two, (int)timeoutMsec, GlobalObjects.PLCCommSettings.SerialComm.PacketSizeNormalInBytes, (int)GlobalObjects.PLCCommSettings.SerialComm.TimeDelayBetweenPackets_Normal, GlobalObjects.PLCCommSettings.SerialComm.IsUseBlueTooth))
 			{
 				return false;
 			}
-			PLCState pLCState = default(PLCState);
-			if (ResultCode.Ok != pLCCommunication.GetPLCState(ref pLCState))
+			PLCState plcState = default(PLCState);
+			if (ResultCode.Ok != plcCommunication.GetPLCState(ref plcState))
 			{
 				return false;
 			}
-			GlobalFunctions.PLCType = GlobalFunctions.GetEnumPLCFromPLCTypeCharacter((int)pLCState.PLCType);
+			GlobalFunctions.PLCType = GlobalFunctions.GetEnumPLCFromPLCTypeCharacter((int)plcState.PLCType);
 			return true;
 		}
 		/// <summary>
