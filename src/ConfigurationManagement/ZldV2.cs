@@ -48,7 +48,7 @@ namespace DataFileManager.ConfigurationManagement
             int fileInclude = 1;
             // The same zero is written as each entry's management number and, in the preamble, as
             // the End Of Header word.
-            ushort fileIncludeAdjust = 0;
+            ushort managementNumber = 0;
             // DivideZLDFile and IsIncludeSystemData read this value back at byte 2 and reject
             // anything other than 2.
             ushort fileFormat = 2;
@@ -68,65 +68,65 @@ namespace DataFileManager.ConfigurationManagement
             sofCRC = this.CalculateCRCccitt(systemSoftwareData);
 
             //Pbl+Cmt+Sofデータ
-            var tmpList1 = new List<byte>(binaryData.Length + cmtFileData.Length + systemSoftwareData.Length);
-            tmpList1.AddRange(binaryData);
-            tmpList1.AddRange(cmtFileData);
-            tmpList1.AddRange(systemSoftwareData);
+            var payloadBytes = new List<byte>(binaryData.Length + cmtFileData.Length + systemSoftwareData.Length);
+            payloadBytes.AddRange(binaryData);
+            payloadBytes.AddRange(cmtFileData);
+            payloadBytes.AddRange(systemSoftwareData);
             // This concatenation is used only to slice the CRC range below. This overload returns
             // the preamble and header only, so the caller must append the code, comment and image
             // bytes in this same order.
-            var encData = tmpList1.ToArray();
+            var payloadData = payloadBytes.ToArray();
 
             //ヘッダ作成
-            var tmpList2 = new List<byte>(binaryData.Length + cmtFileData.Length + systemSoftwareData.Length);
+            var headerBytes = new List<byte>(binaryData.Length + cmtFileData.Length + systemSoftwareData.Length);
             // The layout and the 96-byte data start assume the PLC type serializes to 2 bytes,
             // matching the UInt16 that IsIncludeSystemData reads at byte 8.
-            tmpList2.AddRange(BitConverter.GetBytes(this.GetPlcType(GlobalFunctions.PLCType)));                                      //PLC種別
-            tmpList2.AddRange(BitConverter.GetBytes(systemVersion));                                                                 //必須システムVersion
-            tmpList2.AddRange(BitConverter.GetBytes(0));                                                                             //予備
+            headerBytes.AddRange(BitConverter.GetBytes(this.GetPlcType(GlobalFunctions.PLCType)));                                      //PLC種別
+            headerBytes.AddRange(BitConverter.GetBytes(systemVersion));                                                                 //必須システムVersion
+            headerBytes.AddRange(BitConverter.GetBytes(0));                                                                             //予備
             // The count excludes the preamble and the first 12 header bytes: 72 bytes of entries
             // plus 4 reserved plus the data. With 1000 + 200 + 0 data bytes, 1276 is written.
-            tmpList2.AddRange(BitConverter.GetBytes(encData.Length + 76));                                                           //総計数バイト    
+            headerBytes.AddRange(BitConverter.GetBytes(payloadData.Length + 76));                                                           //総計数バイト    
 
             // Data starts after 8 preamble bytes, 12 header bytes, 3 × 24 entry bytes and 4
             // reserved bytes.
-            int datastignum = 96;
+            int dataStartOffset = 96;
 
             //サンプルデータのヘッダ（頭の10byte文）
             //00 00 02 00 E0 0C C7 05 00 00 
             //4th/5th:Total Data Size See Other.
-            tmpList2.AddRange(BitConverter.GetBytes(fileInclude));                        //対象ファイル
+            headerBytes.AddRange(BitConverter.GetBytes(fileInclude));                        //対象ファイル
             // Each entry is 4+4+4+2+4+4+2 = 24 bytes. DivideZLDFile depends on this, reading the
             // code size at 28 and its CRC at 32.
-            tmpList2.AddRange(BitConverter.GetBytes(datastignum));                        //PBLファイルスタートアドレス
-            tmpList2.AddRange(BitConverter.GetBytes(binaryData.Length));                  //PBLファイルデータサイズ   
-            tmpList2.AddRange(BitConverter.GetBytes(pblCRC));                             //PBLファイルのチェックサム
-            tmpList2.AddRange(BitConverter.GetBytes(0));                                  //予備 
-            tmpList2.AddRange(BitConverter.GetBytes(0));                                  //予備
-            tmpList2.AddRange(BitConverter.GetBytes(fileIncludeAdjust));                  //管理番号
+            headerBytes.AddRange(BitConverter.GetBytes(dataStartOffset));                        //PBLファイルスタートアドレス
+            headerBytes.AddRange(BitConverter.GetBytes(binaryData.Length));                  //PBLファイルデータサイズ   
+            headerBytes.AddRange(BitConverter.GetBytes(pblCRC));                             //PBLファイルのチェックサム
+            headerBytes.AddRange(BitConverter.GetBytes(0));                                  //予備 
+            headerBytes.AddRange(BitConverter.GetBytes(0));                                  //予備
+            headerBytes.AddRange(BitConverter.GetBytes(managementNumber));                  //管理番号
             // The offsets advance in data order (code, comment, image), so each start address
             // equals 96 plus the sizes written before it.
-            datastignum += binaryData.Length;
+            dataStartOffset += binaryData.Length;
 
-            tmpList2.AddRange(BitConverter.GetBytes(cmtFileInclude));                     //コメント有無
+            headerBytes.AddRange(BitConverter.GetBytes(cmtFileInclude));                     //コメント有無
             // An empty comment gets start address 0, not the running offset. Its size is still
             // written, as 0.
             if (cmtFileData.Length == 0)
             {
-                tmpList2.AddRange(BitConverter.GetBytes(0));                              //コメントスタートアドレス
+                headerBytes.AddRange(BitConverter.GetBytes(0));                              //コメントスタートアドレス
             }
             else
             {
-                tmpList2.AddRange(BitConverter.GetBytes(datastignum));                    //コメントスタートアドレス
+                headerBytes.AddRange(BitConverter.GetBytes(dataStartOffset));                    //コメントスタートアドレス
             }
-            tmpList2.AddRange(BitConverter.GetBytes(cmtFileData.Length));                 //コメントデータサイズ
-            tmpList2.AddRange(BitConverter.GetBytes(cmtCRC));                             //コメントファイルのチェックサム
-            tmpList2.AddRange(BitConverter.GetBytes(0));                                  //予備 
-            tmpList2.AddRange(BitConverter.GetBytes(0));                                  //予備 
-            tmpList2.AddRange(BitConverter.GetBytes(fileIncludeAdjust));                  //管理番号
+            headerBytes.AddRange(BitConverter.GetBytes(cmtFileData.Length));                 //コメントデータサイズ
+            headerBytes.AddRange(BitConverter.GetBytes(cmtCRC));                             //コメントファイルのチェックサム
+            headerBytes.AddRange(BitConverter.GetBytes(0));                                  //予備 
+            headerBytes.AddRange(BitConverter.GetBytes(0));                                  //予備 
+            headerBytes.AddRange(BitConverter.GetBytes(managementNumber));                  //管理番号
             // After this line the running offset points at the system image, which is written only
             // when the image is non-empty.
-            datastignum += cmtFileData.Length;
+            dataStartOffset += cmtFileData.Length;
 
 
             // With no image, both the version slot and the start address are 0.
@@ -135,8 +135,8 @@ namespace DataFileManager.ConfigurationManagement
             if ((int)systemSoftwareData.Length == 0)
             {
                 //Sof
-                tmpList2.AddRange(BitConverter.GetBytes(Convert.ToInt32(0)));       //システムイメージファイルの抽出Version
-                tmpList2.AddRange(BitConverter.GetBytes(0));                        //システムイメージファイルスタートアドレス
+                headerBytes.AddRange(BitConverter.GetBytes(Convert.ToInt32(0)));       //システムイメージファイルの抽出Version
+                headerBytes.AddRange(BitConverter.GetBytes(0));                        //システムイメージファイルスタートアドレス
 
             }
             else
@@ -163,28 +163,28 @@ namespace DataFileManager.ConfigurationManagement
                 };
                 // IsIncludeSystemData reads this slot back and compares it with the required
                 // system version, so it must use the same digit encoding as systemVersion.
-                tmpList2.AddRange(BitConverter.GetBytes(Convert.ToInt32(sofDVer)));    //システムイメージファイルの抽出Version
-                tmpList2.AddRange(BitConverter.GetBytes(datastignum));                 //システムイメージファイルスタートアドレス
+                headerBytes.AddRange(BitConverter.GetBytes(Convert.ToInt32(sofDVer)));    //システムイメージファイルの抽出Version
+                headerBytes.AddRange(BitConverter.GetBytes(dataStartOffset));                 //システムイメージファイルスタートアドレス
             }
 
-            tmpList2.AddRange(BitConverter.GetBytes(systemSoftwareData.Length));                //システムデータファイルデータサイズ
-            tmpList2.AddRange(BitConverter.GetBytes(sofCRC));                                   //システムイメージファイルのチェックサム
-            tmpList2.AddRange(BitConverter.GetBytes(0));                                        //予備
-            tmpList2.AddRange(BitConverter.GetBytes(0));                                        //予備
-            tmpList2.AddRange(BitConverter.GetBytes(fileIncludeAdjust));                        //管理番号
+            headerBytes.AddRange(BitConverter.GetBytes(systemSoftwareData.Length));                //システムデータファイルデータサイズ
+            headerBytes.AddRange(BitConverter.GetBytes(sofCRC));                                   //システムイメージファイルのチェックサム
+            headerBytes.AddRange(BitConverter.GetBytes(0));                                        //予備
+            headerBytes.AddRange(BitConverter.GetBytes(0));                                        //予備
+            headerBytes.AddRange(BitConverter.GetBytes(managementNumber));                        //管理番号
             // This trailing reserved word is counted in the 76 above but lies outside the header
             // CRC range.
-            tmpList2.AddRange(BitConverter.GetBytes(0));                                        //予備
-            headerData = tmpList2.ToArray();
+            headerBytes.AddRange(BitConverter.GetBytes(0));                                        //予備
+            headerData = headerBytes.ToArray();
 
-            var tmpList3 = new List<byte>(binaryData.Length + cmtFileData.Length + systemSoftwareData.Length);
-            tmpList3.AddRange(headerData);
-            tmpList3.AddRange(encData);
+            var headerAndPayloadBytes = new List<byte>(binaryData.Length + cmtFileData.Length + systemSoftwareData.Length);
+            headerAndPayloadBytes.AddRange(headerData);
+            headerAndPayloadBytes.AddRange(payloadData);
             // The CRC covers the 12-byte header and the three 24-byte entries (84 bytes). It
             // excludes the preamble, the trailing reserved word and the data. DivideZLDFile checks
             // the same range at file bytes 8 to 91.
             var checkData = new byte[84];              //ヘッダ+拡張情報ヘッダ+拡張データ( 00 00 02 00  ＋　拡張情報ヘッダ部　）
-            Array.Copy(tmpList3.ToArray(), 0, checkData, 0, 84);
+            Array.Copy(headerAndPayloadBytes.ToArray(), 0, checkData, 0, 84);
             headerCRC = this.CalculateCRCccitt(checkData);
 
         
@@ -193,7 +193,7 @@ namespace DataFileManager.ConfigurationManagement
             datalist.AddRange(BitConverter.GetBytes((ushort)65535));
             datalist.AddRange(BitConverter.GetBytes(fileFormat));                                                   //File Format 
             datalist.AddRange(BitConverter.GetBytes(headerCRC));                                                    //チェックサム                                
-            datalist.AddRange(BitConverter.GetBytes(fileIncludeAdjust));                                            //End Of Header
+            datalist.AddRange(BitConverter.GetBytes(managementNumber));                                            //End Of Header
             datalist.AddRange(headerData);
         }
 
@@ -222,9 +222,9 @@ namespace DataFileManager.ConfigurationManagement
 
             ushort usHeaderCRC;
             ushort usTmpCRC;
-            bool bCod;
-            bool bCmt;
-            bool bOLD;
+            bool hasCodFile;
+            bool hasCmtFile;
+            bool hasSystemFile;
 
             // Pbl+Cmt+Sofデータサイズ取得
             int iFileDataSize = 0;
@@ -235,141 +235,141 @@ namespace DataFileManager.ConfigurationManagement
             }
 
             //Pbl+Cmt+Sofデータ
-            bCod = false;
-            bCmt = false;
-            bOLD = false;
+            hasCodFile = false;
+            hasCmtFile = false;
+            hasSystemFile = false;
 
-            var tmpList1 = new List<byte>(iFileDataSize);
+            var payloadBytes = new List<byte>(iFileDataSize);
             for (int i = 0; i < fileList.Count; i++)
             {
                 ZLDFileInfo zldFileInfo = (ZLDFileInfo)fileList[i];
 
                 if (zldFileInfo.FiletypeID == ZLDFileTypeID.codfile)
                 {
-                    bCod = true;
+                    hasCodFile = true;
                 }
                 else if (zldFileInfo.FiletypeID == ZLDFileTypeID.cmtfile)
                 {
-                    bCmt = true;
+                    hasCmtFile = true;
                 }
                 else
                 {
-                    bOLD = true;
+                    hasSystemFile = true;
                 }
             }
 
             // The data follows the entries' order: code files, then comment files, then the rest.
             foreach (ZLDFileInfo zldFileInfo in fileList)
                 if (zldFileInfo.FiletypeID == ZLDFileTypeID.codfile)
-                    tmpList1.AddRange(zldFileInfo.FileBinaryData);
+                    payloadBytes.AddRange(zldFileInfo.FileBinaryData);
             foreach (ZLDFileInfo zldFileInfo in fileList)
                 if (zldFileInfo.FiletypeID == ZLDFileTypeID.cmtfile)
-                    tmpList1.AddRange(zldFileInfo.FileBinaryData);
+                    payloadBytes.AddRange(zldFileInfo.FileBinaryData);
             foreach (ZLDFileInfo zldFileInfo in fileList)
                 if (zldFileInfo.FiletypeID != ZLDFileTypeID.codfile && zldFileInfo.FiletypeID != ZLDFileTypeID.cmtfile)
-                    tmpList1.AddRange(zldFileInfo.FileBinaryData);
-            var encData = tmpList1.ToArray();
+                    payloadBytes.AddRange(zldFileInfo.FileBinaryData);
+            var payloadData = payloadBytes.ToArray();
 
             // One entry per list item, plus one zero entry for each of the three kinds that is
             // absent. A list with one code, one comment and one image file yields 3, the layout
             // DivideZLDFile expects. Repeated kinds add entries, which moves the data start past
             // 96.
             iFileInclude = fileList.Count;
-            if (!bCod)
+            if (!hasCodFile)
             {
                 iFileInclude++;
             }
-            if (!bCmt)
+            if (!hasCmtFile)
             {
                 iFileInclude++;
             }
-            if (!bOLD)
+            if (!hasSystemFile)
             {
                 iFileInclude++;
             }
 
             //ヘッダ作成
-            var tmpList2 = new List<byte>(iFileHeaderlen + iFileInclude * iFileDataLen + 4);
-            tmpList2.AddRange(BitConverter.GetBytes(this.GetPlcType(GlobalFunctions.PLCType)));                                //PLC種別
-            tmpList2.AddRange(BitConverter.GetBytes(systemVersion));                                                           //必須システムVersion
-            tmpList2.AddRange(BitConverter.GetBytes(0));                                                                       //予備
-            tmpList2.AddRange(BitConverter.GetBytes(iFileInclude * iFileDataLen + iFileDataSize + 4));                         //総計数バイト
+            var headerBytes = new List<byte>(iFileHeaderlen + iFileInclude * iFileDataLen + 4);
+            headerBytes.AddRange(BitConverter.GetBytes(this.GetPlcType(GlobalFunctions.PLCType)));                                //PLC種別
+            headerBytes.AddRange(BitConverter.GetBytes(systemVersion));                                                           //必須システムVersion
+            headerBytes.AddRange(BitConverter.GetBytes(0));                                                                       //予備
+            headerBytes.AddRange(BitConverter.GetBytes(iFileInclude * iFileDataLen + iFileDataSize + 4));                         //総計数バイト
 
             // The 8 stands for the preamble, which is added to datalist outside headerData. With 3
             // entries this is 8 + 12 + 72 + 4 = 96.
-            int datastignum = 8 + iFileHeaderlen + iFileInclude * iFileDataLen + 4;
+            int dataStartOffset = 8 + iFileHeaderlen + iFileInclude * iFileDataLen + 4;
 
 
-            bCod = false;
-            // Entries are emitted by kind (code, comment, other), in the same order as encData.
+            hasCodFile = false;
+            // Entries are emitted by kind (code, comment, other), in the same order as payloadData.
             for (int i = 0; i < fileList.Count; i++)
             {
                 ZLDFileInfo zldFileInfo = (ZLDFileInfo)fileList[i];
 
                 if (zldFileInfo.FiletypeID == ZLDFileTypeID.codfile)
                 {
-                    bCod = true;
-                    tmpList2.AddRange(BitConverter.GetBytes(1));                                               //対象ファイル
-                    tmpList2.AddRange(BitConverter.GetBytes(datastignum));                                     //PBLファイルスタートアドレス
-                    tmpList2.AddRange(BitConverter.GetBytes(zldFileInfo.FileBinaryData.Length));               //PBLファイルデータサイズ   
+                    hasCodFile = true;
+                    headerBytes.AddRange(BitConverter.GetBytes(1));                                               //対象ファイル
+                    headerBytes.AddRange(BitConverter.GetBytes(dataStartOffset));                                     //PBLファイルスタートアドレス
+                    headerBytes.AddRange(BitConverter.GetBytes(zldFileInfo.FileBinaryData.Length));               //PBLファイルデータサイズ   
                     usTmpCRC = CalculateCRCccitt(zldFileInfo.FileBinaryData);
-                    tmpList2.AddRange(BitConverter.GetBytes(usTmpCRC));                                        //PBLファイルのチェックサム
-                    tmpList2.AddRange(BitConverter.GetBytes(0));                                               //予備 
-                    tmpList2.AddRange(BitConverter.GetBytes(0));                                               //予備
-                    tmpList2.AddRange(BitConverter.GetBytes(usManageNo));                                      //管理番号
-                    datastignum += zldFileInfo.FileBinaryData.Length;
+                    headerBytes.AddRange(BitConverter.GetBytes(usTmpCRC));                                        //PBLファイルのチェックサム
+                    headerBytes.AddRange(BitConverter.GetBytes(0));                                               //予備 
+                    headerBytes.AddRange(BitConverter.GetBytes(0));                                               //予備
+                    headerBytes.AddRange(BitConverter.GetBytes(usManageNo));                                      //管理番号
+                    dataStartOffset += zldFileInfo.FileBinaryData.Length;
                 }
 
             }
 
             // A missing code file keeps the running offset as its start address. A missing comment
             // or image file uses 0 instead.
-            if (!bCod)
+            if (!hasCodFile)
             {
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //対象ファイル
-                tmpList2.AddRange(BitConverter.GetBytes(datastignum));        //PBLファイルスタートアドレス
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //PBLファイルデータサイズ   
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //対象ファイル
+                headerBytes.AddRange(BitConverter.GetBytes(dataStartOffset));        //PBLファイルスタートアドレス
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //PBLファイルデータサイズ   
                 usTmpCRC = 0x0000;
-                tmpList2.AddRange(BitConverter.GetBytes(usTmpCRC));           //PBLファイルのチェックサム
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //予備 
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //予備
-                tmpList2.AddRange(BitConverter.GetBytes(usManageNo));         //管理番号
+                headerBytes.AddRange(BitConverter.GetBytes(usTmpCRC));           //PBLファイルのチェックサム
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //予備 
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //予備
+                headerBytes.AddRange(BitConverter.GetBytes(usManageNo));         //管理番号
 
             }
 
-            bCmt = false;
+            hasCmtFile = false;
             for (int i = 0; i < fileList.Count; i++)
             {
                 ZLDFileInfo zldFileInfo = (ZLDFileInfo)fileList[i];
 
                 if (zldFileInfo.FiletypeID == ZLDFileTypeID.cmtfile)
                 {
-                    bCmt = true;
-                    tmpList2.AddRange(BitConverter.GetBytes(1));                                               //対象ファイル
-                    tmpList2.AddRange(BitConverter.GetBytes(datastignum));                                     //コメントファイルスタートアドレス
-                    tmpList2.AddRange(BitConverter.GetBytes(zldFileInfo.FileBinaryData.Length));               //コメントファイルデータサイズ   
+                    hasCmtFile = true;
+                    headerBytes.AddRange(BitConverter.GetBytes(1));                                               //対象ファイル
+                    headerBytes.AddRange(BitConverter.GetBytes(dataStartOffset));                                     //コメントファイルスタートアドレス
+                    headerBytes.AddRange(BitConverter.GetBytes(zldFileInfo.FileBinaryData.Length));               //コメントファイルデータサイズ   
                     usTmpCRC = CalculateCRCccitt(zldFileInfo.FileBinaryData);
-                    tmpList2.AddRange(BitConverter.GetBytes(usTmpCRC));                                        //コメントファイルのチェックサム
-                    tmpList2.AddRange(BitConverter.GetBytes(0));                                               //予備 
-                    tmpList2.AddRange(BitConverter.GetBytes(0));                                               //予備
-                    tmpList2.AddRange(BitConverter.GetBytes(usManageNo));                                      //管理番号
-                    datastignum += zldFileInfo.FileBinaryData.Length;
+                    headerBytes.AddRange(BitConverter.GetBytes(usTmpCRC));                                        //コメントファイルのチェックサム
+                    headerBytes.AddRange(BitConverter.GetBytes(0));                                               //予備 
+                    headerBytes.AddRange(BitConverter.GetBytes(0));                                               //予備
+                    headerBytes.AddRange(BitConverter.GetBytes(usManageNo));                                      //管理番号
+                    dataStartOffset += zldFileInfo.FileBinaryData.Length;
                 }
 
             }
-            if (!bCmt)
+            if (!hasCmtFile)
             {
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //対象ファイル
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //コメントファイルスタートアドレス
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //コメントファイルデータサイズ   
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //対象ファイル
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //コメントファイルスタートアドレス
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //コメントファイルデータサイズ   
                 usTmpCRC = 0x0000;
-                tmpList2.AddRange(BitConverter.GetBytes(usTmpCRC));           //コメントファイルのチェックサム
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //予備 
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //予備
-                tmpList2.AddRange(BitConverter.GetBytes(usManageNo));         //管理番号
+                headerBytes.AddRange(BitConverter.GetBytes(usTmpCRC));           //コメントファイルのチェックサム
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //予備 
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //予備
+                headerBytes.AddRange(BitConverter.GetBytes(usManageNo));         //管理番号
             }
 
-            bOLD = false;
+            hasSystemFile = false;
             // Any type other than code or comment is treated as a system image and gets a version
             // in its first field instead of the include flag.
             for (int i = 0; i < fileList.Count; i++)
@@ -379,7 +379,7 @@ namespace DataFileManager.ConfigurationManagement
                 if ((zldFileInfo.FiletypeID != ZLDFileTypeID.codfile)
                     && (zldFileInfo.FiletypeID != ZLDFileTypeID.cmtfile))
                 {
-                    bOLD = true;
+                    hasSystemFile = true;
 
                     Regex reg = new Regex("[^0-9]");
                     string str = zldFileInfo.FileVersion;
@@ -399,41 +399,41 @@ namespace DataFileManager.ConfigurationManagement
                     {
                         sofDVer = sofDVer.Remove(4);
                     };
-                    tmpList2.AddRange(BitConverter.GetBytes(Convert.ToUInt32(sofDVer)));          //対象ファイルVersion
-                    tmpList2.AddRange(BitConverter.GetBytes(datastignum));                        //ファイルスタートアドレス
-                    tmpList2.AddRange(BitConverter.GetBytes(zldFileInfo.FileBinaryData.Length));  //ファイルデータサイズ   
+                    headerBytes.AddRange(BitConverter.GetBytes(Convert.ToUInt32(sofDVer)));          //対象ファイルVersion
+                    headerBytes.AddRange(BitConverter.GetBytes(dataStartOffset));                        //ファイルスタートアドレス
+                    headerBytes.AddRange(BitConverter.GetBytes(zldFileInfo.FileBinaryData.Length));  //ファイルデータサイズ   
                     usTmpCRC = CalculateCRCccitt(zldFileInfo.FileBinaryData);
-                    tmpList2.AddRange(BitConverter.GetBytes(usTmpCRC));                           //ファイルのチェックサム
-                    tmpList2.AddRange(BitConverter.GetBytes(0));                                  //予備 
-                    tmpList2.AddRange(BitConverter.GetBytes(0));                                  //予備
-                    tmpList2.AddRange(BitConverter.GetBytes(usManageNo));                         //管理番号
-                    datastignum += zldFileInfo.FileBinaryData.Length;
+                    headerBytes.AddRange(BitConverter.GetBytes(usTmpCRC));                           //ファイルのチェックサム
+                    headerBytes.AddRange(BitConverter.GetBytes(0));                                  //予備 
+                    headerBytes.AddRange(BitConverter.GetBytes(0));                                  //予備
+                    headerBytes.AddRange(BitConverter.GetBytes(usManageNo));                         //管理番号
+                    dataStartOffset += zldFileInfo.FileBinaryData.Length;
                 }
             }
-            if (!bOLD)
+            if (!hasSystemFile)
             {
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //対象ファイル
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //ファイルスタートアドレス
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //ファイルデータサイズ   
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //対象ファイル
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //ファイルスタートアドレス
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //ファイルデータサイズ   
                 usTmpCRC = 0x0000;
-                tmpList2.AddRange(BitConverter.GetBytes(usTmpCRC));           //ファイルのチェックサム
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //予備 
-                tmpList2.AddRange(BitConverter.GetBytes(0));                  //予備
-                tmpList2.AddRange(BitConverter.GetBytes(usManageNo));         //管理番号
+                headerBytes.AddRange(BitConverter.GetBytes(usTmpCRC));           //ファイルのチェックサム
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //予備 
+                headerBytes.AddRange(BitConverter.GetBytes(0));                  //予備
+                headerBytes.AddRange(BitConverter.GetBytes(usManageNo));         //管理番号
             }
 
-            tmpList2.AddRange(BitConverter.GetBytes(0));                          //予備
-            var headerData = tmpList2.ToArray();
+            headerBytes.AddRange(BitConverter.GetBytes(0));                          //予備
+            var headerData = headerBytes.ToArray();
 
             //仮CRCの算出
-            var tmpList3 = new List<byte>(iFileHeaderlen + iFileInclude * iFileDataLen + 4 + iFileDataSize);
-            tmpList3.AddRange(headerData);
-            tmpList3.AddRange(encData);
+            var headerAndPayloadBytes = new List<byte>(iFileHeaderlen + iFileInclude * iFileDataLen + 4 + iFileDataSize);
+            headerAndPayloadBytes.AddRange(headerData);
+            headerAndPayloadBytes.AddRange(payloadData);
 
             // The checked range ends before the trailing reserved word, as in the fixed layout. It
             // is 84 bytes only when there are exactly 3 entries.
             var checkData = new byte[iFileHeaderlen + iFileInclude * iFileDataLen];              //ヘッダ+拡張情報ヘッダ+拡張データ( 00 00 02 00  ＋　拡張情報ヘッダ部　）
-            Array.Copy(tmpList3.ToArray(), 0, checkData, 0, iFileHeaderlen + iFileInclude * iFileDataLen);
+            Array.Copy(headerAndPayloadBytes.ToArray(), 0, checkData, 0, iFileHeaderlen + iFileInclude * iFileDataLen);
             usHeaderCRC = CalculateCRCccitt(checkData);
             datalist.AddRange(BitConverter.GetBytes((ushort)65535));
             datalist.AddRange(BitConverter.GetBytes(usFileFormat));                                                 //File Format 
@@ -441,7 +441,7 @@ namespace DataFileManager.ConfigurationManagement
             datalist.AddRange(BitConverter.GetBytes(usManageNo));                                                   //End Of Header
             // This overload appends the data after the header as well, so datalist holds the
             // complete file.
-            datalist.AddRange(tmpList3.ToArray());
+            datalist.AddRange(headerAndPayloadBytes.ToArray());
         }
 
 
