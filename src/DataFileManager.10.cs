@@ -360,7 +360,7 @@ namespace DataFileManager
             Communications.ResultCode result = this.PLCCommunication.StartPLC(2000);
             // The Ethernet address is read whatever the connection type. It is used only in the
             // network-host messages.
-            string plc = GlobalObjects.PLCCommSettings.EthernetComm.SelectedIPAddress;
+            string plcIPAddress = GlobalObjects.PLCCommSettings.EthernetComm.SelectedIPAddress;
             if (result == Communications.ResultCode.Succeeded)
             {
                 UpdatePLCStatus();
@@ -388,7 +388,7 @@ namespace DataFileManager
                 }
                 else if (Communications.ConnectionType.NetworkHost == this.PLCCommunication.GetConnectionType())
                 {
-                    string MessageError = String.Format(XMLResourceManager.Default.GetMLString("DFM_ETHERNET_CONNECTION_ERROR_0", "Data File Manager failed to make a connection to the device with the IP address {0}."), plc);
+                    string MessageError = String.Format(XMLResourceManager.Default.GetMLString("DFM_ETHERNET_CONNECTION_ERROR_0", "Data File Manager failed to make a connection to the device with the IP address {0}."), plcIPAddress);
                     ShowMessageBox(MessageError, this.messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
@@ -406,7 +406,7 @@ namespace DataFileManager
                 }
                 else if (Communications.ConnectionType.NetworkHost == this.PLCCommunication.GetConnectionType())
                 {
-                    string MessageError = String.Format(XMLResourceManager.Default.GetMLString("DFM_ETHERNET_CONNECTION_ERROR_0", "Data File Manager failed to make a connection to the device with the IP address {0}."), plc);
+                    string MessageError = String.Format(XMLResourceManager.Default.GetMLString("DFM_ETHERNET_CONNECTION_ERROR_0", "Data File Manager failed to make a connection to the device with the IP address {0}."), plcIPAddress);
                     ShowMessageBox(MessageError, this.messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
@@ -433,7 +433,7 @@ namespace DataFileManager
         private void PLCStop()
         {
             Communications.ResultCode result = this.PLCCommunication.StopPLC(2000);
-            string plc = GlobalObjects.PLCCommSettings.EthernetComm.SelectedIPAddress;
+            string plcIPAddress = GlobalObjects.PLCCommSettings.EthernetComm.SelectedIPAddress;
             if (result == Communications.ResultCode.Succeeded)
             {
                 UpdatePLCStatus();
@@ -451,7 +451,7 @@ namespace DataFileManager
                 }
                 else if (Communications.ConnectionType.NetworkHost == this.PLCCommunication.GetConnectionType())
                 {
-                    string MessageError = String.Format(XMLResourceManager.Default.GetMLString("DFM_ETHERNET_CONNECTION_ERROR_0", "Data File Manager failed to make a connection to the device with the IP address {0}."), plc);
+                    string MessageError = String.Format(XMLResourceManager.Default.GetMLString("DFM_ETHERNET_CONNECTION_ERROR_0", "Data File Manager failed to make a connection to the device with the IP address {0}."), plcIPAddress);
                     ShowMessageBox(MessageError, this.messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
@@ -467,7 +467,7 @@ namespace DataFileManager
                 }
                 else if (Communications.ConnectionType.NetworkHost == this.PLCCommunication.GetConnectionType())
                 {
-                    string MessageError = String.Format(XMLResourceManager.Default.GetMLString("DFM_ETHERNET_CONNECTION_ERROR_0", "Data File Manager failed to make a connection to the device with the IP address {0}."), plc);
+                    string MessageError = String.Format(XMLResourceManager.Default.GetMLString("DFM_ETHERNET_CONNECTION_ERROR_0", "Data File Manager failed to make a connection to the device with the IP address {0}."), plcIPAddress);
                     ShowMessageBox(MessageError, this.messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
@@ -485,13 +485,13 @@ namespace DataFileManager
             {
                 // The suggested file name is the device abbreviation plus the start address, for
                 // example "D100" for device D at address 100.
-                SaveFileDialog ofd = new SaveFileDialog();
-                ofd.CheckFileExists = false;
-                ofd.Filter = XMLResourceManager.Default.GetMLString("DEVICE_DATA_FILTER", "Device Data File (*.csv)") + "|*.csv;*.CSV";
-                ofd.FileName = dialog.SelectedDevice.Abbreviation + dialog.SelectedAddress.ToString();
-                if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                saveFileDialog.CheckFileExists = false;
+                saveFileDialog.Filter = XMLResourceManager.Default.GetMLString("DEVICE_DATA_FILTER", "Device Data File (*.csv)") + "|*.csv;*.CSV";
+                saveFileDialog.FileName = dialog.SelectedDevice.Abbreviation + dialog.SelectedAddress.ToString();
+                if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    ReadDeviceData(dialog.SelectedDevice, dialog.SelectedAddress, dialog.SelectedDataCount, ofd.FileName);
+                    ReadDeviceData(dialog.SelectedDevice, dialog.SelectedAddress, dialog.SelectedDataCount, saveFileDialog.FileName);
                 }
             }
         }

@@ -812,22 +812,22 @@ namespace DataFileManager
                     }
                     else
                     {
-                        string Master = CommandConnection;
-                        int PortNo = 2101;
-                        int MasterCol = CommandConnection.IndexOf(":");
-                        if (0 <= MasterCol)
+                        string ipAddress = CommandConnection;
+                        int portNo = 2101;
+                        int colonIndex = CommandConnection.IndexOf(":");
+                        if (0 <= colonIndex)
                         {
-                            PortNo = int.Parse(CommandConnection.Substring(MasterCol + 1));
-                            Master = CommandConnection.Substring(0, MasterCol);
+                            portNo = int.Parse(CommandConnection.Substring(colonIndex + 1));
+                            ipAddress = CommandConnection.Substring(0, colonIndex);
                         }
 
                         // Parsed only for validation. A host name or malformed address throws,
                         // which yields false. The string itself is stored, not the parsed value.
-                        IPAddress.Parse(Master);
+                        IPAddress.Parse(ipAddress);
 
                         GlobalObjects.PLCCommSettings.SelectedConnectionType = CommunicationSettings.ConnectionType.Ethernet;
-                        GlobalObjects.PLCCommSettings.EthernetComm.SelectedIPAddress = Master;
-                        GlobalObjects.PLCCommSettings.EthernetComm.Port = PortNo;
+                        GlobalObjects.PLCCommSettings.EthernetComm.SelectedIPAddress = ipAddress;
+                        GlobalObjects.PLCCommSettings.EthernetComm.Port = portNo;
                     }
 
                     //パスワード指定
@@ -1324,24 +1324,24 @@ namespace DataFileManager
                     }
                     else
                     {
-                        string Master = CommandConnection;
+                        string ipAddress = CommandConnection;
                         // The default PD Ethernet port when no ":port" is given. It differs from
                         // the PLC default.
-                        int PortNo = 2537;
-                        int MasterCol = CommandConnection.IndexOf(":");
-                        if (0 <= MasterCol)
+                        int portNo = 2537;
+                        int colonIndex = CommandConnection.IndexOf(":");
+                        if (0 <= colonIndex)
                         {
-                            PortNo = int.Parse(CommandConnection.Substring(MasterCol + 1));
-                            Master = CommandConnection.Substring(0, MasterCol);
+                            portNo = int.Parse(CommandConnection.Substring(colonIndex + 1));
+                            ipAddress = CommandConnection.Substring(0, colonIndex);
                         }
 
                         // Validation only, as in the PLC branch. PD accepts only USB or an IP
                         // address, never a COM string.
-                        IPAddress.Parse(Master);
+                        IPAddress.Parse(ipAddress);
 
                         GlobalObjects.PDCommSettings.SelectedConnectionType = CommunicationSettings.ConnectionType.Ethernet;
-                        GlobalObjects.PDCommSettings.EthernetComm.SelectedIPAddress = Master;
-                        GlobalObjects.PDCommSettings.EthernetComm.Port = PortNo;
+                        GlobalObjects.PDCommSettings.EthernetComm.SelectedIPAddress = ipAddress;
+                        GlobalObjects.PDCommSettings.EthernetComm.Port = portNo;
                     }
                     //ユーザー管理付きのコマンドラインの場合
                     if ((tmpCommandLineArray.Length == (fileIndex + 2)))

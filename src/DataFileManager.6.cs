@@ -276,14 +276,14 @@ namespace DataFileManager {
                     EnabletoolStripMenuItemStrageNode(false);
                 }
                 StrageNode.ImageExpanded = null;
-                FileFolderInfo dummyInfo = new FileFolderInfo();
+                FileFolderInfo notInsertedStorageInfo = new FileFolderInfo();
                 // A null FileList forces the next selection to query the device instead of showing
                 // a cached listing.
-                dummyInfo.FileList = null;
-                dummyInfo.FolderPath = "";
-                dummyInfo.Name = CommonConstants.RootPath;
-                dummyInfo.StorageType = PDStorageType.Root;
-                StrageNode.Tag = dummyInfo;
+                notInsertedStorageInfo.FileList = null;
+                notInsertedStorageInfo.FolderPath = "";
+                notInsertedStorageInfo.Name = CommonConstants.RootPath;
+                notInsertedStorageInfo.StorageType = PDStorageType.Root;
+                StrageNode.Tag = notInsertedStorageInfo;
                 StrageNode.Editable = false;
 
                 bool IsExistingNode = false;
@@ -433,19 +433,19 @@ namespace DataFileManager {
                     EnabletoolStripMenuItemStrageNode(true);
                 }
                 StrageNode.ImageExpanded = null;
-                FileFolderInfo dummyInfo = new FileFolderInfo();
-                dummyInfo.FileList = filefolderList;
-                dummyInfo.FolderPath = "";
-                dummyInfo.Name = CommonConstants.RootPath;
+                FileFolderInfo storageRootInfo = new FileFolderInfo();
+                storageRootInfo.FileList = filefolderList;
+                storageRootInfo.FolderPath = "";
+                storageRootInfo.Name = CommonConstants.RootPath;
                 // On PLCs the storage type stays at the FileFolderInfo default. Only panels tag
                 // the storage node as SDCard or USBCard.
                 if (type != MachineType.PLC) {
                     if (storagetype == PDStorageType.SDCard)
-                        dummyInfo.StorageType = PDStorageType.SDCard;
+                        storageRootInfo.StorageType = PDStorageType.SDCard;
                     else
-                        dummyInfo.StorageType = PDStorageType.USBCard;
+                        storageRootInfo.StorageType = PDStorageType.USBCard;
                 }
-                StrageNode.Tag = dummyInfo;
+                StrageNode.Tag = storageRootInfo;
                 StrageNode.Editable = false;
 
                 // The SD storage node is inserted at index 0 so it always sits above the USB node,

@@ -968,23 +968,23 @@ namespace DataFileManager
                                 FileFolderInfo ffi = node.Tag as FileFolderInfo;
                                 if (ffi != null)
                                 {
-                                    List<string> downloadFromPLCFile = new List<string>();
+                                    List<string> fileNamesToDownload = new List<string>();
                                     foreach (string file_name in ofd.FileNames)
                                     {
                                         //スキャナからファイルをアップロードするときのファイル名には拡張子を含めない
-                                        downloadFromPLCFile.Add(Path.GetFileNameWithoutExtension(file_name));
+                                        fileNamesToDownload.Add(Path.GetFileNameWithoutExtension(file_name));
                                     }
 
-                                    if (downloadFromPLCFile.Count > 0)
+                                    if (fileNamesToDownload.Count > 0)
                                     {
-                                        total_count = progressBar.TotalFiles = downloadFromPLCFile.Count;
+                                        total_count = progressBar.TotalFiles = fileNamesToDownload.Count;
                                         progressBar.UpdateDisplayText(0);
                                         ResultCode res = ResultCode.NoError;
                                         Action<int> progressAction = (percent) =>
                                         {
                                             progressBar.UpdateProgress(percent);
                                         };
-                                        foreach (string target_file in downloadFromPLCFile)
+                                        foreach (string target_file in fileNamesToDownload)
                                         {
 
                                             if (GlobalObjects.MachineType == MachineType.PD)

@@ -411,19 +411,19 @@ namespace DataFileManager
 
             if (CanReadWriteSDCard())
             {
-                string caption;
+                string confirmMessage;
                 if (list.Count > 1)
                 {
                     // The count shown in the message is the number of selected nodes, which can be
                     // higher than the number of nodes that actually carry folder info.
-                    caption = string.Format(Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("DO_YOU_WANT_TO_DELETE_THOSE_ITEM_0", "Do you want to delete those {0} items?"), this.advFilesTreeView.SelectedNodes.Count);
+                    confirmMessage = string.Format(Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("DO_YOU_WANT_TO_DELETE_THOSE_ITEM_0", "Do you want to delete those {0} items?"), this.advFilesTreeView.SelectedNodes.Count);
                 }
                 else
                 {
-                    caption = string.Format(Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("DO_YOU_WANT_TO_DELETE_{0}?_0", "Do you want to delete {0}?"), list[0].Name);
+                    confirmMessage = string.Format(Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("DO_YOU_WANT_TO_DELETE_{0}?_0", "Do you want to delete {0}?"), list[0].Name);
                 }
 
-                if (ShowMessageBox(caption, messageBoxTitile, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (ShowMessageBox(confirmMessage, messageBoxTitile, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     return DeleteFileFolder(list.ToArray());
                 }
@@ -791,8 +791,8 @@ namespace DataFileManager
                 return null;
             }
 
-            Communications.PLCState draConnectedPLCInfo = new Communications.PLCState();
-            if (Communications.ResultCode.Normal != PLCCommunication.GetPLCState(ref draConnectedPLCInfo))
+            Communications.PLCState connectedPlcState = new Communications.PLCState();
+            if (Communications.ResultCode.Normal != PLCCommunication.GetPLCState(ref connectedPlcState))
             {
                 // When download is launched and no PLC connected to PC.
                 ShowMessageBox(Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("COMMUNICATION_ERROR_OCCURS._0", "Communication error occurs."), messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -800,19 +800,19 @@ namespace DataFileManager
             }
 
             // Check operating status.
-            string caption;
+            string confirmMessage;
             // The message warns that the device will be stopped only when the reported state is
             // StopMode.
-            if (draConnectedPLCInfo.PLCOperatingStatus == Communications.PLCState.RunStopState.StopMode)
+            if (connectedPlcState.PLCOperatingStatus == Communications.PLCState.RunStopState.StopMode)
             {
-                caption = Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("DOWNLOAD_PLCPROGRAM_PLCSTOP_CONFIRMATION_0", "PLC will be stopped before downloading the ZLD Project File. Do you want to proceed with the download?");
+                confirmMessage = Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("DOWNLOAD_PLCPROGRAM_PLCSTOP_CONFIRMATION_0", "PLC will be stopped before downloading the ZLD Project File. Do you want to proceed with the download?");
             }
             else
             {
-                caption = Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("IDS_CONFIRM_DL_PROJECT", "Do you want to proceed with the download?");
+                confirmMessage = Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("IDS_CONFIRM_DL_PROJECT", "Do you want to proceed with the download?");
             }
 
-            if (ShowMessageBox(caption, messageBoxTitile, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+            if (ShowMessageBox(confirmMessage, messageBoxTitile, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
                 return DownloadUserProgram(dlProgramPath);
             }

@@ -168,9 +168,9 @@ namespace DataFileManager.ConfigurationManagement
         {
           // Extract Password
           int length2 = commentData[index++];
-          byte[] date = new byte[length2];
-          commentData.CopyTo(index, date, 0, length2);
-          global::DataFileManager.Globals.Functions.GlobalFunctions.DecryptString(date);
+          byte[] passwordBytes = new byte[length2];
+          commentData.CopyTo(index, passwordBytes, 0, length2);
+          global::DataFileManager.Globals.Functions.GlobalFunctions.DecryptString(passwordBytes);
           index += length2;
         }
       }
@@ -1059,10 +1059,10 @@ namespace DataFileManager.ConfigurationManagement
             {
               // プロジェクト管理で開く際には、既存処理通りファイル名はプログラム情報から取得する
               int length = (int)commentData[index++];
-              byte[] date = new byte[length];
-              commentData.CopyTo(index, date, 0, length);
+              byte[] projectNameBytes = new byte[length];
+              commentData.CopyTo(index, projectNameBytes, 0, length);
               index += length;
-              ProjectName = FileEncoding.GetString(date);
+              ProjectName = FileEncoding.GetString(projectNameBytes);
               Console.WriteLine("case FileNameSection:");
               Console.WriteLine(ProjectName);
               break;
@@ -1144,9 +1144,9 @@ namespace DataFileManager.ConfigurationManagement
               {
                 int length = commentData[index++];
 
-                byte[] date = new byte[length];
-                commentData.CopyTo(index, date, 0, length);
-                string tmpstr = FileEncoding.GetString(date);
+                byte[] hostNameBytes = new byte[length];
+                commentData.CopyTo(index, hostNameBytes, 0, length);
+                string tmpstr = FileEncoding.GetString(hostNameBytes);
                 index += length;
 
                 if (tmpstr != "")

@@ -82,9 +82,9 @@ namespace DataFileManager.GUI
                     // ipSearchingResult is merged unchanged.
                     if (GlobalObjects.IsDoubleClickStarting)
                     {
-                        string temp = XMLResourceManager.Default.GetMLString("WNV_NETWORK_ADAPTER_INVLID_ERRMSG_50", "Network adapter is not present or invalid.\nPlease check the network settings from the Control Panel.");
-                        string temp1 = XMLResourceManager.Default.GetMLString("DATA_FILE_MANAGER_0", "Data File Manager");
-                        MessageBox.Show(temp, temp1, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string message = XMLResourceManager.Default.GetMLString("WNV_NETWORK_ADAPTER_INVLID_ERRMSG_50", "Network adapter is not present or invalid.\nPlease check the network settings from the Control Panel.");
+                        string title = XMLResourceManager.Default.GetMLString("DATA_FILE_MANAGER_0", "Data File Manager");
+                        MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.DialogResult = DialogResult.None;
                         this.cmbNetworkAdapter.Focus();
                         this.dgvTargetList.CellValueChanged += dgvTargetList_CellValueChanged;

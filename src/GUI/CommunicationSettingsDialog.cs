@@ -255,9 +255,9 @@ namespace DataFileManager.GUI
         {
             // * Setting COM port, saving settings for default serial connection
             var pdPLC = btnPLC.Checked ? PLCCommSettings : PDCommSettings;
-            var temp = string.Empty;
-            var temp2 = string.Empty;
-            var temp3 = string.Empty;
+            var baudRateText = string.Empty;
+            var dataBitsText = string.Empty;
+            var stopBitsText = string.Empty;
             pdPLC.SelectedConnectionType = ConnectionType.Serial;
             // Serial and USB share ConnectionType.Serial. This flag is what tells them apart when
             // the dialog reopens (see btnPLC_Click).
@@ -266,16 +266,16 @@ namespace DataFileManager.GUI
             pdPLC.SerialComm.DeviceNumber = nudDeviceNumber.Value;
 
             //* Setting communication speed, character length, parity, and stop bits
-            temp = cmbBaudRate.SelectedItem.ToString();
+            baudRateText = cmbBaudRate.SelectedItem.ToString();
             // The item text must contain "bps". For example, "19200bps" gives Substring(0, 5) =
             // "19200", which becomes 19200. Without "bps", IndexOf returns -1 and Substring
             // throws.
-            pdPLC.SerialComm.BaudRate = Convert.ToInt32(temp.Substring(0, temp.IndexOf("bps")));
+            pdPLC.SerialComm.BaudRate = Convert.ToInt32(baudRateText.Substring(0, baudRateText.IndexOf("bps")));
 
-            temp2 = cmbDataBits.SelectedItem.ToString();
+            dataBitsText = cmbDataBits.SelectedItem.ToString();
             // The number is the text before the first space. For example, "8 bits" gives 8. An
             // item with no space makes Substring throw.
-            pdPLC.SerialComm.DataBits = Convert.ToInt32(temp2.Substring(0, temp2.IndexOf(" ")));
+            pdPLC.SerialComm.DataBits = Convert.ToInt32(dataBitsText.Substring(0, dataBitsText.IndexOf(" ")));
 
             // The index mapping 0 = None, 1 = Odd, 2 = Even must match the order of the cmbParity
             // items. Any other index keeps the previously stored parity.
@@ -295,10 +295,10 @@ namespace DataFileManager.GUI
             }
 
             //* Stop Bits (set from ComboBox instead of ControlBit)
-            temp3 = cmbStopBits.SelectedItem.ToString();
+            stopBitsText = cmbStopBits.SelectedItem.ToString();
             // As with data bits, the text before the first space is used. For example, "1 bit"
             // gives 1.
-            pdPLC.SerialComm.StopBits = Convert.ToInt32(temp3.Substring(0, temp3.IndexOf(" ")));
+            pdPLC.SerialComm.StopBits = Convert.ToInt32(stopBitsText.Substring(0, stopBitsText.IndexOf(" ")));
 
             // *Save communication settings
             pdPLC.SerialComm.TimeOut = nudSerialTimeout.Value;

@@ -48,7 +48,7 @@ namespace DataFileManager.GUI
         /// <summary>
         /// Tag comfiguration attribute
         /// </summary>
-        private Dictionary<string, string> TCEiniAtt;
+        private Dictionary<string, string> deviceTypeDescriptions;
 
         private DataFileManagerOperation Operation;
 
@@ -200,7 +200,7 @@ namespace DataFileManager.GUI
             {
                 #region Clean
                 // The description map is rebuilt on every load.
-                TCEiniAtt = new Dictionary<string, string>();
+                deviceTypeDescriptions = new Dictionary<string, string>();
 
                 //
                 // Get resource device data
@@ -243,7 +243,7 @@ namespace DataFileManager.GUI
                             {
                                 // Dictionary.Add throws on a repeated Key. The catch below then
                                 // returns before the combo is filled.
-                                TCEiniAtt.Add(key, description);
+                                deviceTypeDescriptions.Add(key, description);
                             }
                         }
                     }
@@ -267,7 +267,7 @@ namespace DataFileManager.GUI
                     {
                         // Devices with no description entry in the resource are left out of the
                         // combo.
-                        if (TCEiniAtt.ContainsKey(device.Name))
+                        if (deviceTypeDescriptions.ContainsKey(device.Name))
                         {
                             // selected_index counts only the items added to the combo, so the
                             // first device with abbreviation D becomes the default at its combo
@@ -275,7 +275,7 @@ namespace DataFileManager.GUI
                             if (device.Abbreviation == "D" && initSelected == -1)
                                 initSelected = selected_index;
                             selected_index++;
-                            cmbDataType.Items.Add(TCEiniAtt[device.Name]);
+                            cmbDataType.Items.Add(deviceTypeDescriptions[device.Name]);
                         }
                     }
                 }
@@ -332,7 +332,7 @@ namespace DataFileManager.GUI
                         // The combo shows descriptions rather than names in this mode, so the
                         // device is found by matching its description. If two devices share a
                         // description, the first one in DeviceList is taken.
-                        if (TCEiniAtt.TryGetValue(device.Name, out key) && this.cmbDataType.Text == key)
+                        if (deviceTypeDescriptions.TryGetValue(device.Name, out key) && this.cmbDataType.Text == key)
                         {
                             SelectedDevice = device;
                             break;
@@ -435,7 +435,7 @@ namespace DataFileManager.GUI
                     foreach (DeviceInfo device in DeviceList)
                     {
                         string key;
-                        if (TCEiniAtt.TryGetValue(device.Name, out key) && this.cmbDataType.Text == key)
+                        if (deviceTypeDescriptions.TryGetValue(device.Name, out key) && this.cmbDataType.Text == key)
                         {
                             // Address limits follow the chosen device's Start and End.
                             nudAdressNumber.MinValue = device.Start;
@@ -524,7 +524,7 @@ namespace DataFileManager.GUI
                 foreach (DeviceInfo device in DeviceList)
                 {
                     string key;
-                    if (TCEiniAtt.TryGetValue(device.Name, out key) && this.cmbDataType.Text == key)
+                    if (deviceTypeDescriptions.TryGetValue(device.Name, out key) && this.cmbDataType.Text == key)
                         return device;
                 }
             }
