@@ -123,8 +123,8 @@ namespace Communications
         INVALIED_WRITE_PASSWORD,
         UserNameConfigError,
 
-        // MQTT / server-function certificates. DataFileManager.9.cs treats every code from
-        // ErrorCertivifiedSomeError up as a format error and the lower ones as size errors.
+        // MQTT / server-function certificates. DataFileManager.PLCOperations.cs treats every code
+        // from ErrorCertivifiedSomeError up as a format error and the lower ones as size errors.
         ErrorCerSizeOverLImit = 140,
         ErrorInvalidKeyLengthEUDisplay,
         ErrorDERFileFormat,
@@ -280,8 +280,8 @@ namespace Communications
 
     public enum PLCMQTTorServerFunctionCmdOptType
     {
-        // Command-line option names (DataFileManager.3.cs), and under the same values the names
-        // of the jobs they start (DataFileManager.9.cs), in the same order.
+        // Command-line option names (DataFileManager.Commands.cs), and under the same values the
+        // names of the jobs they start (DataFileManager.PLCOperations.cs), in the same order.
         PF = 0,
         PG,
         PM,
@@ -294,7 +294,7 @@ namespace Communications
         MQTTKEY = PS,
         SFCACERT = SS,
         SFCAKEY = SG,
-        // Kinds of certificate (DataFileManager.16.cs).
+        // Kinds of certificate (DataFileManager.DownloadAndDelete.cs).
         PLCMQTTorServerFuncCmdOpt_CommonCACertificate,
         PLCMQTTorServerFunc_ClientCACertificate,
         PLCMQTTorServerFunc_ClientSignedCertificate,
