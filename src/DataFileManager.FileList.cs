@@ -734,8 +734,7 @@ namespace DataFileManager
 							// still called with null.
 							if (filefolders == null)
 							{
-								var tmpMessage = "result:" + result;
-								this.ShowMessageBox(tmpMessage, this.messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
+								this.ShowMessageBox("result:" + result, this.messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
 
 							// FillNode returns the new node. selectedNode is the node that matches
@@ -795,8 +794,7 @@ namespace DataFileManager
 
 								if (filefolders == null)
 								{
-									var tmpMessage = "result:" + result;
-									this.ShowMessageBox(tmpMessage, this.messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
+									this.ShowMessageBox("result:" + result, this.messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
 									this.CloseProgressBarDialog();
 									return result;
 								}
@@ -910,8 +908,7 @@ namespace DataFileManager
 									// Even no password, communication must success.
 									if (user == DataFileManager.UserType.Administrator.ToString())
 									{
-										var s = "result:" + result;
-										this.ShowMessageBox(s, this.messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
+										this.ShowMessageBox("result:" + result, this.messageBoxTitile, MessageBoxButtons.OK, MessageBoxIcon.Error);
 									}
 								}
 

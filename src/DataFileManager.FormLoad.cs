@@ -461,16 +461,13 @@ namespace DataFileManager
                 // fileUploadHistoryMaxLimit + 52.
                 int znvOffset = zpfHeaderSize + osFileSize + remainByteSize;
 
-                reader.BaseStream.Position = 0;
-                reader.BaseStream.Position += znvOffset;
+                reader.BaseStream.Position = znvOffset;
                 int foundOffset = reader.ReadInt32();
                 int znvSize = reader.ReadInt32();
-                int overSize = zpfHeaderSize;
                 // The stored offset is measured from the end of the 28-byte header, so the header
                 // size is added back to get the absolute position.
-                int dataOffset = foundOffset + overSize;
-                reader.BaseStream.Position = 0;
-                reader.BaseStream.Position += dataOffset;
+                int dataOffset = foundOffset + zpfHeaderSize;
+                reader.BaseStream.Position = dataOffset;
                 // ReadBytes returns fewer bytes without throwing if the file ends early, so a
                 // truncated ZNX yields a short stream that then fails the header checks in the
                 // caller.

@@ -282,7 +282,7 @@ namespace DataFileManager.ConfigurationManagement
           }
           else
           {
-            byte operandMSB = (byte)(commentData[index++]);
+            byte operandMSB = commentData[index++];
             operandLSB = 0;
             operandLSB = (0x0000FF00 & (uint)commentData[index++] << 8) |
                                     (0x000000FFu & operandMSB);
@@ -321,8 +321,7 @@ namespace DataFileManager.ConfigurationManagement
             tagname = FileEncoding.GetString(operands);
             // When an address appears more than once, the first tag name wins and later ones are
             // skipped. The length-prefixed bytes have already been consumed either way.
-            bool reslt = DeviceAddrTagNameMap.ContainsKey(operand);
-            if (!reslt)
+            if (!DeviceAddrTagNameMap.ContainsKey(operand))
             {
               DeviceAddrTagNameMap.Add(operand, tagname);
             }
@@ -741,7 +740,7 @@ namespace DataFileManager.ConfigurationManagement
       for (int lp = 0; lp < numberOfTextObjectInfo; lp++)
       {
         //文字列長取得
-        byte[] length = new byte[(int)((0x000000FF & commentData[index++]) | (0x0000FF00 & commentData[index++] << 8))];
+        byte[] length = new byte[(0x000000FF & commentData[index++]) | (0x0000FF00 & commentData[index++] << 8)];
 
         //文字列取得
         int i = 0;
@@ -1264,8 +1263,7 @@ namespace DataFileManager.ConfigurationManagement
         List<byte> commentData = new List<byte>();
         for (int lp = 0; lp < nValue; lp++)
         {
-          byte value = commentfiledata[8 + lp];
-          commentData.Add(value);
+          commentData.Add(commentfiledata[8 + lp]);
         }
 
         // A section that runs past the end of the data throws. ReadCMTFile then returns -2, and

@@ -132,10 +132,10 @@ namespace DataFileManager.ConfigurationManagement
             // With no image, both the version slot and the start address are 0.
             // IsIncludeSystemData treats an entry whose version, start, size and CRC are all zero
             // as "no system image".
-            if ((int)systemSoftwareData.Length == 0)
+            if (systemSoftwareData.Length == 0)
             {
                 //Sof
-                headerBytes.AddRange(BitConverter.GetBytes(Convert.ToInt32(0)));       //システムイメージファイルの抽出Version
+                headerBytes.AddRange(BitConverter.GetBytes(0));       //システムイメージファイルの抽出Version
                 headerBytes.AddRange(BitConverter.GetBytes(0));                        //システムイメージファイルスタートアドレス
 
             }
@@ -160,7 +160,7 @@ namespace DataFileManager.ConfigurationManagement
                 if (sofDVer.Length > 3)
                 {
                     sofDVer = sofDVer.Remove(3);
-                };
+                }
                 // IsIncludeSystemData reads this slot back and compares it with the required
                 // system version, so it must use the same digit encoding as systemVersion.
                 headerBytes.AddRange(BitConverter.GetBytes(Convert.ToInt32(sofDVer)));    //システムイメージファイルの抽出Version
@@ -230,7 +230,7 @@ namespace DataFileManager.ConfigurationManagement
             int iFileDataSize = 0;
             for (int i = 0; i < fileList.Count; i++)
             {
-                ZLDFileInfo zldFileInfo = (ZLDFileInfo)fileList[i];
+                ZLDFileInfo zldFileInfo = fileList[i];
                 iFileDataSize += zldFileInfo.FileBinaryData.Length;
             }
 
@@ -242,7 +242,7 @@ namespace DataFileManager.ConfigurationManagement
             var payloadBytes = new List<byte>(iFileDataSize);
             for (int i = 0; i < fileList.Count; i++)
             {
-                ZLDFileInfo zldFileInfo = (ZLDFileInfo)fileList[i];
+                ZLDFileInfo zldFileInfo = fileList[i];
 
                 if (zldFileInfo.FiletypeID == ZLDFileTypeID.codfile)
                 {
@@ -304,7 +304,7 @@ namespace DataFileManager.ConfigurationManagement
             // Entries are emitted by kind (code, comment, other), in the same order as payloadData.
             for (int i = 0; i < fileList.Count; i++)
             {
-                ZLDFileInfo zldFileInfo = (ZLDFileInfo)fileList[i];
+                ZLDFileInfo zldFileInfo = fileList[i];
 
                 if (zldFileInfo.FiletypeID == ZLDFileTypeID.codfile)
                 {
@@ -340,7 +340,7 @@ namespace DataFileManager.ConfigurationManagement
             hasCmtFile = false;
             for (int i = 0; i < fileList.Count; i++)
             {
-                ZLDFileInfo zldFileInfo = (ZLDFileInfo)fileList[i];
+                ZLDFileInfo zldFileInfo = fileList[i];
 
                 if (zldFileInfo.FiletypeID == ZLDFileTypeID.cmtfile)
                 {
@@ -374,7 +374,7 @@ namespace DataFileManager.ConfigurationManagement
             // in its first field instead of the include flag.
             for (int i = 0; i < fileList.Count; i++)
             {
-                ZLDFileInfo zldFileInfo = (ZLDFileInfo)fileList[i];
+                ZLDFileInfo zldFileInfo = fileList[i];
 
                 if ((zldFileInfo.FiletypeID != ZLDFileTypeID.codfile)
                     && (zldFileInfo.FiletypeID != ZLDFileTypeID.cmtfile))
@@ -398,7 +398,7 @@ namespace DataFileManager.ConfigurationManagement
                     if (sofDVer.Length > 4)
                     {
                         sofDVer = sofDVer.Remove(4);
-                    };
+                    }
                     headerBytes.AddRange(BitConverter.GetBytes(Convert.ToUInt32(sofDVer)));          //対象ファイルVersion
                     headerBytes.AddRange(BitConverter.GetBytes(dataStartOffset));                        //ファイルスタートアドレス
                     headerBytes.AddRange(BitConverter.GetBytes(zldFileInfo.FileBinaryData.Length));  //ファイルデータサイズ   

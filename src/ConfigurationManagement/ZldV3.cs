@@ -70,11 +70,11 @@ namespace DataFileManager.ConfigurationManagement
 
             // The 12-byte header is PLC type, required system version, zero, record count, and the
             // byte count of records + terminator + payload.
-            binaryHeader.AddRange(BitConverter.GetBytes((ushort)GetPlcType(global::DataFileManager.Globals.Functions.GlobalFunctions.PLCType)));
-            binaryHeader.AddRange(BitConverter.GetBytes((ushort)systemVersion));
+            binaryHeader.AddRange(BitConverter.GetBytes(GetPlcType(global::DataFileManager.Globals.Functions.GlobalFunctions.PLCType)));
+            binaryHeader.AddRange(BitConverter.GetBytes(systemVersion));
             binaryHeader.AddRange(BitConverter.GetBytes((ushort)0));
-            binaryHeader.AddRange(BitConverter.GetBytes((ushort)(addheadbytesnumber)));
-            binaryHeader.AddRange(BitConverter.GetBytes((int)(addheadbytesnumber * recordSize + databinarysize + 4)));
+            binaryHeader.AddRange(BitConverter.GetBytes(addheadbytesnumber));
+            binaryHeader.AddRange(BitConverter.GetBytes(addheadbytesnumber * recordSize + databinarysize + 4));
 
             // This is the absolute offset of the first file, counted from the start of the 8-byte
             // prefix that is written last into datalist.
@@ -93,12 +93,10 @@ namespace DataFileManager.ConfigurationManagement
                     binaryHeader.AddRange(BitConverter.GetBytes((uint)target.FiletypeID));
                     binaryHeader.AddRange(BitConverter.GetBytes((uint)sum));
                     binaryHeader.AddRange(BitConverter.GetBytes((uint)target.FileBinaryData.Length));
-                    ushort tmp = CalculateCRCccitt(target.FileBinaryData);
-                    binaryHeader.AddRange(BitConverter.GetBytes((ushort)tmp));
-                    ushort keeptmp = Convert.ToUInt16("0");
-                    binaryHeader.AddRange(BitConverter.GetBytes((ushort)keeptmp));
-                    binaryHeader.AddRange(BitConverter.GetBytes((int)0));
-                    binaryHeader.AddRange(BitConverter.GetBytes((int)0));
+                    binaryHeader.AddRange(BitConverter.GetBytes(CalculateCRCccitt(target.FileBinaryData)));
+                    binaryHeader.AddRange(BitConverter.GetBytes((ushort)0));
+                    binaryHeader.AddRange(BitConverter.GetBytes(0));
+                    binaryHeader.AddRange(BitConverter.GetBytes(0));
                     sum = sum + target.FileBinaryData.Length;
                 }
             }
@@ -110,12 +108,10 @@ namespace DataFileManager.ConfigurationManagement
                 binaryHeader.AddRange(BitConverter.GetBytes((uint)ZLDFileTypeID.codfile));
                 binaryHeader.AddRange(BitConverter.GetBytes((uint)sum));
                 binaryHeader.AddRange(BitConverter.GetBytes((uint)0));
-                ushort tmp = 0;
-                binaryHeader.AddRange(BitConverter.GetBytes((ushort)tmp));
-                ushort keeptmp = Convert.ToUInt16("0");
-                binaryHeader.AddRange(BitConverter.GetBytes((ushort)keeptmp));
-                binaryHeader.AddRange(BitConverter.GetBytes((int)0));
-                binaryHeader.AddRange(BitConverter.GetBytes((int)0));
+                binaryHeader.AddRange(BitConverter.GetBytes((ushort)0));
+                binaryHeader.AddRange(BitConverter.GetBytes((ushort)0));
+                binaryHeader.AddRange(BitConverter.GetBytes(0));
+                binaryHeader.AddRange(BitConverter.GetBytes(0));
             }
 
             hasCmtFile = false;
@@ -129,12 +125,10 @@ namespace DataFileManager.ConfigurationManagement
                     binaryHeader.AddRange(BitConverter.GetBytes((uint)target.FiletypeID));
                     binaryHeader.AddRange(BitConverter.GetBytes((uint)sum));
                     binaryHeader.AddRange(BitConverter.GetBytes((uint)target.FileBinaryData.Length));
-                    ushort tmp = CalculateCRCccitt(target.FileBinaryData);
-                    binaryHeader.AddRange(BitConverter.GetBytes((ushort)tmp));
-                    ushort keeptmp = Convert.ToUInt16("0");
-                    binaryHeader.AddRange(BitConverter.GetBytes((ushort)keeptmp));
-                    binaryHeader.AddRange(BitConverter.GetBytes((int)0));
-                    binaryHeader.AddRange(BitConverter.GetBytes((int)0));
+                    binaryHeader.AddRange(BitConverter.GetBytes(CalculateCRCccitt(target.FileBinaryData)));
+                    binaryHeader.AddRange(BitConverter.GetBytes((ushort)0));
+                    binaryHeader.AddRange(BitConverter.GetBytes(0));
+                    binaryHeader.AddRange(BitConverter.GetBytes(0));
                     sum = sum + target.FileBinaryData.Length;
                 }
             }
@@ -144,12 +138,10 @@ namespace DataFileManager.ConfigurationManagement
                 binaryHeader.AddRange(BitConverter.GetBytes((uint)ZLDFileTypeID.cmtfile));
                 binaryHeader.AddRange(BitConverter.GetBytes((uint)sum));
                 binaryHeader.AddRange(BitConverter.GetBytes((uint)0));
-                ushort tmp = 0;
-                binaryHeader.AddRange(BitConverter.GetBytes((ushort)tmp));
-                ushort keeptmp = Convert.ToUInt16("0");
-                binaryHeader.AddRange(BitConverter.GetBytes((ushort)keeptmp));
-                binaryHeader.AddRange(BitConverter.GetBytes((int)0));
-                binaryHeader.AddRange(BitConverter.GetBytes((int)0));
+                binaryHeader.AddRange(BitConverter.GetBytes((ushort)0));
+                binaryHeader.AddRange(BitConverter.GetBytes((ushort)0));
+                binaryHeader.AddRange(BitConverter.GetBytes(0));
+                binaryHeader.AddRange(BitConverter.GetBytes(0));
             }
 
             for (int index = 0; index < fileList.Count; index++)
@@ -163,8 +155,7 @@ namespace DataFileManager.ConfigurationManagement
                     binaryHeader.AddRange(BitConverter.GetBytes((uint)target.FiletypeID));
                     binaryHeader.AddRange(BitConverter.GetBytes((uint)sum));
                     binaryHeader.AddRange(BitConverter.GetBytes((uint)target.FileBinaryData.Length));
-                    ushort tmp = CalculateCRCccitt(target.FileBinaryData);
-                    binaryHeader.AddRange(BitConverter.GetBytes((ushort)tmp));
+                    binaryHeader.AddRange(BitConverter.GetBytes(CalculateCRCccitt(target.FileBinaryData)));
                     System.Text.RegularExpressions.Regex notNumber = new System.Text.RegularExpressions.Regex("[^0-9]");
                     string fileVersion = target.FileVersion;
                     // Only "major.minor" is kept, and its digits are packed. "1.23.4" becomes
@@ -184,9 +175,9 @@ namespace DataFileManager.ConfigurationManagement
                     {
                         fileverStr = fileverStr.Remove(4);
                     }
-                    binaryHeader.AddRange(BitConverter.GetBytes((ushort)Convert.ToUInt16(fileverStr)));
-                    binaryHeader.AddRange(BitConverter.GetBytes((int)0));
-                    binaryHeader.AddRange(BitConverter.GetBytes((int)0));
+                    binaryHeader.AddRange(BitConverter.GetBytes(Convert.ToUInt16(fileverStr)));
+                    binaryHeader.AddRange(BitConverter.GetBytes(0));
+                    binaryHeader.AddRange(BitConverter.GetBytes(0));
                     sum = sum + target.FileBinaryData.Length;
                 }
             }
@@ -212,9 +203,9 @@ namespace DataFileManager.ConfigurationManagement
             // The prefix is the 0xFFFF marker, the format version, the header CRC, and the update
             // status. DivideZLDFile and IsIncludeSystemData read the version from byte 2.
             datalist.AddRange(BitConverter.GetBytes((ushort)0xFFFF));
-            datalist.AddRange(BitConverter.GetBytes((ushort)zldVersion));
-            datalist.AddRange(BitConverter.GetBytes((ushort)verifyDataCrc));
-            datalist.AddRange(BitConverter.GetBytes((ushort)updatestatus));
+            datalist.AddRange(BitConverter.GetBytes(zldVersion));
+            datalist.AddRange(BitConverter.GetBytes(verifyDataCrc));
+            datalist.AddRange(BitConverter.GetBytes(updatestatus));
 
             datalist.AddRange(alldatalist.ToArray());
         }
@@ -252,7 +243,6 @@ namespace DataFileManager.ConfigurationManagement
                     {
                         filelong = fileStream.Length;
 
-                        filedata = new byte[filelong];
                         filedata = reader.ReadBytes((int)filelong);
 
                         reader.Close();
@@ -278,7 +268,7 @@ namespace DataFileManager.ConfigurationManagement
 
                         HEADERV3 zldhead = new HEADERV3();
 
-                        zldhead.Reserved1 = (ushort)0;
+                        zldhead.Reserved1 = 0;
                         zldhead.FileVersion = version;
                         // The field order matches the prefix and header written by
                         // makeZldFileData. Reserved2 receives the update status.
@@ -290,7 +280,7 @@ namespace DataFileManager.ConfigurationManagement
                         zldhead.FilesCount = reader.ReadUInt16();
                         zldhead.BinaryDataSize = reader.ReadUInt32();
 
-                        int verifydatabytenumber = 12 + (int)(zldhead.FilesCount * 24);
+                        int verifydatabytenumber = 12 + zldhead.FilesCount * 24;
 
                         byte[] todealbyte = new byte[verifydatabytenumber];
                         // The header CRC is checked before any record is trusted.
@@ -305,11 +295,11 @@ namespace DataFileManager.ConfigurationManagement
                             FILEDATAINFOV3 datainfo = new FILEDATAINFOV3();
                             datainfo.Reserved = new byte[8];
 
-                            datainfo.FileType = (uint)reader.ReadUInt32();
-                            datainfo.Jumpsize = (uint)reader.ReadUInt32();
-                            datainfo.Size = (uint)reader.ReadUInt32();
-                            datainfo.CRC = (ushort)reader.ReadUInt16();
-                            datainfo.FileVersion = (ushort)reader.ReadUInt16();
+                            datainfo.FileType = reader.ReadUInt32();
+                            datainfo.Jumpsize = reader.ReadUInt32();
+                            datainfo.Size = reader.ReadUInt32();
+                            datainfo.CRC = reader.ReadUInt16();
+                            datainfo.FileVersion = reader.ReadUInt16();
                             datainfo.Reserved = reader.ReadBytes(8);
 
                             byte[] tofiledata = new byte[datainfo.Size];
@@ -348,8 +338,7 @@ namespace DataFileManager.ConfigurationManagement
                         // first, and all other types follow, each group keeping package order.
                         for (int index = 0; index < nowFileList.Count; index++)
                         {
-                            ZLDFileInfo target = new ZLDFileInfo();
-                            target = nowFileList[index];
+                            ZLDFileInfo target = nowFileList[index];
 
                             if (target.FiletypeID == ZLDFileTypeID.codfile || target.FiletypeID == ZLDFileTypeID.cmtfile)
                             {
@@ -363,8 +352,7 @@ namespace DataFileManager.ConfigurationManagement
 
                         for (int index = 0; index < nowFileList.Count; index++)
                         {
-                            ZLDFileInfo target = new ZLDFileInfo();
-                            target = nowFileList[index];
+                            ZLDFileInfo target = nowFileList[index];
 
                             if (target.FiletypeID != ZLDFileTypeID.codfile && target.FiletypeID != ZLDFileTypeID.cmtfile &&
                                 (((ushort)target.FiletypeID) & 0x0100) != 0x0100)
@@ -407,7 +395,7 @@ namespace DataFileManager.ConfigurationManagement
                     {
                         HEADERV3 zldhead = new HEADERV3();
 
-                        zldhead.Reserved1 = (ushort)0;
+                        zldhead.Reserved1 = 0;
                         zldhead.FileVersion = (ushort)ver;
                         zldhead.CRC = reader.ReadUInt16();
                         zldhead.Reserved2 = reader.ReadUInt16();
@@ -422,11 +410,11 @@ namespace DataFileManager.ConfigurationManagement
                             FILEDATAINFOV3 datainfo = new FILEDATAINFOV3();
                             datainfo.Reserved = new byte[8];
 
-                            datainfo.FileType = (uint)reader.ReadUInt32();
-                            datainfo.Jumpsize = (uint)reader.ReadUInt32();
-                            datainfo.Size = (uint)reader.ReadUInt32();
-                            datainfo.CRC = (ushort)reader.ReadUInt16();
-                            datainfo.FileVersion = (ushort)reader.ReadUInt16();
+                            datainfo.FileType = reader.ReadUInt32();
+                            datainfo.Jumpsize = reader.ReadUInt32();
+                            datainfo.Size = reader.ReadUInt32();
+                            datainfo.CRC = reader.ReadUInt16();
+                            datainfo.FileVersion = reader.ReadUInt16();
                             datainfo.Reserved = reader.ReadBytes(8);
 
                             if ((datainfo.FileType != (uint)ZLDFileTypeID.cmtfile) && (datainfo.FileType != (uint)ZLDFileTypeID.codfile))

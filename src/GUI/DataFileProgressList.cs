@@ -414,10 +414,7 @@ namespace DataFileManager.GUI
         /// </summary>
         public void Add(string process, string status, int percent = -1)
         {
-            var filesizeTmp = -1;
-            var dlsizeTmp = -1;
-            var updateTmp = false;
-            Add(process, status, percent, filesizeTmp, dlsizeTmp, updateTmp);
+            Add(process, status, percent, -1, -1, false);
             if (Mode != 0 && OutputLog && !string.IsNullOrEmpty(LogFilePath))
             {
                 try

@@ -227,7 +227,7 @@ namespace DevComponents.DotNetBar
                 {
                     top = top.ParentItem;
                 }
-                IEnumerable siblings = top.HostControl is ItemPanel panel ? (IEnumerable)panel.AllItems() : top.AllItems();
+                IEnumerable siblings = top.HostControl is ItemPanel panel ? panel.AllItems() : top.AllItems();
                 foreach (BaseItem other in siblings)
                 {
                     if (other is ButtonItem b && b != this && b.OptionGroup == this.OptionGroup)

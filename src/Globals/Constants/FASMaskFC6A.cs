@@ -8,22 +8,22 @@ namespace DataFileManager.Globals.Constants
             /// CountingMode, ComparisonAction, NumOfComparison and ResetInput fill separate bits of
             /// one byte: 0x3, 0xC, 0x70 and 0x80.
             /// </summary>
-            public const int CountingMode = (int)0x3;
-            public const int ComparisonAction = (int)0xC;
-            public const int NumOfComparison = (int)0x70;
-            public const int ResetInput = (int)0x80;
+            public const int CountingMode = 0x3;
+            public const int ComparisonAction = 0xC;
+            public const int NumOfComparison = 0x70;
+            public const int ResetInput = 0x80;
             /// <summary>
             /// The comparison flags reuse bits 0x01 to 0x80, so they go with a different value than
             /// the masks above.
             /// </summary>
-            public const int OverflowComparison = (int)0x01;
-            public const int UnderflowComparison = (int)0x02;
-            public const int Comparison1 = (int)0x04;
-            public const int Comparison2 = (int)0x08;
-            public const int Comparison3 = (int)0x10;
-            public const int Comparison4 = (int)0x20;
-            public const int Comparison5 = (int)0x40;
-            public const int Comparison6 = (int)0x80;
+            public const int OverflowComparison = 0x01;
+            public const int UnderflowComparison = 0x02;
+            public const int Comparison1 = 0x04;
+            public const int Comparison2 = 0x08;
+            public const int Comparison3 = 0x10;
+            public const int Comparison4 = 0x20;
+            public const int Comparison5 = 0x40;
+            public const int Comparison6 = 0x80;
         }
 
         public struct MemoryCartridgeAndProtection
@@ -32,8 +32,8 @@ namespace DataFileManager.Globals.Constants
             /// Bit 7 is the cartridge flag and the low three bits hold protection; for 0x85 the
             /// flag is set and protection is 5.
             /// </summary>
-            public const byte MemoryCartridge = (byte)0x80;
-            public const byte Protection = (byte)0x07;
+            public const byte MemoryCartridge = 0x80;
+            public const byte Protection = 0x07;
         }
 
         public struct SpecialInputGroup
@@ -42,9 +42,9 @@ namespace DataFileManager.Globals.Constants
             /// Low four bits select the input; the edge flags sit just above them, so 0x25 means
             /// input 5 with the rising-edge bit.
             /// </summary>
-            public const int SpecialInput = (int)0x000F;
-            public const int FallingEdge = (int)0x0010;
-            public const int RisignEdge = (int)0x0020;
+            public const int SpecialInput = 0x000F;
+            public const int FallingEdge = 0x0010;
+            public const int RisignEdge = 0x0020;
         }
     }
 }

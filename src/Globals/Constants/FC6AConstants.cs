@@ -153,7 +153,7 @@ namespace DataFileManager.Globals.Constants
             MaintenanceServer = 0x08,
             UserServer = 0x09,
             ModbusServer = 0x0A,
-        };
+        }
 
         /// <summary>
         /// Mode values fill the upper bits and leave the low four bits clear;

@@ -28,10 +28,9 @@ namespace DataFileManager.Globals.Constants
         public const string AllFiles = "All Files(*.*) | *.*";
 
         /// <summary>
-        /// The leading empty string does not change the result. The pairs are joined with "|" and
-        /// there is no "|" at the end.
+        /// The pairs are joined with "|" and there is no "|" at the end.
         /// </summary>
-        public const string AllCustomHtmlFiles = "" +
+        public const string AllCustomHtmlFiles =
             FileTypeFilter.WebPages + "|" +
             FileTypeFilter.WebArchives + "|" +
             FileTypeFilter.TextFiles + "|" +

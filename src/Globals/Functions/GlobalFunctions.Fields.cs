@@ -342,21 +342,21 @@ namespace DataFileManager.Globals.Functions
             switch (dataType)
             {
                 case EnumOperandSettingDataType.DECW:
-                    return xmlResourceManager.GetMLString("IDS_DECW").ToString();
+                    return xmlResourceManager.GetMLString("IDS_DECW");
                 case EnumOperandSettingDataType.DECI:
-                    return xmlResourceManager.GetMLString("IDS_DECI").ToString();
+                    return xmlResourceManager.GetMLString("IDS_DECI");
                 case EnumOperandSettingDataType.DECD:
-                    return xmlResourceManager.GetMLString("IDS_DECD").ToString();
+                    return xmlResourceManager.GetMLString("IDS_DECD");
                 case EnumOperandSettingDataType.DECF:
-                    return xmlResourceManager.GetMLString("IDS_DECF").ToString();
+                    return xmlResourceManager.GetMLString("IDS_DECF");
                 case EnumOperandSettingDataType.DECL:
-                    return xmlResourceManager.GetMLString("IDS_DECL").ToString();
+                    return xmlResourceManager.GetMLString("IDS_DECL");
                 case EnumOperandSettingDataType.HEXW:
-                    return xmlResourceManager.GetMLString("IDS_HEXW").ToString();
+                    return xmlResourceManager.GetMLString("IDS_HEXW");
                 case EnumOperandSettingDataType.HEXD:
-                    return xmlResourceManager.GetMLString("IDS_HEXD").ToString();
+                    return xmlResourceManager.GetMLString("IDS_HEXD");
                 case EnumOperandSettingDataType.BINB:
-                    return xmlResourceManager.GetMLString("IDS_BINB").ToString();
+                    return xmlResourceManager.GetMLString("IDS_BINB");
                 default:
                     return string.Empty;
             }

@@ -302,7 +302,7 @@ namespace DataFileManager.Globals.Functions
               case EnumPLCTypes.FT1A_TOUCH:
                   // The touch model's instruction set name has no "Ins" suffix, unlike the other
                   // FT1A models.
-                  plcInstructionSetFileName = "FT1A-Touch.xml"; ;
+                  plcInstructionSetFileName = "FT1A-Touch.xml";
                   plcInstructionInfoFileName = "FT1A-InstructionInfo.xml";
                   plcTagRangeFileName = "FT1A-TouchTagRange.xml";
                   plcInstructionTangRangeFileName = "FT1AInstructionTagRange.xml";

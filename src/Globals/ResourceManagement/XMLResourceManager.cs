@@ -326,7 +326,7 @@ namespace DataFileManager.Globals.ResourceManagement
             Hashtable resourceTable = new Hashtable();
             try
             {
-                var filename = String.Format(GetWNVResourceFileName());
+                var filename = GetWNVResourceFileName();
                 // Searches every subfolder under the application folder and uses the first match.
                 // Order is not defined when several copies exist.
                 string[] filePaths = Directory.GetFiles(ApplicationPath, filename, SearchOption.AllDirectories);
