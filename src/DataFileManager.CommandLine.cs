@@ -19,6 +19,7 @@ using DataFileManager.Globals.Enums;
 using DataFileManager.Globals.Communication;
 
 using DataFileManager.PLCCommunicationDetection;
+using DataFileManager.Globals.Constants;
 
 namespace DataFileManager
 {
@@ -676,7 +677,7 @@ namespace DataFileManager
                             // Digits after the leading "COM". For example, "COM12:BLUETOOTH" gives
                             // 12. Ports outside 1..256 are rejected.
                             int CommandConnection_Port = int.Parse(PortIndex.Substring(3));
-                            if (CommandConnection_Port < 1 || 256 < CommandConnection_Port)
+                            if (CommandConnection_Port < 1 || Constant.MaxCOMPorts < CommandConnection_Port)
                             {
                                 return false;
                             }
@@ -707,7 +708,7 @@ namespace DataFileManager
                             string PortIndex = CommandConnection.Substring(0, CommandConnectionPos);
                             // Port number range 1..256, the same as for Bluetooth.
                             int CommandConnection_Port = int.Parse(PortIndex.Substring(3));
-                            if (CommandConnection_Port < 1 || 256 < CommandConnection_Port)
+                            if (CommandConnection_Port < 1 || Constant.MaxCOMPorts < CommandConnection_Port)
                             {
                                 return false;
                             }
@@ -813,7 +814,7 @@ namespace DataFileManager
                     else
                     {
                         string ipAddress = CommandConnection;
-                        int portNo = 2101;
+                        int portNo = Constant.EtherPortNumForMaintenance;
                         int colonIndex = CommandConnection.IndexOf(":");
                         if (0 <= colonIndex)
                         {
@@ -1327,7 +1328,7 @@ namespace DataFileManager
                         string ipAddress = CommandConnection;
                         // The default PD Ethernet port when no ":port" is given. It differs from
                         // the PLC default.
-                        int portNo = 2537;
+                        int portNo = Constant.EtherPortNumForMaintenanceOfDisplay;
                         int colonIndex = CommandConnection.IndexOf(":");
                         if (0 <= colonIndex)
                         {

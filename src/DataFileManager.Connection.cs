@@ -492,7 +492,7 @@ namespace DataFileManager
                 {
                     // This condition checks if GetBatteryVoltage function is executed successfully only then battery voltage will be gettting displayed otherwise the grid will keep showing previous data which will be wrong. 
                     ushort batteryVoltage = 0;
-                    if (this.PLCCommunication.GetBatteryVoltage(8056, ref batteryVoltage) == ResultCode.Success)
+                    if (this.PLCCommunication.GetBatteryVoltage(Globals.Constants.FC6AParamteres.BatteryVoltageAddress, ref batteryVoltage) == ResultCode.Success)
                     {
                         // The row is added only on a successful read. On failure no battery row
                         // appears, because the grid was cleared above.

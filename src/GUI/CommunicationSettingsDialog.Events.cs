@@ -15,6 +15,7 @@ using DataFileManager.Serialization;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using WindOINV3.CDC;
+using DataFileManager.Globals.Constants;
 
 namespace DataFileManager.GUI
 {
@@ -161,7 +162,7 @@ namespace DataFileManager.GUI
             {
                 e.Cancel = true;
             }
-            GlobalFunctions.ShowHelp(this, HelpFileType.WindLDR, 9999);
+            GlobalFunctions.ShowHelp(this, HelpFileType.WindLDR, HelpTopicID.DefaultHelpID);
         }
 
         #endregion

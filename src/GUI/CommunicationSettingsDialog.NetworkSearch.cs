@@ -16,6 +16,7 @@ using DataFileManager.Globals.Functions;
 using DataFileManager.Globals.ResourceManagement;
 using WindOINV3.CDC;
 using DataFileManager.Globals.Objects;
+using DataFileManager.Globals.Constants;
 
 namespace DataFileManager.GUI
 {
@@ -361,7 +362,7 @@ namespace DataFileManager.GUI
             {
                 // True means another socket already listens on the search port, and the search is
                 // skipped.
-                if (p.Port == 52945)
+                if (p.Port == Constant.IPADDRESS_SEARCH_PORT_NUMBER)
                 {
                     isPortInUse = true;
                     break;
@@ -378,9 +379,7 @@ namespace DataFileManager.GUI
         public List<IPAddressSearchingCDC> SearchMICRO()
         {
             SendRequest();
-            var receivedData = Receive();
-
-            return AddRevDataToCDC(receivedData);
+            return AddRevDataToCDC(Receive());
         }
 
         /// <summary>
@@ -398,7 +397,7 @@ namespace DataFileManager.GUI
                 // The socket is bound to the first address of the selected adapter on 52945, so
                 // the broadcast leaves through that adapter. currentAdapter must have been set by
                 // IsSelectedAdapterAlive or GetAdapter first.
-                var EPClient = new IPEndPoint(IPAddress.Parse(((string[])currentAdapter["IPAddress"])[0]), 52945);
+                var EPClient = new IPEndPoint(IPAddress.Parse(((string[])currentAdapter["IPAddress"])[0]), Constant.IPADDRESS_SEARCH_PORT_NUMBER);
                 socket.Bind(EPClient);
                 List<byte> Data = new List<byte>();
                 // The request is STX, "SH", four zero bytes, CR: eight bytes in total.
@@ -419,7 +418,7 @@ namespace DataFileManager.GUI
                 {
                     sendData[count] = Data[count];
                 }
-                EPClient = new IPEndPoint(IPAddress.Broadcast, 52945);
+                EPClient = new IPEndPoint(IPAddress.Broadcast, Constant.IPADDRESS_SEARCH_PORT_NUMBER);
                 socket.SendTo(sendData, EPClient);
             }
             catch (System.Exception)
@@ -430,9 +429,8 @@ namespace DataFileManager.GUI
         private List<byte[]> Receive()
         {
             List<byte[]> receiveData = new List<byte[]>();
-            receiveData = new List<byte[]>();
             socket.ReceiveTimeout = 500;
-            var EPServer = new IPEndPoint(IPAddress.Any, 52945);
+            var EPServer = new IPEndPoint(IPAddress.Any, Constant.IPADDRESS_SEARCH_PORT_NUMBER);
             try
             {
 
@@ -627,10 +625,10 @@ namespace DataFileManager.GUI
                     SubnetMask = tempSetSubnetMask,
                     DefaultGateWay = tempSetDefaultGateway,
                     SetPortNumber = tempSetPortNo,
-                    IsChangeIP = tempIsIPaddressChanged == "True" ? true : false,
-                    IsChangeSubnetMask = tempIsSubnetMaskChanged == "True" ? true : false,
-                    IsChangeDefaultGateway = tempIsDefaultGatewayChanged == "True" ? true : false,
-                    IsChangePort = tempIsPortNoChanged == "True" ? true : false,
+                    IsChangeIP = tempIsIPaddressChanged == "True",
+                    IsChangeSubnetMask = tempIsSubnetMaskChanged == "True",
+                    IsChangeDefaultGateway = tempIsDefaultGatewayChanged == "True",
+                    IsChangePort = tempIsPortNoChanged == "True",
                     IpSetting = tempIsIPSetting,
                    
                 };
@@ -927,7 +925,7 @@ namespace DataFileManager.GUI
             uint sum = 0;
             for (int i = 4; i > 0; i--)
             {
-                sum |= (uint)(uint.Parse(ipAddress[4 - i]) << ((i - 1) * 8));
+                sum |= uint.Parse(ipAddress[4 - i]) << ((i - 1) * 8);
             }
             return sum;
         }

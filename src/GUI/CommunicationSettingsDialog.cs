@@ -36,7 +36,7 @@ namespace DataFileManager.GUI
             nudSerialRetry.MaxValue = 3;
             nudEthernetPortNumber.MinValue = 0;
             nudEthernetPortNumber.MaxValue = maxEthernetPortNumber;
-            nudEthernetTimeOut.MinValue = 3000;
+            nudEthernetTimeOut.MinValue = CommunicationSettings.Ethernet.MinimumTimeout;
             nudEthernetTimeOut.MaxValue = maxEthernetTimeOut;
             nudEthernetRetry.MinValue = 1;
             nudEthernetRetry.MaxValue = 3;
@@ -434,7 +434,7 @@ namespace DataFileManager.GUI
             // Input is rejected when the text is empty, outside minValue..maxValue inclusive, or
             // shows a fractional part. On rejection, focus moves back to the offending control so
             // the user can correct it.
-            if (string.IsNullOrEmpty(nud.Text.ToString()) || nud.Value < minValue || nud.Value > maxValue || IsDecimalValue((decimal)nud.Value))
+            if (string.IsNullOrEmpty(nud.Text) || nud.Value < minValue || nud.Value > maxValue || IsDecimalValue((decimal)nud.Value))
             {
                 var resource = XMLResourceManager.Default;
                 var message = string.Format(resource.GetMLString("IDS_PRESET_VALUE_OUT_OF_RANGE", "Preset value is out of range: Enter a value between {0} and {1}"), minValue, maxValue);
@@ -618,7 +618,7 @@ namespace DataFileManager.GUI
                 // For the PLC, the timeout is in milliseconds, 3000..maxEthernetTimeOut, and the
                 // unit label says msec. The range is set before the values load, so loaded values
                 // meet the range for this device.
-                nudEthernetTimeOut.MinValue = 3000;
+                nudEthernetTimeOut.MinValue = CommunicationSettings.Ethernet.MinimumTimeout;
                 nudEthernetTimeOut.MaxValue = maxEthernetTimeOut;
                 labelX17.Text = XMLResourceManager.Default.GetMLString("MS_1", "msec");
 

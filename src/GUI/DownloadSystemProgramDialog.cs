@@ -18,6 +18,7 @@ using DataFileManager.Globals.Functions;
 using DataFileManager.Globals.INIFileHandler;
 using DataFileManager.Globals.ResourceManagement;
 using DataFileManager.Globals.SystemUpdateInfo;
+using DataFileManager.Globals.Constants;
 
 #endregion
 
@@ -1128,7 +1129,7 @@ namespace DataFileManager.GUI
 
         private void ShowHelp()
         {
-            GlobalFunctions.ShowHelp(this, HelpFileType.FC6A, 882);
+            GlobalFunctions.ShowHelp(this, HelpFileType.FC6A, HelpTopicID.SystemSoftwareDownload);
         }
 
         /// <summary>

@@ -8,6 +8,7 @@ using DataFileManager.Globals.Enums;
 using DataFileManager.Serialization;
 using DataFileManager.Globals.ResourceManagement;
 using DataFileManager.Globals.Communication;
+using DataFileManager.Globals.Constants;
 
 namespace DataFileManager.GUI
 {
@@ -369,7 +370,7 @@ namespace DataFileManager.GUI
     private void IPAddressSettings_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
     {
       // Show Help
-      GlobalFunctions.ShowHelp(this, HelpFileType.WindLDR, 837);
+      GlobalFunctions.ShowHelp(this, HelpFileType.WindLDR, HelpTopicID.IPAddressSettings);
     }//end: IPAddressSettings_HelpButtonClicked
 
     #endregion

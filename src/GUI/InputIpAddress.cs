@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Forms;
 using DataFileManager.Globals.ResourceManagement;
 using DataFileManager.Globals.Functions;
+using DataFileManager.Globals.Constants;
 
 namespace DataFileManager.GUI
 {
@@ -35,9 +36,9 @@ namespace DataFileManager.GUI
             if (string.IsNullOrEmpty(portNo))
             {
                 if (GlobalFunctions.IsFT1ADisplay(GlobalFunctions.PLCType))
-                    txtPortNo.Text = 2537.ToString();
+                    txtPortNo.Text = Constant.EtherPortNumForMaintenanceOfDisplay.ToString();
                 else
-                    txtPortNo.Text = 2101.ToString();
+                    txtPortNo.Text = Constant.EtherPortNumForMaintenance.ToString();
             }
             if (string.IsNullOrEmpty(ipAddress))
             {
@@ -101,9 +102,9 @@ namespace DataFileManager.GUI
         private void Reset()
         {
             if (GlobalFunctions.IsFT1ADisplay(GlobalFunctions.PLCType))
-                txtPortNo.Text = 2537.ToString();
+                txtPortNo.Text = Constant.EtherPortNumForMaintenanceOfDisplay.ToString();
             else
-                txtPortNo.Text = 2101.ToString();
+                txtPortNo.Text = Constant.EtherPortNumForMaintenance.ToString();
 
             txtIPAddress.Text = "192.168.1.5";
             txtComment.Text = string.Empty;

@@ -9,6 +9,7 @@ using DataFileManager.Globals.WindLDROptions;
 using System.Net;
 using System.Drawing;
 using System.Windows.Forms;
+using DataFileManager.Globals.Communication;
 
 namespace DataFileManager.GUI
 {
@@ -165,7 +166,7 @@ namespace DataFileManager.GUI
                     // Only the new port is tested, and only when it will be changed. The target
                     // port in nudTargetPortNo is never checked against these numbers. The
                     // comparison is on the control's text, not a parsed integer.
-                    if ((SelectedSetPortNo == (2539).ToString()) || (SelectedSetPortNo == (2541).ToString()) || (SelectedSetPortNo == (2101).ToString()) || (SelectedSetPortNo == (2538).ToString()) || (SelectedSetPortNo == (2540).ToString()))
+                    if ((SelectedSetPortNo == "2539") || (SelectedSetPortNo == "2541") || (SelectedSetPortNo == "2101") || (SelectedSetPortNo == CommunicationSettings.Ethernet.PassthruPortNo.ToString()) || (SelectedSetPortNo == "2540"))
                     {
                         MessageBox.Show(XMLResourceManager.Default.GetMLString("WNV_UNAVAIABLE_NUMBER_50", "Unavailable number (2539 and 2541: Maintenance Communication (Transferring Data),2540: Maintenance Communication (Control Function), 2538: Path-Through function,2101: FC4A direct Path-Through function) is configured."), XMLResourceManager.Default.GetMLString("WNV_TARGETIPSETTING_TITLE_50", "Target IP Address Settings"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.DialogResult = DialogResult.None;

@@ -10,13 +10,14 @@ using DataFileManager.Globals.Functions;
 using DataFileManager.Globals.Objects;
 using DataFileManager.Globals.ResourceManagement;
 using DevComponents.DotNetBar;
+using DataFileManager.Globals.Constants;
 namespace DataFileManager.PLCCommunicationDetection
 {
 	public class CommunicationAutoDetection : Form
 	{
 		private bool IsFromCommand;
 		private bool IsSilentMode;
-		private int totalNoOfCOMPort = 256;
+		private int totalNoOfCOMPort = Constant.MaxCOMPorts;
 		private readonly int totalNoOfBaudRate = 8;
 		private readonly int totalNoOfDataBits = 2;
 		private readonly int totalNoOfParity = 3;
@@ -31,7 +32,7 @@ namespace DataFileManager.PLCCommunicationDetection
 		/// <summary>
 		/// Holds one slot per possible port number, matching totalNoOfCOMPort.
 		/// </summary>
-		private CommunicationSettings[] m_CommData = new CommunicationSettings[256];
+		private CommunicationSettings[] m_CommData = new CommunicationSettings[Constant.MaxCOMPorts];
 		private ushort dataBits;
 		private ushort parity;
 		private ushort stopBits;
@@ -70,10 +71,8 @@ namespace DataFileManager.PLCCommunicationDetection
 			ushort stopBits;
 			totalCombinationTriedForPortNum = 0;
 			lblPort.Text = comportNoname;
-			int combinationCount = 0;
+			int combinationCount = totalNoOfDataBits * totalNoOfParity * totalNoOfStopBits * totalNoOfBaudRate;
 			int combinationIndex = 0;
-			combinationCount = totalNoOfDataBits * totalNoOfParity * totalNoOfStopBits * totalNoOfBaudRate;
-			combinationIndex = 0;
 			while (combinationIndex < combinationCount && !isAborted)
 			{
 				result = ExecuteSearchWithoutCOMport(combinationIndex, comportNoname, out baudRate, out dataBits, out parity, out stopBits);
@@ -132,10 +131,8 @@ namespace DataFileManager.PLCCommunicationDetection
 		{
 			if (!IsFromCommand)
 			{
-				int combinationCount = 0;
+				int combinationCount = totalNoOfCOMPort * totalNoOfDataBits * totalNoOfParity * totalNoOfStopBits * totalNoOfBaudRate;
 				int combinationIndex = 0;
-				combinationCount = totalNoOfCOMPort * totalNoOfDataBits * totalNoOfParity * totalNoOfStopBits * totalNoOfBaudRate;
-				combinationIndex = 0;
 				while (combinationIndex < combinationCount && !isAborted)
 				{
 					isAutomaticDetectionSucceded = ExecuteSearch(combinationIndex);
@@ -308,7 +305,7 @@ namespace DataFileManager.PLCCommunicationDetection
 				lblParity.Text = parityNoneMultilingual;
 				break;
 			}
-			lblPort.Text = ComPort.ToString();
+			lblPort.Text = ComPort;
 			lblStopBits.Text = stopBits.ToString();
 			// Repaint and pump messages before the blocking serial attempt so the labels show this
 			// try and Cancel can be clicked.

@@ -131,7 +131,7 @@ namespace DataFileManager.Serialization
 
             serial.IsUSBCdcUsed = true;
             serial.COMPort = ini.ReadValue("USB", "COM Port", "COM1");
-            serial.TimeOut = ini.ReadValue("USB", "TimeOut", 5000);
+            serial.TimeOut = ini.ReadValue("USB", "TimeOut", CommunicationSettings.Serial.DefaultUsbCdcTimeout);
             this.ReadSerialPart(ini, "USB", serial, 128);
             serial.IsUSBCdcUsed = ini.ReadValue("USB", "IsUsbCdcUsed", false);
 

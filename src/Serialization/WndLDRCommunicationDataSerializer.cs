@@ -327,7 +327,7 @@ namespace DataFileManager.Serialization
             // after ReadSerialPLCCommSettings, USB values replace the serial ones for COMPort,
             // TimeOut, Retry, Network, DeviceNumber, PassThrough, packet sizes and delays.
             communicationSettings.SerialComm.COMPort = communicationIniFile.ReadValue("USB", "COM Port", "COM1");
-            communicationSettings.SerialComm.TimeOut = communicationIniFile.ReadValue("USB", "TimeOut", 5000);
+            communicationSettings.SerialComm.TimeOut = communicationIniFile.ReadValue("USB", "TimeOut", CommunicationSettings.Serial.DefaultUsbCdcTimeout);
             communicationSettings.SerialComm.Retry = communicationIniFile.ReadValue("USB", "Retry", 2);
             if (communicationIniFile.ReadValue("USB", "Network", OneToOne).Equals(OneToOne))
             {

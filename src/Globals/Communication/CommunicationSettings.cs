@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using Communications;
 using DataFileManager.Globals.INIFileHandler;
 using DataFileManager.Globals.ResourceManagement;
+using DataFileManager.Globals.Constants;
 
 #endregion
 
@@ -142,7 +143,7 @@ namespace DataFileManager.Globals.Communication
                         string parity;
                         if (this.serialComm.ParitySelected == CommunicationSettings.Parity.Even)
                         {
-                            parity = "E"; ;
+                            parity = "E";
                         }
                         else if (this.serialComm.ParitySelected == CommunicationSettings.Parity.Odd)
                         {
@@ -907,7 +908,7 @@ namespace DataFileManager.Globals.Communication
                 this.packetSize = 2;
                 this.deviceNumber = 0;
 
-                this.port = 2101;
+                this.port = Constant.EtherPortNumForMaintenance;
                 this.ipAddressList = new List<string>();
                 this.selectedIPAddress = "192.168.1.5";
                 this.alwaysUseSelectedIP = false;

@@ -14,6 +14,7 @@ using DataFileManager.Globals.Enums;
 using DataFileManager.Globals.ResourceManagement;
 using System.Drawing;
 using DataFileManager.Globals.INIFileHandler;
+using DataFileManager.Globals.Constants;
 
 #endregion
 
@@ -490,8 +491,8 @@ namespace DataFileManager.Globals.Functions
                     // Relay addresses carry eight bits per group: the last decimal digit is the
                     // bit 0 to 7 and the rest is the group. Example: 17 plus 3 bits gives group 1,
                     // bit 10, carried to group 2 bit 2, which is 22.
-                    num = (int)(allocationNumber / 10);
-                    i = (int)(allocationNumber % 10);
+                    num = allocationNumber / 10;
+                    i = allocationNumber % 10;
 
                     num = num + (bit / 8);
                     i = i + (bit % 8);
@@ -568,9 +569,9 @@ namespace DataFileManager.Globals.Functions
                     // 0 to 7. The result is capped at 727.
                     if (allocationNumber < 1000)
                     {
-                        int tempHundred = (int)(allocationNumber / 100);					        //hundred
-                        int tempTenth = (int)(allocationNumber % 100 / 10);					//tenth
-                        int i = (int)(allocationNumber % 10);
+                        int tempHundred = allocationNumber / 100;					        //hundred
+                        int tempTenth = allocationNumber % 100 / 10;					//tenth
+                        int i = allocationNumber % 10;
 
                         // numberOfWord is split into hundreds, tens and units, with eight units
                         // per ten and three tens per hundred. The tens are carried into the
@@ -599,8 +600,8 @@ namespace DataFileManager.Globals.Functions
                     {
                         // At 1000 or above the last digit is 0 to 7 and the rest is the group. The
                         // result is capped at 1317, so group 131 is the highest.
-                        int tempHundred = (int)(allocationNumber / 10);
-                        int i = (int)(allocationNumber % 10);
+                        int tempHundred = allocationNumber / 10;
+                        int i = allocationNumber % 10;
 
                         tempHundred = tempHundred + (numberOfWord / 8);
                         i = i + (numberOfWord % 8);
@@ -1045,7 +1046,7 @@ namespace DataFileManager.Globals.Functions
         {
             // Paths under 150 characters are shown as they are. Longer ones become root, then
             // "...\", then the file name cut short so the total stays under 150.
-            if (fullyQualifiedFileName.Length < 150)
+            if (fullyQualifiedFileName.Length < Constant.MaxFileNameDisplayLength)
             {
                 return fullyQualifiedFileName;
             }
@@ -1070,10 +1071,10 @@ namespace DataFileManager.Globals.Functions
             tempStr = path + @"..." + Path.DirectorySeparatorChar;
 
             // Attach filename
-            if (tempStr.Length + fileName.Length > 150)
+            if (tempStr.Length + fileName.Length > Constant.MaxFileNameDisplayLength)
             {
                 // One character less than the room left, so the result is 149 characters long.
-                tempStr += fileName.Substring(0, 150 - tempStr.Length - 1);
+                tempStr += fileName.Substring(0, Constant.MaxFileNameDisplayLength - tempStr.Length - 1);
             }
             else
             {
@@ -1090,9 +1091,7 @@ namespace DataFileManager.Globals.Functions
         /// <returns>A file path with backslash ended.</returns>
         public static string AppendDirectorySeparator(string filePath)
         {
-            string tempStr = filePath;
-
-            if (!tempStr.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            if (!filePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 return filePath + Path.DirectorySeparatorChar;
             }
@@ -1124,7 +1123,7 @@ namespace DataFileManager.Globals.Functions
             }
             else
             {
-                filePath = Directory.GetCurrentDirectory().ToString();
+                filePath = Directory.GetCurrentDirectory();
             }
 
             // This line overwrites the current-directory fallback above, so when the shell call

@@ -6,6 +6,7 @@ namespace DataFileManager.Globals.Functions
     using System.Windows.Forms;
     using global::DataFileManager.Globals.ResourceManagement;
     using global::DataFileManager.Globals.Enums;
+    using global::DataFileManager.Globals.Constants;
     using System.Diagnostics;
     using global::DataFileManager.Globals.WindLDROptions;
     using System.IO;
@@ -488,12 +489,7 @@ namespace DataFileManager.Globals.Functions
         /// <returns>help file name of the help file containing respective help topics.</returns>
         public static string GetHelpFileName(HelpFileType helpFileType)
         {
-            string helpFileName = string.Empty;
-            XMLResourceManager resourceMgr = XMLResourceManager.Default;
-
-            helpFileName = resourceMgr.GetMLString("IDS_HELP_FILE_DFM");
-
-            return helpFileName;
+            return XMLResourceManager.Default.GetMLString("IDS_HELP_FILE_DFM");
         }
 
         /// <summary>
@@ -511,14 +507,13 @@ namespace DataFileManager.Globals.Functions
             if (helpFileName == string.Empty)
             {
                 helpFileName = GetHelpFileName(HelpFileType.WindLDR);
-                topicID = 9999;
+                topicID = HelpTopicID.DefaultHelpID;
             }
             // The folder resource is appended as is, so it must begin with a separator for the
             // path to be valid.
             string directorypath = Path.GetDirectoryName(Application.ExecutablePath) + XMLResourceManager.Default.GetMLString("IDS_HELP_FOLDER");
             string completeHelpFileName = directorypath + helpFileName;
-            HelpNavigator navigation = HelpNavigator.TopicId;
-            Help.ShowHelp(parent, completeHelpFileName, navigation, topicID.ToString());
+            Help.ShowHelp(parent, completeHelpFileName, HelpNavigator.TopicId, topicID.ToString());
         }
 
         public static void ShowPDF(string filename, string errorTitle, string errorBody)
