@@ -841,7 +841,6 @@ namespace DataFileManager
             }
 
 
-            // New requirements#253 
             // no need to check whether node is same as before in order to refresh the grid
             if (string.Compare(this.cmbAddressBox.Text, e.Node.FullPathName) != 0)
             {

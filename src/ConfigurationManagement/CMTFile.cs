@@ -341,7 +341,7 @@ namespace DataFileManager.ConfigurationManagement
             commentData.CopyTo(index, operands, 0, numberOfBytes);
 
             index += numberOfBytes;
-            cmt = FileEncoding.GetString(operands);// REV150605 Bug#3071 SoftPLC ReadBack not work properly.:memo4232.2015.04.14
+            cmt = FileEncoding.GetString(operands);
             // As with tag names, the first comment seen for an address is kept.
             if (!DeviceAddrTagCmtMap.ContainsKey(operand))
             {
@@ -631,7 +631,7 @@ namespace DataFileManager.ConfigurationManagement
 
             if (bi)
             {
-              operand += string.Format(".{0}", ((kind >> 4) & 0x0f));// Bug#3185:カスタムモニタのビット指定が出力されない為、出力する
+              operand += string.Format(".{0}", ((kind >> 4) & 0x0f));// The bit number of a bit address is appended.
             }
 
             customMonData.SetAllocationNo(j, operand);

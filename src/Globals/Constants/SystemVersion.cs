@@ -7,7 +7,7 @@ namespace DataFileManager.Globals.Constants
     /// </summary>
     public class SystemVersion
     {
-        /*[T59705E]
+        /*
         v5.0.230.0,5.0.236.0 (considering Fix before start of Update Man procedure)
         v5.0.240.0(once update Man has started )
         v6.0.00:V2.4.0.0
