@@ -446,10 +446,10 @@ namespace DataFileManager
 
                             this.CommandPath = tmpCommandLineArray[fileIndex + 1];
                             this.CommandConnection = tmpCommandLineArray[fileIndex + 2];
-                            // The directory part is bounded by the numeric value of WM_USER. If
+                            // The directory part may be at most 1024 characters long. If
                             // SourcePath has no "/", LastIndexOf returns -1, Substring throws, and
                             // the result is false.
-                            if (SourcePath.Substring(0, SourcePath.LastIndexOf("/")).Length > WM_USER)
+                            if (SourcePath.Substring(0, SourcePath.LastIndexOf("/")).Length > 1024)
                             {
                                 //ディレクトリ名が長すぎればFALSE
                                 return false;

@@ -452,13 +452,12 @@ namespace DataFileManager
                 // OS image name field padded to a 4-byte boundary, then 4 more bytes, then an
                 // int32 offset and an int32 size for the ZNV data.
                 int zpfHeaderSize = 28;
-                // The OS name field length is fileUploadHistoryMaxLimit plus the padded byte
-                // length of "os_update.tar.gz". That name is 16 bytes in an ASCII-compatible
-                // encoding, and the padding rule below adds a full 4, so it counts as 20.
-                int osFileSize = fileUploadHistoryMaxLimit + Get4nAlignedTextLength("os_update.tar.gz");
+                // The OS name field length is 20 plus the padded byte length of
+                // "os_update.tar.gz". That name is 16 bytes in an ASCII-compatible encoding, and
+                // the padding rule below adds a full 4, so it counts as 20.
+                int osFileSize = 20 + Get4nAlignedTextLength("os_update.tar.gz");
                 int remainByteSize = 4;
-                // For example, znvOffset = 28 + fileUploadHistoryMaxLimit + 20 + 4, which is
-                // fileUploadHistoryMaxLimit + 52.
+                // So znvOffset = 28 + 20 + 20 + 4, which is 72.
                 int znvOffset = zpfHeaderSize + osFileSize + remainByteSize;
 
                 reader.BaseStream.Position = znvOffset;

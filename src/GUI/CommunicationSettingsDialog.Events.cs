@@ -32,10 +32,10 @@ namespace DataFileManager.GUI
         /// <summary>Upper limit of the PLC Ethernet timeout in msec, the serial timeout limit of SetNudValues.</summary>
         private const int maxEthernetTimeOut = 32767;
 
-        /// <summary>Packet size limit (x 64 bytes, CommunicationSettings COM_PACKET_SIZE_MAX); also the UDP search reply buffer, which needs 64 bytes.</summary>
+        /// <summary>Packet size limit (x 64 bytes, CommunicationSettings COM_PACKET_SIZE_MAX).</summary>
         private const int maxPacketDataSize = 64;
 
-        /// <summary>Lowest serial timeout in msec (CommunicationSettings COM_TIMEOUT_MIN); the designer also uses it as the width of the serial column.</summary>
+        /// <summary>Lowest serial timeout in msec (CommunicationSettings COM_TIMEOUT_MIN).</summary>
         private const int minSerialTimeOut = 100;
 
         /// <summary>Lowest USB timeout in msec (CommunicationSettings.Serial.MinimumUsbCdcTimeout).</summary>

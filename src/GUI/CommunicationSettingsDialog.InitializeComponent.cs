@@ -1391,7 +1391,7 @@ namespace DataFileManager.GUI
             this.cmbSerialPort.Location = new System.Drawing.Point(128, 22);
             this.cmbSerialPort.MaxDropDownItems = 10;
             this.cmbSerialPort.Name = "cmbSerialPort";
-            this.cmbSerialPort.Size = new System.Drawing.Size(minSerialTimeOut, 21);
+            this.cmbSerialPort.Size = new System.Drawing.Size(100, 21);
             this.cmbSerialPort.TabIndex = 2;
             this.cmbSerialPort.SelectedIndexChanged += new System.EventHandler(this.cmbPort_SelectedIndexChanged);
             // 
@@ -1413,7 +1413,7 @@ namespace DataFileManager.GUI
             this.comboItem21});
             this.cmbBaudRate.Location = new System.Drawing.Point(128, 46);
             this.cmbBaudRate.Name = "cmbBaudRate";
-            this.cmbBaudRate.Size = new System.Drawing.Size(minSerialTimeOut, 21);
+            this.cmbBaudRate.Size = new System.Drawing.Size(100, 21);
             this.cmbBaudRate.TabIndex = 3;
             // 
             // comboItem22
@@ -1457,7 +1457,7 @@ namespace DataFileManager.GUI
             this.cmbDataBits.ItemHeight = 15;
             this.cmbDataBits.Location = new System.Drawing.Point(128, 70);
             this.cmbDataBits.Name = "cmbDataBits";
-            this.cmbDataBits.Size = new System.Drawing.Size(minSerialTimeOut, 21);
+            this.cmbDataBits.Size = new System.Drawing.Size(100, 21);
             this.cmbDataBits.TabIndex = 4;
             // 
             // cmbParity
@@ -1469,7 +1469,7 @@ namespace DataFileManager.GUI
             this.cmbParity.ItemHeight = 15;
             this.cmbParity.Location = new System.Drawing.Point(128, 94);
             this.cmbParity.Name = "cmbParity";
-            this.cmbParity.Size = new System.Drawing.Size(minSerialTimeOut, 21);
+            this.cmbParity.Size = new System.Drawing.Size(100, 21);
             this.cmbParity.TabIndex = 5;
             // 
             // cmbStopBits
@@ -1481,7 +1481,7 @@ namespace DataFileManager.GUI
             this.cmbStopBits.ItemHeight = 15;
             this.cmbStopBits.Location = new System.Drawing.Point(128, 118);
             this.cmbStopBits.Name = "cmbStopBits";
-            this.cmbStopBits.Size = new System.Drawing.Size(minSerialTimeOut, 21);
+            this.cmbStopBits.Size = new System.Drawing.Size(100, 21);
             this.cmbStopBits.TabIndex = 6;
             // 
             // labelX2
@@ -1583,7 +1583,7 @@ namespace DataFileManager.GUI
             this.nudSerialTimeout.MinValue = -99999;
             this.nudSerialTimeout.Name = "nudSerialTimeout";
             this.nudSerialTimeout.ShowUpDown = true;
-            this.nudSerialTimeout.Size = new System.Drawing.Size(minSerialTimeOut, 21);
+            this.nudSerialTimeout.Size = new System.Drawing.Size(100, 21);
             this.nudSerialTimeout.TabIndex = 7;
             this.nudSerialTimeout.Value = 1200;
             this.nudSerialTimeout.KeyDown += new System.Windows.Forms.KeyEventHandler(this.NumericUpDown_KeyDown);
@@ -1631,7 +1631,7 @@ namespace DataFileManager.GUI
             this.nudSerialRetry.MinValue = 1;
             this.nudSerialRetry.Name = "nudSerialRetry";
             this.nudSerialRetry.ShowUpDown = true;
-            this.nudSerialRetry.Size = new System.Drawing.Size(minSerialTimeOut, 21);
+            this.nudSerialRetry.Size = new System.Drawing.Size(100, 21);
             this.nudSerialRetry.TabIndex = 7;
             this.nudSerialRetry.Value = 1;
             // 

@@ -443,11 +443,11 @@ namespace DataFileManager.GUI
                     byte[] tempAddress = new byte[4];
                     string serverAddress = string.Empty;
                     EndPoint tempClient = EPServer;
-                    byte[] revData = new byte[maxPacketDataSize];
+                    byte[] revData = new byte[64];
                     if (socket.ReceiveFrom(revData, ref tempClient) > 0)
                     {
-                        // Replies must start with 0x06 "SH" and have 0x0D at index 63, so
-                        // maxPacketDataSize must be at least 64. The controller address in bytes
+                        // Replies must start with 0x06 "SH" and have 0x0D at index 63, the last
+                        // byte of the 64-byte buffer. The controller address in bytes
                         // 3..6 must equal the sender's address; this rejects replies relayed from
                         // elsewhere and our own broadcast.
                         if (revData[0] == 0x06 && revData[1] == Convert.ToByte("SH"[0]) && revData[2] == Convert.ToByte("SH"[1])
@@ -501,7 +501,7 @@ namespace DataFileManager.GUI
             List<IPAddressSearchingCDC> addedList = new List<IPAddressSearchingCDC>();
             List<byte> revData;
             byte[] bytes;
-            byte[] all = new byte[maxPacketDataSize];
+            byte[] all = new byte[64];
             for (int count1 = 0; count1 < list.Count; count1++)
             {
                 // The reply layout is IP at 3..6, MAC at 7..12, port at 13..14, type text at
