@@ -759,7 +759,7 @@ namespace DataFileManager.Globals.Functions
 
                         // Same linear count as above but without the octal-style conversion, since
                         // data registers use plain decimal numbers. Example: D0010.03 minus 4
-                        // gives 163, which is D0010 ... actually 10*16+3-4=159, which is D0009.15.
+                        // gives 10*16+3-4 = 159, which is D0009.15.
                         long bitValue = (long)mainAlocationNumber * 16 + mainBitNumber - decrementValue;
                         if (bitValue < 0)
                         {
