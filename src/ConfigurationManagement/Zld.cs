@@ -125,6 +125,23 @@ namespace DataFileManager.ConfigurationManagement
             return crc;
         }
 
+        /// <summary>
+        /// Appends the file bytes in the order in which the package records are written: cod files,
+        /// then cmt files, then the rest, each group in list order.
+        /// </summary>
+        protected static void AddFileBytesInRecordOrder(List<byte> data, List<ZLDFileInfo> fileList)
+        {
+            foreach (ZLDFileInfo item in fileList)
+                if (item.FiletypeID == ZLDFileTypeID.codfile)
+                    data.AddRange(item.FileBinaryData);
+            foreach (ZLDFileInfo item in fileList)
+                if (item.FiletypeID == ZLDFileTypeID.cmtfile)
+                    data.AddRange(item.FileBinaryData);
+            foreach (ZLDFileInfo item in fileList)
+                if (item.FiletypeID != ZLDFileTypeID.codfile && item.FiletypeID != ZLDFileTypeID.cmtfile)
+                    data.AddRange(item.FileBinaryData);
+        }
+
         public virtual void makeZldFileData(byte[] binaryData, byte[] cmtFileData, byte[] systemSoftwareData, ushort systemVersion,
                                             string selectedSystem, int cmtFileInclude, ref ArrayList datalist)
         {

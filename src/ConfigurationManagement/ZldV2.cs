@@ -258,16 +258,7 @@ namespace DataFileManager.ConfigurationManagement
                 }
             }
 
-            // The data follows the entries' order: code files, then comment files, then the rest.
-            foreach (ZLDFileInfo zldFileInfo in fileList)
-                if (zldFileInfo.FiletypeID == ZLDFileTypeID.codfile)
-                    payloadBytes.AddRange(zldFileInfo.FileBinaryData);
-            foreach (ZLDFileInfo zldFileInfo in fileList)
-                if (zldFileInfo.FiletypeID == ZLDFileTypeID.cmtfile)
-                    payloadBytes.AddRange(zldFileInfo.FileBinaryData);
-            foreach (ZLDFileInfo zldFileInfo in fileList)
-                if (zldFileInfo.FiletypeID != ZLDFileTypeID.codfile && zldFileInfo.FiletypeID != ZLDFileTypeID.cmtfile)
-                    payloadBytes.AddRange(zldFileInfo.FileBinaryData);
+            AddFileBytesInRecordOrder(payloadBytes, fileList);
             var payloadData = payloadBytes.ToArray();
 
             // One entry per list item, plus one zero entry for each of the three kinds that is

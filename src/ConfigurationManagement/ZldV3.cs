@@ -35,8 +35,6 @@ namespace DataFileManager.ConfigurationManagement
             bool hasCodFile = false;
             bool hasCmtFile = false;
 
-            // File bytes are appended in the same order as the header writes records: cod first,
-            // then cmt, then the rest.
             for (int i = 0; i < fileList.Count; i++)
             {
                 ZLDFileInfo target = fileList[i];
@@ -46,15 +44,9 @@ namespace DataFileManager.ConfigurationManagement
                     hasCmtFile = true;
             }
 
-            foreach (ZLDFileInfo item in fileList)
-                if (item.FiletypeID == ZLDFileTypeID.codfile)
-                    binaryData.AddRange(item.FileBinaryData);
-            foreach (ZLDFileInfo item in fileList)
-                if (item.FiletypeID == ZLDFileTypeID.cmtfile)
-                    binaryData.AddRange(item.FileBinaryData);
-            foreach (ZLDFileInfo item in fileList)
-                if (item.FiletypeID != ZLDFileTypeID.codfile && item.FiletypeID != ZLDFileTypeID.cmtfile)
-                    binaryData.AddRange(item.FileBinaryData);
+            // File bytes are appended in the same order as the header writes records: cod first,
+            // then cmt, then the rest.
+            AddFileBytesInRecordOrder(binaryData, fileList);
 
             byte[] alreadybytes = binaryData.ToArray();
             // The cod and cmt records are always present. When the caller supplies neither, a
