@@ -1273,8 +1273,7 @@ namespace DataFileManager
 
         /// <summary>
         /// Files are checked by name only. A folder is checked by its own name and then searched.
-        /// Once the search has started, a sub-result overwrites res without breaking, so a later
-        /// valid sibling can turn an earlier failed result back into true.
+        /// The search stops at the first invalid name, also one found inside a subfolder.
         /// </summary>
         private bool CheckAllSubFoldersNameAndFilesName(FileSystemInfo info)
         {
@@ -1303,6 +1302,10 @@ namespace DataFileManager
                 else
                 {
                     res = CheckAllSubFoldersNameAndFilesName(infos[i]);
+                    if (!res)
+                    {
+                        break;
+                    }
                 }
             }
             return res;

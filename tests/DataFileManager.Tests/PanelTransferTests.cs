@@ -429,6 +429,24 @@ namespace DataFileManager.Tests
 
             Assert.Equal(new[] { "a.bmp:1", "b.bmp:2" }, list.Nodes.Cast<Node>().Select(n => n.Text + ":" + ((Communications.FileFolderInfo)n.Tag).FileSize));
             Assert.Equal(0, ProgramRun.Get<DevComponents.DotNetBar.TabControl>(form, "tabControlInfo").SelectedTabIndex);
+
+            // A folder dropped on this Linux-series panel is refused when a name deep inside it is
+            // bad. Each of fold/p and fold/q holds the bad one and a good one, in both orders, so
+            // a good folder is listed after a bad one whatever order the listing takes.
+            foreach (string outer in new[] { "p", "q" })
+            {
+                foreach (string inner in new[] { "p", "q" })
+                {
+                    Directory.CreateDirectory(Path.Combine("fold", outer, inner));
+                    if (inner != outer)
+                    {
+                        File.WriteAllText(Path.Combine("fold", outer, inner, "x(1).txt"), "x");
+                    }
+                }
+            }
+            DataObject drop = new DataObject(DataFormats.FileDrop, new[] { Path.GetFullPath("fold") });
+            ProgramRun.Step(() => ProgramRun.Call(form, "advFilesTreeView_DragDrop", null, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)));
+            Assert.False(Directory.Exists(Device("USB2", "PIC", "fold")));
         }
     }
 }
