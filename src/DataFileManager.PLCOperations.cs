@@ -801,9 +801,8 @@ namespace DataFileManager
 
             // Check operating status.
             string confirmMessage;
-            // The message warns that the device will be stopped only when the reported state is
-            // StopMode.
-            if (connectedPlcState.PLCOperatingStatus == Communications.PLCState.RunStopState.StopMode)
+            // The message warns that the device will be stopped only when it reports that it runs.
+            if (connectedPlcState.PLCOperatingStatus == Communications.PLCState.RunStopState.Run)
             {
                 confirmMessage = Globals.ResourceManagement.XMLResourceManager.Default.GetMLString("DOWNLOAD_PLCPROGRAM_PLCSTOP_CONFIRMATION_0", "PLC will be stopped before downloading the ZLD Project File. Do you want to proceed with the download?");
             }

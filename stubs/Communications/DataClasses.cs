@@ -45,7 +45,6 @@ namespace Communications
             Run = 0,
             RUN = 0,
             Stop = 1,
-            StopMode = 1,
             USBBoot = 2,
         }
 

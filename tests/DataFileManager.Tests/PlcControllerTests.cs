@@ -183,14 +183,18 @@ namespace DataFileManager.Tests
 
         // --- 5. user program download and upload ---
 
-        /// <summary>The program is downloaded and uploaded unchanged; one of another model is refused with its message.</summary>
+        /// <summary>
+        /// The program is downloaded to the running PLC after the warning that it will be stopped,
+        /// and uploaded unchanged; one of another model is refused with its message.
+        /// </summary>
         [Fact]
         public void UserProgramDownloadAndUploadGiveTheSameZld()
         {
-            using (ProgramRun run = NewRun(string.Empty))
+            using (ProgramRun run = NewRun("run=1\n"))
             {
                 byte[] zld = MakeZld(Path.Combine(run.PcDir, "program.zld"), EnumPLCTypes.FC6A_C40XXXE, "123456789");
                 Run(run, nameof(UserProgramScenario));
+                Assert.StartsWith("PLC will be stopped", File.ReadAllText(Path.Combine(run.PcDir, "messages.txt")));
                 Assert.Equal(zld, File.ReadAllBytes(Path.Combine(run.PcDir, "uploaded.zld")));
                 // The code's CRC (byte 32) is the comment file's CRC (CMTFile) of "123456789".
                 Assert.Equal(0x2189, BitConverter.ToUInt16(zld, 32));
@@ -206,7 +210,10 @@ namespace DataFileManager.Tests
 
         private static void UserProgramScenario(DataFileManager form)
         {
-            ProgramRun.Press(form, "btnPLCProgramdownload_Click", null, "program.zld");
+            // The confirmation's text is kept in messages.txt.
+            PanelTransferTests.Answer(open => false, open => { });
+            PanelTransferTests.AnswerFileDialog("program.zld");
+            PanelTransferTests.Job(form, "btnPLCProgramdownload", () => File.Exists(Path.Combine(Environment.GetEnvironmentVariable("DFM_DEVICE_DIR"), "plc", "program.zld")));
             ProgramRun.Press(form, "btnPLCProgramupload_Click", null, "uploaded.zld");
         }
 
