@@ -663,7 +663,7 @@ namespace DataFileManager.ConfigurationManagement
       // Get the Number of Script Files
       int numberOfScriptFiles = 0;
       numberOfScriptFiles |= (0x000000FF & commentData[index++]);
-      numberOfScriptFiles |= (0x0000FF00 & commentData[index++] >> 8);
+      numberOfScriptFiles |= (0x0000FF00 & commentData[index++] << 8);
       Console.WriteLine("RetriveScriptFilesFromCommentDownloadData");
       Console.WriteLine(numberOfScriptFiles.ToString());
       for (int lp = 0; lp < numberOfScriptFiles; lp++)
@@ -1136,7 +1136,7 @@ namespace DataFileManager.ConfigurationManagement
               // length prefix and use FileEncoding.
               int numberOfHost = 0;
               numberOfHost |= (0x000000FF & commentData[index++]);
-              numberOfHost |= (0x0000FF00 & commentData[index++] >> 8);
+              numberOfHost |= (0x0000FF00 & commentData[index++] << 8);
               Console.WriteLine("RemoteHostListSection");
               Console.WriteLine(numberOfHost.ToString());
               for (int lp = 0; lp < numberOfHost; lp++)
@@ -1163,7 +1163,7 @@ namespace DataFileManager.ConfigurationManagement
               // 1-byte length prefix and use FileEncoding.
               int numOfAddrBook = 0;
               numOfAddrBook |= (0x000000FF & commentData[index++]);
-              numOfAddrBook |= (0x0000FF00 & commentData[index++] >> 8);
+              numOfAddrBook |= (0x0000FF00 & commentData[index++] << 8);
               Console.WriteLine("E_MailAddressBookCommentSection");
               for (int lpCnt = 0; lpCnt < numOfAddrBook; lpCnt++)
               {
