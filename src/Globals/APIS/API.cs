@@ -26,6 +26,6 @@ namespace DataFileManager.Globals.APIS
         /// Marshal.GetLastWin32Error.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "SetThreadAffinityMask", SetLastError = true)]
-        public static extern int SetThreadAffinityMask(int hThread, int dwThreadAffinityMask);
+        public static extern IntPtr SetThreadAffinityMask(IntPtr hThread, IntPtr dwThreadAffinityMask);
     }
 }
