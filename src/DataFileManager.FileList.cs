@@ -579,9 +579,10 @@ namespace DataFileManager
 
 					if (GlobalObjects.MachineType == Enums.MachineType.PLC)
 					{
-						// semOperation serialises device operations, and the lock also covers the
+						// semOperation serialises device operations, and it also covers the
 						// progress dialog.
-						lock (this.semOperation)
+						this.semOperation.Wait();
+						try
 						{
 							ShowProgressBarDialog(DataFileManagerOperation.GetFolderFileList);
 							var result = ResultCode.NG;
@@ -753,6 +754,10 @@ namespace DataFileManager
 
 							}
 						}
+						finally
+						{
+							this.semOperation.Release();
+						}
 					}
 					else
 					{
@@ -771,7 +776,8 @@ namespace DataFileManager
 							user = this.PDDataBrowseUser;
 							password = this.PDDataBrowsePassword;
 
-							lock (this.semOperation)
+							this.semOperation.Wait();
+							try
 							{
 								this.ShowProgressBarDialog(DataFileManagerOperation.GetFolderFileList);
 								ResultCode result;
@@ -815,6 +821,10 @@ namespace DataFileManager
 								this.CloseProgressBarDialog();
 								return result;
 							}
+							finally
+							{
+								this.semOperation.Release();
+							}
 						}, DataFileManagerOperation.GetFolderFileList);
 					}
 				}
@@ -842,7 +852,8 @@ namespace DataFileManager
 				{
 					if (GlobalObjects.MachineType == Enums.MachineType.PLC)
 					{
-						lock (this.semOperation)
+						this.semOperation.Wait();
+						try
 						{
 							this.ShowProgressBarDialog(DataFileManagerOperation.GetFolderFileList);
 
@@ -863,6 +874,10 @@ namespace DataFileManager
 							// it still shows the previous storage.
 							this.UseSDCard = bIsSD;
 						}
+						finally
+						{
+							this.semOperation.Release();
+						}
 					}
 					else
 					{
@@ -879,7 +894,8 @@ namespace DataFileManager
 							user = this.PDDataBrowseUser;
 							password = this.PDDataBrowsePassword;
 
-							lock (this.semOperation)
+							this.semOperation.Wait();
+							try
 							{
 								this.ShowProgressBarDialog(DataFileManagerOperation.GetFolderFileList);
 								ResultCode result;
@@ -916,6 +932,10 @@ namespace DataFileManager
 								// called twice on success.
 								this.CloseProgressBarDialog();
 								return result;
+							}
+							finally
+							{
+								this.semOperation.Release();
 							}
 
 						}, DataFileManagerOperation.GetFolderFileList);
