@@ -1384,8 +1384,16 @@ namespace DataFileManager
 		private void toolStripMenuItemFolderNodeRename_Click(object sender, EventArgs e)
 		{
 			// Rename is started by sending F2, which the focused tree uses to begin cell editing.
+			// SendWait returns after the key is handled, so the flag covers only this edit.
+			this.isFolderRenameFromMenu = true;
 			SendKeys.SendWait("{F2}");
+			this.isFolderRenameFromMenu = false;
 		}
+
+		/// <summary>
+		/// True while the [Rename] menu item sends its F2 to the folder tree
+		/// </summary>
+		private bool isFolderRenameFromMenu;
 
 		/// <summary>
 		/// Handling when clicking on the [Rename] menu item
@@ -1411,9 +1419,9 @@ namespace DataFileManager
 		/// <param name="e">An CellEditEventArgs object that holds the data related to event</param>
 		private void advDirTreeView_BeforeCellEdit(object sender, CellEditEventArgs e)
 		{
-			// Keyboard-started edits are cancelled here, so folders are renamed only through the
-			// menu and not by pressing F2 directly on the tree.
-			if (e.Action == eTreeAction.Keyboard)
+			// Keyboard-started edits are cancelled here, except the F2 that the menu sends, so
+			// folders are renamed only through the menu and not by pressing F2 directly on the tree.
+			if (e.Action == eTreeAction.Keyboard && !this.isFolderRenameFromMenu)
 			{
 				// This edit action is not allowed
 				e.Cancel = true;

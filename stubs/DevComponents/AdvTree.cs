@@ -330,7 +330,6 @@ namespace DevComponents.AdvTree
         private readonly VScrollBar vbar = new VScrollBar { Dock = DockStyle.Right, Visible = false };
         private readonly HScrollBar hbar = new HScrollBar { Dock = DockStyle.Bottom, Visible = false };
         private readonly List<Node> rows = new List<Node>();
-        private readonly HashSet<ContextMenuStrip> hookedMenus = new HashSet<ContextMenuStrip>();
         private bool rowsDirty = true;
         private int updateCount;
         private Node focusNode;
@@ -339,7 +338,6 @@ namespace DevComponents.AdvTree
         private Point downPoint;
         private bool dragStarted;
         private bool selectOnUp;
-        private int menuClickTick;
         private int sortColumn = -1;
         private bool sortAscending;
         private TextBox editBox;
@@ -778,7 +776,6 @@ namespace DevComponents.AdvTree
                 this.NodeClick?.Invoke(this, new TreeNodeMouseEventArgs(node));
                 if (e.Button == MouseButtons.Right && node.ContextMenu is ContextMenuStrip menu)
                 {
-                    this.HookMenu(menu);
                     menu.Show(this, e.Location);
                 }
             }
@@ -804,29 +801,6 @@ namespace DevComponents.AdvTree
                     }
                 }
                 this.NodeDoubleClick?.Invoke(this, new TreeNodeMouseEventArgs(node));
-            }
-        }
-
-        protected override void OnContextMenuStripChanged(EventArgs e)
-        {
-            base.OnContextMenuStripChanged(e);
-            this.HookMenu(this.ContextMenuStrip);
-        }
-
-        /// <summary>Remembers when a menu item was chosen, so an F2 sent by that item's handler
-        /// counts as a menu command and not as a key pressed on the tree.</summary>
-        private void HookMenu(ContextMenuStrip menu)
-        {
-            if (menu != null && this.hookedMenus.Add(menu))
-            {
-                menu.ItemClicked += (s, a) => this.menuClickTick = Environment.TickCount;
-                menu.Closed += (s, a) =>
-                {
-                    if (a.CloseReason == ToolStripDropDownCloseReason.ItemClicked)
-                    {
-                        this.menuClickTick = Environment.TickCount;
-                    }
-                };
             }
         }
 
@@ -946,13 +920,7 @@ namespace DevComponents.AdvTree
                     }
                     break;
                 case Keys.F2:
-                    bool fromMenu = this.menuClickTick != 0 && unchecked(Environment.TickCount - this.menuClickTick) < 3000;
-                    foreach (ContextMenuStrip menu in this.hookedMenus)
-                    {
-                        fromMenu |= menu.Visible;
-                    }
-                    this.menuClickTick = 0;
-                    this.BeginEdit(node, fromMenu ? eTreeAction.Mouse : eTreeAction.Keyboard);
+                    this.BeginEdit(node, eTreeAction.Keyboard);
                     break;
                 default:
                     return;
